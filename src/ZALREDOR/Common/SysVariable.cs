@@ -885,7 +885,7 @@ namespace ZALREDOR.Common
 		{
 			try 
 			{
-				string currentDir =  Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+				string currentDir =  Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
 				string full_path = currentDir + "/SLS_msg.xml";           
 				if (gDs_Msg == null || gDs_Msg.Tables.Count==0)
 				{

@@ -332,7 +332,7 @@ namespace ZALREDOR.Common
         {
             try
             {
-                string strConfigPath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+                string strConfigPath = System.IO.Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
                 char[] charSM = new char[] { '#' };
                 string[] strSMCode;
                 string strPath = strConfigPath + "/SLS.txt";

@@ -1,0 +1,19 @@
+-- 替身服务器的样本数据：试用和测试用。
+
+-- ===== 共通 =====
+INSERT INTO M_USER VALUES ('U001', '张伟', '1234', 'ADMIN');
+INSERT INTO M_USER VALUES ('U002', '李娜', '5678', 'CLERK');
+INSERT INTO M_USER VALUES ('U003', '王强', '9999', 'LEADER');
+INSERT INTO M_ROLE_FUNC (ROLE_ID, FORM_ID, FUNC_ID) VALUES
+ ('ADMIN','PLP3010',''),('ADMIN','PLP3020_1',''),('ADMIN','PLP3100',''),('ADMIN','PLP6000',''),('ADMIN','PLP3115',''),
+ ('ADMIN','PLP3060',''),('ADMIN','PLP3117',''),('ADMIN','PLP60021',''),('ADMIN','PLP60022',''),('ADMIN','PLP3135',''),
+ ('CLERK','PLP3010',''),('CLERK','PLP3115',''),
+ ('LEADER','PLP6000','BTN_10'),('LEADER','PLP6000','BTN_11'),('LEADER','PLP6000','BTN_12');
+INSERT INTO M_DICT VALUES ('M22','M2201','盘盈'),('M22','M2202','盘亏'),('M22','M2203','破损');
+INSERT INTO M_DICT VALUES ('M28','M2801','生产补料'),('M28','M2802','试验领用');
+INSERT INTO M_DICT VALUES ('M32','M3201','生产退料'),('M32','M3202','借用归还');
+INSERT INTO M_STOCK VALUES ('M1301','材料仓库'),('M1302','备件仓库'),('M1303','成品仓库');
+INSERT INTO M_POSITION VALUES ('A-01-01','材料A区01架01层','M1301'),('A-01-02','材料A区01架02层','M1301'),('B-01-01','备件B区01架','M1302'),('ZP-01-01','成品01库位','M1303');
+INSERT INTO M_PART VALUES ('P1001','螺丝M3','T01','钢'),('P1002','垫片','T01','铜'),('P2001','抛光油','T02','油');
+
+-- ===== 材料 =====
