@@ -31,6 +31,14 @@ namespace ZALREDOR
         private System.Windows.Forms.Button BTN_HT0030;
         private System.Windows.Forms.Button BTN_HT0060;
         private System.Windows.Forms.Button BTN_HT0070;
+        private System.Windows.Forms.Button BTN_PLP3055_1;
+        private System.Windows.Forms.Button BTN_PLP3055_2;
+        private System.Windows.Forms.Button BTN_PLP4020_1;
+        private System.Windows.Forms.Button BTN_PLP4020_2;
+        private System.Windows.Forms.Button BTN_PLP4021;
+        private System.Windows.Forms.Button BTN_PLP4022;
+        private System.Windows.Forms.Button BTN_PLP4035;
+        private System.Windows.Forms.Button BTN_MIDATO001;
         private System.Data.DataSet ds_Role = new System.Data.DataSet();
 
         //使用界面相关变量
@@ -521,6 +529,14 @@ namespace ZALREDOR
             this.BTN_HT0030 = new System.Windows.Forms.Button();
             this.BTN_HT0060 = new System.Windows.Forms.Button();
             this.BTN_HT0070 = new System.Windows.Forms.Button();
+            this.BTN_PLP3055_1 = new System.Windows.Forms.Button();
+            this.BTN_PLP3055_2 = new System.Windows.Forms.Button();
+            this.BTN_PLP4020_1 = new System.Windows.Forms.Button();
+            this.BTN_PLP4020_2 = new System.Windows.Forms.Button();
+            this.BTN_PLP4021 = new System.Windows.Forms.Button();
+            this.BTN_PLP4022 = new System.Windows.Forms.Button();
+            this.BTN_PLP4035 = new System.Windows.Forms.Button();
+            this.BTN_MIDATO001 = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // BTN_10
@@ -713,6 +729,86 @@ namespace ZALREDOR
             this.BTN_HT0070.Text = "成品出库";
             this.BTN_HT0070.Click += new System.EventHandler(this.BTN_HT0070_Click);
             // 
+            // BTN_PLP3055_1
+            // 
+            this.BTN_PLP3055_1.Font = new System.Drawing.Font("宋体", 10F, System.Drawing.FontStyle.Regular);
+            this.BTN_PLP3055_1.Location = new System.Drawing.Point(10, 300);
+            this.BTN_PLP3055_1.Name = "BTN_PLP3055_1";
+            this.BTN_PLP3055_1.Size = new System.Drawing.Size(220, 25);
+            this.BTN_PLP3055_1.TabIndex = 108;
+            this.BTN_PLP3055_1.Text = "备线解除锁定（抛光油）";
+            this.BTN_PLP3055_1.Click += new System.EventHandler(this.BTN_PLP3055_1_Click);
+            // 
+            // BTN_PLP3055_2
+            // 
+            this.BTN_PLP3055_2.Font = new System.Drawing.Font("宋体", 10F, System.Drawing.FontStyle.Regular);
+            this.BTN_PLP3055_2.Location = new System.Drawing.Point(10, 331);
+            this.BTN_PLP3055_2.Name = "BTN_PLP3055_2";
+            this.BTN_PLP3055_2.Size = new System.Drawing.Size(220, 25);
+            this.BTN_PLP3055_2.TabIndex = 109;
+            this.BTN_PLP3055_2.Text = "备线解除锁定（堆料）";
+            this.BTN_PLP3055_2.Click += new System.EventHandler(this.BTN_PLP3055_2_Click);
+            // 
+            // BTN_PLP4020_1
+            // 
+            this.BTN_PLP4020_1.Font = new System.Drawing.Font("宋体", 10F, System.Drawing.FontStyle.Regular);
+            this.BTN_PLP4020_1.Location = new System.Drawing.Point(10, 362);
+            this.BTN_PLP4020_1.Name = "BTN_PLP4020_1";
+            this.BTN_PLP4020_1.Size = new System.Drawing.Size(220, 25);
+            this.BTN_PLP4020_1.TabIndex = 110;
+            this.BTN_PLP4020_1.Text = "SMT配料照合（仓库）";
+            this.BTN_PLP4020_1.Click += new System.EventHandler(this.BTN_PLP4020_1_Click);
+            // 
+            // BTN_PLP4020_2
+            // 
+            this.BTN_PLP4020_2.Font = new System.Drawing.Font("宋体", 10F, System.Drawing.FontStyle.Regular);
+            this.BTN_PLP4020_2.Location = new System.Drawing.Point(10, 393);
+            this.BTN_PLP4020_2.Name = "BTN_PLP4020_2";
+            this.BTN_PLP4020_2.Size = new System.Drawing.Size(220, 25);
+            this.BTN_PLP4020_2.TabIndex = 111;
+            this.BTN_PLP4020_2.Text = "SMT配料照合（产线）";
+            this.BTN_PLP4020_2.Click += new System.EventHandler(this.BTN_PLP4020_2_Click);
+            // 
+            // BTN_PLP4021
+            // 
+            this.BTN_PLP4021.Font = new System.Drawing.Font("宋体", 10F, System.Drawing.FontStyle.Regular);
+            this.BTN_PLP4021.Location = new System.Drawing.Point(10, 424);
+            this.BTN_PLP4021.Name = "BTN_PLP4021";
+            this.BTN_PLP4021.Size = new System.Drawing.Size(220, 25);
+            this.BTN_PLP4021.TabIndex = 112;
+            this.BTN_PLP4021.Text = "SMT部材替换";
+            this.BTN_PLP4021.Click += new System.EventHandler(this.BTN_PLP4021_Click);
+            // 
+            // BTN_PLP4022
+            // 
+            this.BTN_PLP4022.Font = new System.Drawing.Font("宋体", 10F, System.Drawing.FontStyle.Regular);
+            this.BTN_PLP4022.Location = new System.Drawing.Point(10, 455);
+            this.BTN_PLP4022.Name = "BTN_PLP4022";
+            this.BTN_PLP4022.Size = new System.Drawing.Size(220, 25);
+            this.BTN_PLP4022.TabIndex = 113;
+            this.BTN_PLP4022.Text = "SMT部材续料";
+            this.BTN_PLP4022.Click += new System.EventHandler(this.BTN_PLP4022_Click);
+            // 
+            // BTN_PLP4035
+            // 
+            this.BTN_PLP4035.Font = new System.Drawing.Font("宋体", 10F, System.Drawing.FontStyle.Regular);
+            this.BTN_PLP4035.Location = new System.Drawing.Point(10, 486);
+            this.BTN_PLP4035.Name = "BTN_PLP4035";
+            this.BTN_PLP4035.Size = new System.Drawing.Size(220, 25);
+            this.BTN_PLP4035.TabIndex = 114;
+            this.BTN_PLP4035.Text = "SMT备料格板位置";
+            this.BTN_PLP4035.Click += new System.EventHandler(this.BTN_PLP4035_Click);
+            // 
+            // BTN_MIDATO001
+            // 
+            this.BTN_MIDATO001.Font = new System.Drawing.Font("宋体", 10F, System.Drawing.FontStyle.Regular);
+            this.BTN_MIDATO001.Location = new System.Drawing.Point(10, 517);
+            this.BTN_MIDATO001.Name = "BTN_MIDATO001";
+            this.BTN_MIDATO001.Size = new System.Drawing.Size(220, 25);
+            this.BTN_MIDATO001.TabIndex = 115;
+            this.BTN_MIDATO001.Text = "成品仓库菜单";
+            this.BTN_MIDATO001.Click += new System.EventHandler(this.BTN_MIDATO001_Click);
+            // 
             // PLPH000
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
@@ -721,6 +817,14 @@ namespace ZALREDOR
             this.BackColor = System.Drawing.SystemColors.ActiveCaptionText;
             this.ClientSize = new System.Drawing.Size(238, 295);
             this.ControlBox = false;
+            this.Controls.Add(this.BTN_PLP3055_1);
+            this.Controls.Add(this.BTN_PLP3055_2);
+            this.Controls.Add(this.BTN_PLP4020_1);
+            this.Controls.Add(this.BTN_PLP4020_2);
+            this.Controls.Add(this.BTN_PLP4021);
+            this.Controls.Add(this.BTN_PLP4022);
+            this.Controls.Add(this.BTN_PLP4035);
+            this.Controls.Add(this.BTN_MIDATO001);
             this.Controls.Add(this.lblName);
             this.Controls.Add(this.BTN_PLP3135);
             this.Controls.Add(this.BTN_PLP60022);
