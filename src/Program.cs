@@ -18,6 +18,8 @@ namespace ZALREDOR
                 return;
             }
             SysVariable.gStr_UserId = args.Length > 0 ? args[0] : "";
+            //启用条码功能
+            Bt.ScanLib.Control.btScanEnable();
             Application.Run(new PLPH000());
         }
     }

@@ -3,7 +3,8 @@
 // input is one read too (a background thread started on first use of Control). A read keeps the label's
 // Shift-JIS bytes for btScanGetStringSize/btScanGetString and, while the scanner is enabled, posts WM_BTSCAN
 // (848, WParam 0) to every live MessageWindow (stubs/Microsoft.WindowsCE.Forms), handled on the UI thread.
-// Settings are accepted and ignored.
+// A label given while the previous one is still being handled replaces it (one buffer, as on the device);
+// input lines therefore wait for each other. Settings are accepted and ignored.
 using System;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -61,17 +62,24 @@ namespace Bt.ScanLib
         /// <summary>Stand-in member: one read of the label (dropped while the scanner is disabled).</summary>
         public static void Trigger(string label)
         {
+            Read(label);
+        }
+
+        private static IAsyncResult[] Read(string label)
+        {
             if (!enabled)
             {
-                return;
+                return new IAsyncResult[0];
             }
             lock (sync)
             {
                 data = Encoding.GetEncoding(932).GetBytes(label);
             }
-            MessageWindow.PostToAll(WM_BTSCAN, IntPtr.Zero, IntPtr.Zero);
+            return MessageWindow.PostToAll(WM_BTSCAN, IntPtr.Zero, IntPtr.Zero);
         }
 
+        // one read per input line; the next line waits until every window has handled this one,
+        // because the device keeps only the last label
         private static void ReadInput()
         {
             string line;
@@ -79,7 +87,10 @@ namespace Bt.ScanLib
             {
                 if (line.Length > 0)
                 {
-                    Trigger(line);
+                    foreach (IAsyncResult r in Read(line))
+                    {
+                        r.AsyncWaitHandle.WaitOne();
+                    }
                 }
             }
         }

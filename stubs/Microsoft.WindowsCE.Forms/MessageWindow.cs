@@ -67,18 +67,21 @@ namespace Microsoft.WindowsCE.Forms
             control.Dispose();
         }
 
-        /// <summary>Stand-in member: posts the message to every live window; WndProc runs on its UI thread.</summary>
-        public static void PostToAll(int msg, IntPtr wParam, IntPtr lParam)
+        /// <summary>Stand-in member: posts the message to every live window; WndProc runs on its UI thread.
+        /// The results complete when the windows have handled it.</summary>
+        public static IAsyncResult[] PostToAll(int msg, IntPtr wParam, IntPtr lParam)
         {
+            List<IAsyncResult> posted = new List<IAsyncResult>();
             lock (live)
             {
                 foreach (MessageWindow w in live)
                 {
                     MessageWindow target = w;
                     Message m = Message.Create(target.hwnd, msg, wParam, lParam);
-                    target.control.BeginInvoke(new MethodInvoker(delegate { target.Deliver(m); }));
+                    posted.Add(target.control.BeginInvoke(new MethodInvoker(delegate { target.Deliver(m); })));
                 }
             }
+            return posted.ToArray();
         }
 
         private void Deliver(Message m)
