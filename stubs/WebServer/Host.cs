@@ -22,6 +22,8 @@ namespace ZALREDOR.Server
                 Store.Create(db, Path.Combine(site, "schema.sql"), Path.Combine(site, "sample.sql"));
             }
             Environment.SetEnvironmentVariable("ZALREDOR_DB", db);
+            // 重新构建 bin/ 时不重启应用（不监视文件变化）
+            Environment.SetEnvironmentVariable("MONO_MANAGED_WATCHER", "disabled");
 
             Host host = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/", site);
             Console.WriteLine("ws.asmx: http://" + address + "/WebService/ws.asmx  store: " + db);
