@@ -108,13 +108,21 @@ namespace ZALREDOR
             //出库数量不大于0时
             if (intOutQty <= 0)
             {
+                MessageBox.Show(SysVariable.MSG_PLP3052_002);
+                txtOutQty.Focus();
+                return;
+            }
+
+            //出库数量超过待出库数量时
+            if (intOutQty > Convert.ToDecimal(sOrderQty))
+            {
                 MessageBox.Show(SysVariable.MSG_PLP3052_003);
                 txtOutQty.Focus();
                 return;
             }
 
-            //出库数量超过待出库数量或库存数量时
-            if (intOutQty > Convert.ToDecimal(sOrderQty) || intOutQty > Convert.ToDecimal(sStockQty))
+            //出库数量超过库存数量时
+            if (intOutQty > Convert.ToDecimal(sStockQty))
             {
                 MessageBox.Show(SysVariable.MSG_PLP3052_004);
                 txtOutQty.Focus();

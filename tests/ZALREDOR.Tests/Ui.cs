@@ -135,7 +135,13 @@ namespace ZALREDOR.Tests
         /// <summary>下一个出现的 T 型对话框交给 act 处理（act 负责关闭它）</summary>
         public static void OnDialog<T>(Action<T> act) where T : Form
         {
-            answers.Enqueue(f => { if (!(f is T)) return false; act((T)f); return true; });
+            answers.Enqueue(f =>
+            {
+                if (!(f is T)) return false;
+                // 计时器的 Tick 结束之后再处理，对话框中再弹出的 MessageBox 也能被回答
+                f.BeginInvoke((Action)(() => act((T)f)));
+                return true;
+            });
         }
 
         /// <summary>下一个 MessageBox 的回答（默认 OK / Yes 以外的回答用此指定）</summary>
