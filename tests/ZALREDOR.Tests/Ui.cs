@@ -87,6 +87,9 @@ namespace ZALREDOR.Tests
                 finally
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                    // 未 Dispose 的扫描窗口（ScanCommon）不再接收下一个测试的扫描
+                    var live = (List<Microsoft.WindowsCE.Forms.MessageWindow>)typeof(Microsoft.WindowsCE.Forms.MessageWindow).GetField("live", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                    foreach (var w in live.ToList()) w.Dispose();
                     done.Set();
                 }
             });
