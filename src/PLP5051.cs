@@ -162,6 +162,7 @@ namespace ZALREDOR
 
 
                 ds_Role = WebSV.F_H000_GetRoleList(SysVariable.gStr_UserId);
+                Role_Check();
 
                 string stockOutNoHead = string.Empty;
                 if ("P0103".Equals(stockOutType))

@@ -278,7 +278,7 @@ namespace ZALREDOR
                                 for (int i = 0; i <= ds_SMTMaterialLane.Tables[0].Rows.Count - 1; i++)
                                 {
                                     s_Lane = ds_SMTMaterialLane.Tables[0].Rows[i]["LANE"].ToString().Trim();
-                                    if (s_Lane.CompareTo(this.txtLane.Text) > 0)
+                                    if (s_Lane.CompareTo(this.strOldLane) > 0)
                                     {
                                         break;
                                     }
@@ -436,7 +436,7 @@ namespace ZALREDOR
                                 if (this.iScanCnt == this.dsMATERIAL.Tables[0].Rows.Count)
                                 {
                                     //ＳＭＴ部品チェック情報を設定する
-                                    sRtn = ws.F_PLP4020_2(this.txtSchedule.Text, smtSeq, "L3802", this.txtUserId.Text);
+                                    sRtn = ws.F_PLP4020_2(this.txtSchedule.Text, int.Parse(this.txtSEQ.Text), "L3802", this.txtUserId.Text);
                                     if (sRtn == "ERROR")
                                     {
                                         BT_BUZZER_PARAM bpm = new BT_BUZZER_PARAM();

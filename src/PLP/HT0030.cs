@@ -291,7 +291,7 @@ namespace ZALREDOR
                 Cursor.Current = Cursors.WaitCursor;
                 if (string.Empty.Equals(this.cmb_TypeIn.SelectedValue))
                 {
-                    MessageBox.Show(SysVariable.MSG_HT0030_002);
+                    MessageBox.Show(SysVariable.MSG_HT0030_001);
                     return;
                 }
                 DataSet ds = sv.PLP3115_PART_STOCK_DTL(this.txt_ReceiveId.Text.Trim(), this.txt_BoxNo.Text.Trim());

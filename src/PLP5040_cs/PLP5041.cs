@@ -170,6 +170,7 @@ namespace ZALREDOR
                 Bt.ScanLib.Control.btScanEnable();
 
                 ds_Role = sv.F_H000_GetRoleList(SysVariable.gStr_UserId);
+                Role_Check();
 
                 string ssInablePre = string.Empty;
                 if ("P0101".Equals(stockInType))
@@ -554,7 +555,7 @@ namespace ZALREDOR
             if(stockTable.Rows.Count > 0)
             {
                 DataRow[] result = stockTable.Select("F_CODE='" + EscapeFilterValue(stockInFcode) 
-                    + "' AND POSITION_ID='" + EscapeFilterValue(position) + "'");
+                    + "' AND POSITION_ID='" + EscapeFilterValue(position) + "' AND SAP_LOCATION='" + EscapeFilterValue(location) + "'");
                 if (result != null && result.Length > 0)
                 {
                     isNewLine = false;

@@ -207,6 +207,13 @@ namespace ZALREDOR.WebService
             return ((bool)(results[0]));
         }
 
+        [SoapDocumentMethod("http://tempuri.org/PLP3100_MoveStock", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public bool PLP3100_MoveStock(string receiveId, string boxNo, string positionCd, string operatorUserId)
+        {
+            object[] results = this.Invoke("PLP3100_MoveStock", new object[] { receiveId, boxNo, positionCd, operatorUserId });
+            return ((bool)(results[0]));
+        }
+
         [SoapDocumentMethod("http://tempuri.org/F_PLP3060", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
         public string F_PLP3060(string positionCd, string partCd, string partLot, string receiveId, string boxNo, string qty, string operatorUserId)
         {

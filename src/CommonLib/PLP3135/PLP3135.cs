@@ -244,7 +244,7 @@ namespace ZALREDOR
                     else
                     {
                         this.txtPosition.Text = ds.Tables[0].Rows[0]["POSITION_CD"].ToString();
-                        this.txtQty.Text = CommonFunction.strToIntTxt(ds.Tables[0].Rows[0]["CURR_QTY"].ToString());
+                        this.txtQty.Text = CommonFunction.strToIntTxt(ds.Tables[0].Rows[0]["CURR_QTY"].ToString()).Replace(",", "");
                     }
                 }
                 else

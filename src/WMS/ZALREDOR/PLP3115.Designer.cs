@@ -41,6 +41,7 @@ namespace ZALREDOR
             this.label7 = new System.Windows.Forms.Label();
             this.txtPositionNameIn = new System.Windows.Forms.TextBox();
             this.label9 = new System.Windows.Forms.Label();
+            this.BTN_DTL = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // txtQtyIn
@@ -216,6 +217,16 @@ namespace ZALREDOR
             this.label9.Size = new System.Drawing.Size(74, 18);
             this.label9.Text = "货架位";
             // 
+            // BTN_DTL
+            // 
+            this.BTN_DTL.Font = new System.Drawing.Font("宋体", 10F, System.Drawing.FontStyle.Regular);
+            this.BTN_DTL.Location = new System.Drawing.Point(24, 252);
+            this.BTN_DTL.Name = "BTN_DTL";
+            this.BTN_DTL.Size = new System.Drawing.Size(65, 20);
+            this.BTN_DTL.TabIndex = 23;
+            this.BTN_DTL.Text = "明细";
+            this.BTN_DTL.Click += new System.EventHandler(this.BTN_DTL_Click);
+            // 
             // PLP3115
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
@@ -244,6 +255,7 @@ namespace ZALREDOR
             this.Controls.Add(this.label8);
             this.Controls.Add(this.BTN_CLOSE_IN);
             this.Controls.Add(this.BTN_OK_IN);
+            this.Controls.Add(this.BTN_DTL);
             this.KeyPreview = true;
             this.Name = "PLP3115";
             this.Text = "材料在库调整(PLP3115)";
@@ -275,5 +287,6 @@ namespace ZALREDOR
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.TextBox txtPositionNameIn;
         private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Button BTN_DTL;
     }
 }

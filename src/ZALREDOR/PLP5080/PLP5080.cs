@@ -57,6 +57,7 @@ namespace ZALREDOR
                 Bt.ScanLib.Control.btScanEnable();
 
                 ds_Role = sv.F_H000_GetRoleList(SysVariable.gStr_UserId);
+                Role_Check();
 
                 txt_TransNo.Text = "PSM" + DateTime.Now.ToString("yyyyMMddHHmmss");
 
@@ -567,7 +568,7 @@ namespace ZALREDOR
             }
             else//不需输入sn
             {
-                DataRow[] drs1 = stockTable.Select("SRC_POSITION_ID='" + position_fr + "' and F_CODE='" + sapCode + "'");
+                DataRow[] drs1 = stockTable.Select("SRC_POSITION_ID='" + position_fr + "' and DES_POSITION_ID='" + position_to + "' and F_CODE='" + sapCode + "'");
 
                 if (drs1 != null && drs1.Length > 0)
                 {
@@ -922,7 +923,7 @@ namespace ZALREDOR
                 DataRow[] drs = stockTable.Select("F_CODE='" + fcode + "' AND SRC_POSITION_ID='" + position + "'");
                 if (drs != null && drs.Length > 0)
                 {
-                    inCount = Convert.ToInt32(drs[0]["STOCK_MOVE_QTY"]);
+                    foreach (DataRow d in drs) inCount += Convert.ToInt32(d["STOCK_MOVE_QTY"]);
                     existsRow = drs[0];
                 }
             }
