@@ -9,12 +9,12 @@ namespace ZALREDOR.Server
     public partial class ws
     {
         #region 材料入库 (PLP3010)、个别入库 (HT0030)
-        /// <summary>箱的当前在库（CURR_QTY > 0）：状态、部品、批号、数量、货架位、有效期</summary>
+        /// <summary>箱的当前在库（CURR_QTY > 0）：状态、部品、批号、数量、货架位、有效期（没有有效期的箱不过期）</summary>
         [WebMethod]
         public DataSet PLP3115_PART_STOCK_DTL(string receiveId, string boxNo)
         {
             return Store.Select("SELECT S.STATUS_FLAG, S.PART_CD, P.PART_NAME, S.RECEIVE_ID, S.PART_LOT, S.BOX_NO, S.CURR_QTY,"
-                + " S.POSITION_CD, O.POSITION_NAME, S.EFFECTIVE_DT FROM T_PART_STOCK_DTL S"
+                + " S.POSITION_CD, O.POSITION_NAME, IFNULL(S.EFFECTIVE_DT, '9999-12-31 00:00:00') AS EFFECTIVE_DT FROM T_PART_STOCK_DTL S"
                 + " LEFT JOIN M_PART P ON P.PART_CD = S.PART_CD LEFT JOIN M_POSITION O ON O.POSITION_CD = S.POSITION_CD"
                 + " WHERE S.RECEIVE_ID = @p0 AND S.BOX_NO = @p1 AND S.CURR_QTY > 0", receiveId, boxNo);
         }
