@@ -58,7 +58,7 @@ namespace ZALREDOR.Server
         [WebMethod]
         public DataSet PLP5041_GetDictList(string dictType)
         {
-            return Store.Select("SELECT DICT_CD, DICT_NAME FROM M_DICT WHERE DICT_TYPE = @p0 ORDER BY DICT_CD", dictType);
+            return GetDictList(dictType);
         }
 
         /// <summary>入库单号的累计入库数量 (一行；无记录时为 NULL)</summary>

@@ -16,7 +16,7 @@ namespace ZALREDOR.Server
         [WebMethod]
         public DataSet PLP3051_GetDictList(string dictType)
         {
-            return Store.Select("SELECT DICT_CD, DICT_NAME FROM M_DICT WHERE DICT_TYPE = @p0 ORDER BY DICT_CD", dictType);
+            return GetDictList(dictType);
         }
 
         /// <summary>工程的产线：产线ID、产线名</summary>

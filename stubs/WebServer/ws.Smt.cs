@@ -23,7 +23,7 @@ namespace ZALREDOR.Server
         [WebMethod]
         public DataSet PLP4025_GetDictList()
         {
-            return Store.Select("SELECT DICT_CD, DICT_NAME FROM M_DICT WHERE DICT_TYPE = 'L39' ORDER BY DICT_CD");
+            return GetDictList("L39");
         }
 
         /// <summary>该日有 SMT 计划的机种；产线、AB面 为空时不限</summary>
@@ -155,7 +155,7 @@ namespace ZALREDOR.Server
         [WebMethod]
         public bool PLP4020_IsUserExists(string userId)
         {
-            return Store.Select("SELECT 1 FROM M_USER WHERE USER_CD = @p0", userId).Tables[0].Rows.Count > 0;
+            return GetUserName(userId).Tables[0].Rows.Count > 0;
         }
 
         /// <summary>该次照合已扫描的行数</summary>
