@@ -16,8 +16,6 @@ INSERT INTO M_STOCK VALUES ('M1301','材料仓库'),('M1302','备件仓库'),('M
 INSERT INTO M_POSITION VALUES ('A-01-01','材料A区01架01层','M1301'),('A-01-02','材料A区01架02层','M1301'),('B-01-01','备件B区01架','M1302'),('ZP-01-01','成品01库位','M1303');
 INSERT INTO M_PART VALUES ('P1001','螺丝M3','T01','钢'),('P1002','垫片','T01','铜'),('P2001','抛光油','T02','油');
 
--- ===== 材料 =====
-
 -- ===== 成品入库/出货 (HT0060, HT0070)、成品菜单 (PMCBH001) =====
 INSERT INTO M_ROLE_FUNC (ROLE_ID, FORM_ID, FUNC_ID) VALUES
  ('ADMIN','PMCBH001_2','BTN_01'),('ADMIN','PMCBH001_2','BTN_02'),('ADMIN','PMCBH001_2','BTN_03'),('ADMIN','PMCBH001_2','BTN_04'),

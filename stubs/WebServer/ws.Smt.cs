@@ -73,15 +73,10 @@ namespace ZALREDOR.Server
             return t.Rows.Count > 0 ? t.Rows[0][0].ToString() : "";
         }
 
-        /// <summary>照合画面打开时：删除该计划未完成的照合（画面总是从新的 SEQ 开始）</summary>
+        /// <summary>照合画面打开时（结果不用）：画面总是从新的 SEQ 开始，不改存储（别的终端进行中的照合不可删除）</summary>
         [WebMethod]
         public void F_PLP4020_0(string scheduleId)
         {
-            using (Store db = new Store())
-            {
-                db.Exec("DELETE FROM T_SMT_SCAN_CHECK WHERE SCHEDULE_ID = @p0 AND COMPLETE_FLG = '0'", scheduleId);
-                db.Commit();
-            }
         }
 
         /// <summary>计划的 SMT 物料表（按格板顺序），PART_CD_OR 为最近登记的 OR 部品</summary>
