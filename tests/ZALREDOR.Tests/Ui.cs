@@ -24,6 +24,7 @@ namespace ZALREDOR.Tests
     {
         static readonly string Root = FindRoot();
         static string db, pristine;
+        static DateTime made;
         static Process server;
         static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
         static readonly Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>();
@@ -64,6 +65,7 @@ namespace ZALREDOR.Tests
                 catch { if (i > 120) throw; Thread.Sleep(500); }
             }
             File.Copy(db, pristine, true);
+            made = DateTime.Today;
         }
 
         /// <summary>以操作员 userId 运行一个测试：恢复样本数据，在 UI 线程上执行，最后关闭所有画面</summary>
@@ -75,6 +77,8 @@ namespace ZALREDOR.Tests
             {
                 try
                 {
+                    // 样本数据的日期（计划日等）在建库时取当天：过了零点则重建
+                    if (server != null && made != DateTime.Today) { server.Kill(); server.WaitForExit(); server = null; }
                     if (server == null) StartServer();
                     File.Copy(pristine, db, true);
                     SysVariable.gStr_UserId = userId;
