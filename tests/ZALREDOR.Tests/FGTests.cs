@@ -35,11 +35,6 @@ namespace ZALREDOR.Tests
             return t == null ? new string[0] : t.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
         }
 
-        static string Store(string sql)
-        {
-            return string.Join(";", Ui.Store(sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
-        }
-
         // 成品入库：托盘的SN和数量品入到库位，入库后库位查询可见
         [Fact]
         public void StockInPalletAndQuantityShowsOnQuery()
@@ -66,8 +61,8 @@ namespace ZALREDOR.Tests
                 Ui.Click(f, "BTN_10");
                 Assert.Equal(new[] { SysVariable.MSG_PLP5041_009 }, Ui.Messages);
                 Assert.Equal("FGSN001|FG-B01|1001;FGSN002|FG-B01|1001;FGSN003|FG-B01|1001",
-                    Store("SELECT PRODUCT_SNO, POSITION_ID, SAP_LOCATION FROM FG_STOCK_SN WHERE POSITION_ID = 'FG-B01' ORDER BY 1"));
-                Assert.Equal("0", Store("SELECT COUNT(*) FROM FG_PALLET_SN WHERE INSTOCK_FLG = '0'"));
+                    Ui.Rows("SELECT PRODUCT_SNO, POSITION_ID, SAP_LOCATION FROM FG_STOCK_SN WHERE POSITION_ID = 'FG-B01' ORDER BY 1"));
+                Assert.Equal("0", Ui.Rows("SELECT COUNT(*) FROM FG_PALLET_SN WHERE INSTOCK_FLG = '0'"));
                 Assert.Equal(new[] { "FGS100|3|1001", "FGS200|5|1001", "FGS200|20|1002" }, Query("ScanBinLo", "ZP-FG-B01"));
             });
         }
@@ -94,7 +89,7 @@ namespace ZALREDOR.Tests
                 Ui.Click(f, "BTN_10");
                 Assert.Equal(new[] { SysVariable.MSG_PLP5051_008 }, Ui.Messages);
                 Assert.Equal("FGS100|2|CO8001;FGS200|30|CO8001",
-                    Store("SELECT F_CODE, STOCK_OUT_QTY, CUSTOM_ORDER_NO FROM FG_STOCK_OUT WHERE STOCK_OUT_NO = 'FGPL01' ORDER BY 1"));
+                    Ui.Rows("SELECT F_CODE, STOCK_OUT_QTY, CUSTOM_ORDER_NO FROM FG_STOCK_OUT WHERE STOCK_OUT_NO = 'FGPL01' ORDER BY 1"));
                 Assert.Equal(new[] { "FGS200|20|1001" }, Query("ScanBinLo", "ZP-FG-A01"));
                 Assert.Empty(Query("ScanPdtSN", "%FGSN010"));
                 Assert.Equal(string.Format(SysVariable.MSG_PLP5090_003, "FGSN010", "成品SN"), Ui.Messages.Last());
@@ -114,8 +109,8 @@ namespace ZALREDOR.Tests
                 Ui.Click(f, "BTN_01");
                 Ui.Click(f, "BTN_10");
                 Assert.Equal(new[] { SysVariable.MSG_PLP5051_008 }, Ui.Messages);
-                Assert.Equal("", Store("SELECT * FROM FG_STOCK WHERE POSITION_ID = 'FG-A01'") + Store("SELECT * FROM FG_STOCK_SN WHERE POSITION_ID = 'FG-A01'"));
-                Assert.Equal("FGSN010;FGSN011", Store("SELECT PRODUCT_SNO FROM FG_STOCK_OUT_SN WHERE STOCK_OUT_NO LIKE 'SSO2%' AND STOCK_OUT_NO <> 'SSO20240104090000' ORDER BY 1"));
+                Assert.Equal("", Ui.Rows("SELECT * FROM FG_STOCK WHERE POSITION_ID = 'FG-A01'") + Ui.Rows("SELECT * FROM FG_STOCK_SN WHERE POSITION_ID = 'FG-A01'"));
+                Assert.Equal("FGSN010;FGSN011", Ui.Rows("SELECT PRODUCT_SNO FROM FG_STOCK_OUT_SN WHERE STOCK_OUT_NO LIKE 'SSO2%' AND STOCK_OUT_NO <> 'SSO20240104090000' ORDER BY 1"));
             });
         }
 
@@ -232,7 +227,7 @@ namespace ZALREDOR.Tests
                     string.Format(SysVariable.MSG_PLP5051_003, "FGS100", "FGSN020"), string.Format(SysVariable.MSG_PLP5051_004, "FGS100", "FGSN004"),
                     string.Format(SysVariable.MSG_PLP5051_005, "FGS100", "FGSN010", "FG-A02"), string.Format(SysVariable.MSG_PLP5051_007, "FGS200", "FG-A01"),
                     SysVariable.MSG_PLP5080_008, SysVariable.MSG_PLP5051_009 }, Ui.Messages);
-                Assert.Equal("FGS200|FG-A01|49;FGS200|FG-A02|1", Store("SELECT F_CODE, POSITION_ID, QTY FROM FG_STOCK WHERE F_CODE = 'FGS200' ORDER BY 2"));
+                Assert.Equal("FGS200|FG-A01|49;FGS200|FG-A02|1", Ui.Rows("SELECT F_CODE, POSITION_ID, QTY FROM FG_STOCK WHERE F_CODE = 'FGS200' ORDER BY 2"));
             });
         }
 

@@ -16,11 +16,6 @@ namespace ZALREDOR.Tests
             try { act(form); } finally { Ui.Click(form, "BTN_10"); }
         }
 
-        static string Row(string sql)
-        {
-            return string.Join(" ", Ui.Store(sql).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
-        }
-
         // 成品入库：货架位、铲托、两张成品标签，各标签立即入库，显示订单的待/总数量
         [Fact]
         public void HT0060StocksLabelsOntoPalletAtShelf()
@@ -40,8 +35,8 @@ namespace ZALREDOR.Tests
                 Assert.Equal("PR601", Ui.Find<TextBox>(f, "txt_PRODUCT_ID").Text);
                 Assert.Equal("10.00", Ui.Find<TextBox>(f, "txt_Qty").Text);
                 Assert.Equal("10.00/30.00", Ui.Find<TextBox>(f, "txt_RemainBoxCount").Text);
-                Assert.Equal("G6L001 T-G6P01 ZP-06-01 10 U001 ZP-06-01 G6L002 T-G6P01 ZP-06-01 10 U001 ZP-06-01",
-                    Row("SELECT S.LABEL_ID, S.T_PRODUCT_BOX_NAME, S.POSITION_CD, S.CURR_QTY, S.IN_USER, L.POSITION_CD AS AT FROM T_PRODUCT_STOCK S"
+                Assert.Equal("G6L001|T-G6P01|ZP-06-01|10|U001|ZP-06-01;G6L002|T-G6P01|ZP-06-01|10|U001|ZP-06-01",
+                    Ui.Rows("SELECT S.LABEL_ID, S.T_PRODUCT_BOX_NAME, S.POSITION_CD, S.CURR_QTY, S.IN_USER, L.POSITION_CD AS AT FROM T_PRODUCT_STOCK S"
                     + " JOIN T_PRODUCT_LABEL L ON L.LABEL_ID = S.LABEL_ID WHERE S.LABEL_ID LIKE 'G6%' ORDER BY 1"));
             }));
         }
@@ -55,14 +50,14 @@ namespace ZALREDOR.Tests
                 Ui.Scan("CH^G7H01");
                 Ui.Scan("CB^G7P01");
                 Assert.Equal("10.00", Ui.Find<TextBox>(f, "txt_Qty").Text);
-                Assert.Equal("M2002", Row("SELECT OUT_STATUS FROM T_OUT_PLAN WHERE OUT_PLAN_ID = 'G7H01'"));
+                Assert.Equal("M2002", Ui.Rows("SELECT OUT_STATUS FROM T_OUT_PLAN WHERE OUT_PLAN_ID = 'G7H01'"));
                 Ui.Scan("CB^G7P02");
                 Assert.Empty(Ui.Messages);
                 Assert.Equal("T-G7P02", Ui.Find<TextBox>(f, "txt_CB_ID").Text);
                 Assert.Equal("10.00", Ui.Find<TextBox>(f, "txt_Qty").Text);
-                Assert.Equal("M2003 U001", Row("SELECT OUT_STATUS, UPDATE_USER FROM T_OUT_PLAN WHERE OUT_PLAN_ID = 'G7H01'"));
-                Assert.Equal("3 20", Row("SELECT COUNT(*), SUM(QTY) FROM T_PRODUCT_OUT WHERE OUT_PLAN_ID = 'G7H01'"));
-                Assert.Equal("0", Row("SELECT SUM(CURR_QTY) FROM T_PRODUCT_STOCK WHERE T_PRODUCT_BOX_NAME IN ('T-G7P01','T-G7P02')"));
+                Assert.Equal("M2003|U001", Ui.Rows("SELECT OUT_STATUS, UPDATE_USER FROM T_OUT_PLAN WHERE OUT_PLAN_ID = 'G7H01'"));
+                Assert.Equal("3|20", Ui.Rows("SELECT COUNT(*), SUM(QTY) FROM T_PRODUCT_OUT WHERE OUT_PLAN_ID = 'G7H01'"));
+                Assert.Equal("0", Ui.Rows("SELECT SUM(CURR_QTY) FROM T_PRODUCT_STOCK WHERE T_PRODUCT_BOX_NAME IN ('T-G7P01','T-G7P02')"));
             }));
         }
 
@@ -98,7 +93,7 @@ namespace ZALREDOR.Tests
                 }
                 Assert.Equal(new[] { SysVariable.MSG_PLP3010_008, SysVariable.MSG_PLP3010_006, SysVariable.MSG_HT0060_001, SysVariable.MSG_HT0060_007,
                     SysVariable.MSG_HT0060_008, SysVariable.MSG_HT0060_002, SysVariable.MSG_HT0060_005, SysVariable.MSG_HT0060_003, SysVariable.MSG_HT0060_006 }, Ui.Messages);
-                Assert.Equal("0", Row("SELECT COUNT(*) FROM T_PRODUCT_STOCK WHERE LABEL_ID LIKE 'G6%' OR T_PRODUCT_BOX_NAME = 'T-G6P01'"));
+                Assert.Equal("0", Ui.Rows("SELECT COUNT(*) FROM T_PRODUCT_STOCK WHERE LABEL_ID LIKE 'G6%' OR T_PRODUCT_BOX_NAME = 'T-G6P01'"));
             }));
         }
 
@@ -114,7 +109,7 @@ namespace ZALREDOR.Tests
                 }
                 Assert.Equal(new[] { SysVariable.MSG_HT0070_002, SysVariable.MSG_HT0070_001, SysVariable.MSG_HT0070_007,
                     SysVariable.MSG_HT0060_008, SysVariable.MSG_HT0070_006, SysVariable.MSG_HT0070_003 }, Ui.Messages);
-                Assert.Equal("M2001 0", Row("SELECT OUT_STATUS, (SELECT COUNT(*) FROM T_PRODUCT_OUT WHERE OUT_PLAN_ID = 'G7H01') FROM T_OUT_PLAN WHERE OUT_PLAN_ID = 'G7H01'"));
+                Assert.Equal("M2001|0", Ui.Rows("SELECT OUT_STATUS, (SELECT COUNT(*) FROM T_PRODUCT_OUT WHERE OUT_PLAN_ID = 'G7H01') FROM T_OUT_PLAN WHERE OUT_PLAN_ID = 'G7H01'"));
             }));
         }
     }

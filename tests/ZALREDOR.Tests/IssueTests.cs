@@ -7,11 +7,6 @@ namespace ZALREDOR.Tests
     // 材料出库：HT0010 附件出库、HT0020 个别出库、PLP3117 临时出库、PLP3020 部品在库检索、PLP3060 部品仓库退料
     public class IssueTests
     {
-        static string Qty(string receiveId, string boxNo)
-        {
-            return Ui.Store("SELECT CURR_QTY FROM T_PART_STOCK_DTL WHERE RECEIVE_ID = '" + receiveId + "' AND BOX_NO = '" + boxNo + "'").Rows[0][0].ToString();
-        }
-
         static string His(string receiveId, string columns)
         {
             return string.Join("|", Ui.Store("SELECT " + columns + " FROM T_PART_STOCK_HIS WHERE RECEIVE_ID = '" + receiveId + "' ORDER BY HIS_ID").Rows[0].ItemArray);
@@ -41,8 +36,8 @@ namespace ZALREDOR.Tests
                 Assert.Equal("10.00", Ui.Find<TextBox>(f, "txt_Qty").Text);
                 Ui.Click(f, "BTN_01");
                 Assert.Equal(new[] { SysVariable.MSG_HT0010_009, SysVariable.MSG_HT0010_009 }, Ui.Messages);
-                Assert.Equal("0", Qty("I8001", "1"));
-                Assert.Equal("40", Qty("I8002", "1"));
+                Assert.Equal("0", Ui.Stock("I8001", "1"));
+                Assert.Equal("40", Ui.Stock("I8002", "1"));
                 Assert.Equal("40", Ui.Store("SELECT OUT_QTY FROM T_PART_OUT_PLAN WHERE WORK_ORDER_NO = 'W8001' AND PART_CD = 'P8001'").Rows[0][0]);
                 Assert.Equal("-10|OUT|W8001|U002|U001|HT0010|A-01-02", His("I8002", "QTY, OPER_TYPE, REF_NO, RESPONSIBLE_USER, USER_ID, FORM_ID, POSITION_CD"));
             });
@@ -66,13 +61,13 @@ namespace ZALREDOR.Tests
                 });
                 Ui.Click(f, "BTN_01");
                 Assert.Equal(new[] { SysVariable.MSG_HT0010_010, SysVariable.MSG_204, SysVariable.MSG_204 }, Ui.Messages);
-                Assert.Equal("50", Qty("I8002", "2"));
+                Assert.Equal("50", Ui.Stock("I8002", "2"));
 
                 Ui.Messages.Clear();
                 Ui.OnDialog<PLP6001>(d => Override(d, "U003", "9999"));
                 Ui.Click(f, "BTN_01");
                 Assert.Equal(new[] { SysVariable.MSG_HT0010_010, SysVariable.MSG_HT0010_009 }, Ui.Messages);
-                Assert.Equal("10", Qty("I8002", "2"));
+                Assert.Equal("10", Ui.Stock("I8002", "2"));
             });
         }
 
@@ -101,8 +96,8 @@ namespace ZALREDOR.Tests
                 Ui.Scan("XX^1");
                 Assert.Equal(new[] { SysVariable.MSG_PLP3010_013, SysVariable.MSG_PLP3010_014, SysVariable.MSG_HT0010_003, SysVariable.MSG_HT0010_005,
                     SysVariable.MSG_HT0010_012, SysVariable.MSG_HT0010_007, SysVariable.MSG_HT0010_011, SysVariable.MSG_HT0060_006 }, Ui.Messages);
-                Assert.Equal("30", Qty("I8001", "1"));
-                Assert.Equal("10", Qty("I8003", "1"));
+                Assert.Equal("30", Ui.Stock("I8001", "1"));
+                Assert.Equal("10", Ui.Stock("I8003", "1"));
                 Assert.Equal("0", Ui.Store("SELECT COUNT(*) FROM T_PART_STOCK_HIS WHERE RECEIVE_ID LIKE 'I8%'").Rows[0][0]);
             });
         }
@@ -125,7 +120,7 @@ namespace ZALREDOR.Tests
                 Ui.Find<TextBox>(f, "txt_Qty").Text = "12";
                 Ui.Click(f, "BTN_01");
                 Assert.Equal(new[] { SysVariable.MSG_HT0020_001, SysVariable.MSG_HT0010_014, SysVariable.MSG_HT0020_003 }, Ui.Messages);
-                Assert.Equal("18", Qty("I8001", "1"));
+                Assert.Equal("18", Ui.Stock("I8001", "1"));
                 Assert.Equal("-12|PL8001|M2801|U002|HT0020", His("I8001", "QTY, REF_NO, REASON_CD, RESPONSIBLE_USER, FORM_ID"));
             });
         }
@@ -145,7 +140,7 @@ namespace ZALREDOR.Tests
                 Ui.Click(f, "BTN_OK_OUT");
                 Assert.Equal(new[] { SysVariable.MSG_PLP3115_009 }, Ui.Messages);
                 Assert.Equal("", Ui.Find<TextBox>(f, "txtBillOut").Text);
-                Assert.Equal("44.5", Qty("I8002", "1"));
+                Assert.Equal("44.5", Ui.Stock("I8002", "1"));
                 Assert.Equal("-5.5|欠品出库|U001|PLP3117", His("I8002", "QTY, REMARK, USER_ID, FORM_ID"));
 
                 string part = null;
@@ -171,7 +166,7 @@ namespace ZALREDOR.Tests
                 Ui.Find<TextBox>(f, "txtQtyOut").Text = "0";
                 Ui.Click(f, "BTN_OK_OUT");
                 Assert.Equal(new[] { SysVariable.MSG_PLP3115_003, SysVariable.MSG_PLP3115_007, SysVariable.MSG_PLP3115_019, SysVariable.MSG_PLP3115_018 }, Ui.Messages);
-                Assert.Equal("50", Qty("I8002", "1"));
+                Assert.Equal("50", Ui.Stock("I8002", "1"));
             });
         }
 

@@ -39,11 +39,6 @@ namespace ZALREDOR.Tests
             Ui.Pump(100);
         }
 
-        static string Stock(string receiveId, string boxNo)
-        {
-            return Ui.Store("SELECT CURR_QTY FROM T_PART_STOCK_DTL WHERE RECEIVE_ID = '" + receiveId + "' AND BOX_NO = '" + boxNo + "'").Rows[0][0].ToString();
-        }
-
         static string Picked(string receiveId)
         {
             return Ui.Store("SELECT IFNULL(SUM(OUT_QTY), 0) FROM T_PLAN_ASSIGN_DTL WHERE RECEIVE_ID = '" + receiveId + "'").Rows[0][0].ToString();
@@ -94,8 +89,8 @@ namespace ZALREDOR.Tests
                 Ui.Click(menu, "BTN_PLP3055_1");
                 Check();
                 Assert.Equal(new[] { SysVariable.MSG_PLP3050_009, SysVariable.MSG_PLP3050_008 }, Ui.Messages);
-                Assert.Equal("0", Stock("R9001", "1"));
-                Assert.Equal("50", Stock("R9001", "2"));
+                Assert.Equal("0", Ui.Stock("R9001", "1"));
+                Assert.Equal("50", Ui.Stock("R9001", "2"));
                 Assert.Equal("L2705", Ui.Store("SELECT STATUS FROM T_PLAN_SCHEDULE WHERE SCHEDULE_ID = 'S9001'").Rows[0][0]);
                 Assert.Equal("-150", Ui.Store("SELECT SUM(QTY) FROM T_PART_STOCK_HIS WHERE RECEIVE_ID = 'R9001' AND OPER_TYPE = 'OUT' AND REASON_CD = 'L4502'").Rows[0][0]);
             });
@@ -139,7 +134,7 @@ namespace ZALREDOR.Tests
             }));
             Assert.Equal(SysVariable.MSG_PLP3055_002, text);
             Assert.Equal("30", Picked("R9002"));
-            Assert.Equal("100", Stock("R9002", "1"));   // 出库确定之前在库不变
+            Assert.Equal("100", Ui.Stock("R9002", "1"));   // 出库确定之前在库不变
         }
 
         // PLP3055 的拒绝：无拣货的出库确定、非部品标签、无在库、锁定、IQC 不合格、过期、不在清单、已拣完
@@ -196,8 +191,8 @@ namespace ZALREDOR.Tests
             });
             Assert.Equal(new[] { SysVariable.MSG_PLP3051_005, SysVariable.MSG_PLP3050_019, SysVariable.MSG_PLP3050_001,
                 SysVariable.MSG_PLP3050_009, SysVariable.MSG_PLP3050_008, SysVariable.MSG_PLP3050_018 }, Ui.Messages);
-            Assert.Equal("0", Stock("R9007", "1"));
-            Assert.Equal("20", Stock("R9007", "2"));
+            Assert.Equal("0", Ui.Stock("R9007", "1"));
+            Assert.Equal("20", Ui.Stock("R9007", "2"));
             Assert.Equal("L2705", Ui.Store("SELECT ORDER_STATUS FROM T_PLAN_ORDER_TIME WHERE SCHEDULE_ID = 'S9003' AND SEQ = '1'").Rows[0][0]);
             Assert.Equal("L2701", Ui.Store("SELECT ORDER_STATUS FROM T_PLAN_ORDER_TIME WHERE SCHEDULE_ID = 'S9003' AND SEQ = '2'").Rows[0][0]);
         }
@@ -224,8 +219,8 @@ namespace ZALREDOR.Tests
                 Ui.Click(f, "BTN_10");
             });
             Assert.Equal(new[] { SysVariable.MSG_PLP6000_006, SysVariable.MSG_PLP6000_008, SysVariable.MSG_PLP6000_006 }, Ui.Messages);
-            Assert.Equal("0", Stock("R9009", "1"));
-            Assert.Equal("20", Stock("R9010", "1"));
+            Assert.Equal("0", Ui.Stock("R9009", "1"));
+            Assert.Equal("20", Ui.Stock("R9010", "1"));
             Assert.Equal("80", Ui.Store("SELECT SUM(OUT_QTY) FROM T_PLAN_OUT_REC WHERE ORDER_NO = 'P-9000000001'").Rows[0][0]);
         }
 
@@ -245,7 +240,7 @@ namespace ZALREDOR.Tests
                 Ui.Scan("B,R9010,P9004,L9B,1,50");
                 Ui.OnDialog<PLP6001>(d => Ui.Find<Button>(d, "BTN_CLOSE").PerformClick());
                 Ui.Click(f, "BTN_02");
-                Assert.Equal("50", Stock("R9010", "1"));
+                Assert.Equal("50", Ui.Stock("R9010", "1"));
                 Ui.OnDialog<PLP6001>(d =>
                 {
                     Ui.Find<TextBox>(d, "txtUserId").Text = "U003";
@@ -257,7 +252,7 @@ namespace ZALREDOR.Tests
             });
             Assert.Equal(new[] { SysVariable.MSG_PLP6000_002, SysVariable.MSG_PLP6000_001, SysVariable.MSG_PLP3050_014, SysVariable.MSG_PLP6000_004,
                 SysVariable.MSG_PLP3050_021, SysVariable.MSG_PLP6000_006 }, Ui.Messages);
-            Assert.Equal(new[] { "50", "0" }, new[] { Stock("R9009", "1"), Stock("R9010", "1") });
+            Assert.Equal(new[] { "50", "0" }, new[] { Ui.Stock("R9009", "1"), Ui.Stock("R9010", "1") });
         }
 
         // PLP6002：仓库核对（"1"）扫出库单和箱，表格显示已核对；再扫或不在单上的箱被拒绝；产线交接（"2"）另行核对

@@ -18,7 +18,6 @@ namespace ZALREDOR.Tests
 
         static string Text(Form f, string name) { return Ui.Find<Control>(f, name).Text; }
 
-        static string Rows(string sql) { return string.Join("|", Ui.Store(sql).Rows.Cast<DataRow>().SelectMany(r => r.ItemArray)); }
 
         // 材料入库：责任人、货架位后扫描的每箱立即入库，显示入荷单剩余的箱数和数量
         [Fact]
@@ -36,9 +35,9 @@ namespace ZALREDOR.Tests
                 Assert.Equal("0.00/1,320.00", Text(f, "txt_RemainQty"));
                 Assert.Empty(Ui.Messages);
             }));
-            Assert.Equal("1|A-01-01|100|2|A-01-01|1190", Rows("SELECT BOX_NO, POSITION_CD, CURR_QTY FROM T_PART_STOCK_DTL WHERE RECEIVE_ID='R7001' ORDER BY BOX_NO"));
-            Assert.Equal("M0901|M0901|M0902", Rows("SELECT INSTOCK_FLG FROM T_PART_RECEIVE_DTL WHERE RECEIVE_ID='R7001' ORDER BY BOX_NO"));
-            Assert.Equal("2|1290|U002|U001|PLP3010", Rows("SELECT COUNT(*), SUM(QTY), MAX(RESPONSIBLE_USER), MAX(USER_ID), MAX(FORM_ID) FROM T_PART_STOCK_HIS WHERE RECEIVE_ID='R7001' AND OPER_TYPE='IN'"));
+            Assert.Equal("1|A-01-01|100;2|A-01-01|1190", Ui.Rows("SELECT BOX_NO, POSITION_CD, CURR_QTY FROM T_PART_STOCK_DTL WHERE RECEIVE_ID='R7001' ORDER BY BOX_NO"));
+            Assert.Equal("M0901;M0901;M0902", Ui.Rows("SELECT INSTOCK_FLG FROM T_PART_RECEIVE_DTL WHERE RECEIVE_ID='R7001' ORDER BY BOX_NO"));
+            Assert.Equal("2|1290|U002|U001|PLP3010", Ui.Rows("SELECT COUNT(*), SUM(QTY), MAX(RESPONSIBLE_USER), MAX(USER_ID), MAX(FORM_ID) FROM T_PART_STOCK_HIS WHERE RECEIVE_ID='R7001' AND OPER_TYPE='IN'"));
         }
 
         // 个别入库：已出库的箱以入库理由 (M32) 重新入库到扫描的货架位
@@ -57,8 +56,8 @@ namespace ZALREDOR.Tests
                 Ui.Click(f, "BTN_01");
                 Assert.Equal(new[] { SysVariable.MSG_HT0030_003, SysVariable.MSG_HT0030_003 }, Ui.Messages);
             }));
-            Assert.Equal("R7003|A-01-02|80|R7005|A-01-02|55", Rows("SELECT RECEIVE_ID, POSITION_CD, CURR_QTY FROM T_PART_STOCK_DTL WHERE RECEIVE_ID IN ('R7003','R7005') ORDER BY 1"));
-            Assert.Equal("80|M3202|U002|HT0030|55|M3202|U002|HT0030", Rows("SELECT QTY, REASON_CD, RESPONSIBLE_USER, FORM_ID FROM T_PART_STOCK_HIS WHERE RECEIVE_ID IN ('R7003','R7005') ORDER BY RECEIVE_ID"));
+            Assert.Equal("R7003|A-01-02|80;R7005|A-01-02|55", Ui.Rows("SELECT RECEIVE_ID, POSITION_CD, CURR_QTY FROM T_PART_STOCK_DTL WHERE RECEIVE_ID IN ('R7003','R7005') ORDER BY 1"));
+            Assert.Equal("80|M3202|U002|HT0030;55|M3202|U002|HT0030", Ui.Rows("SELECT QTY, REASON_CD, RESPONSIBLE_USER, FORM_ID FROM T_PART_STOCK_HIS WHERE RECEIVE_ID IN ('R7003','R7005') ORDER BY RECEIVE_ID"));
         }
 
         // 在库调整：扫描在库箱，选理由、输入新数量后保存；明细 (PLP3116) 显示该部品可出库的箱和合计
@@ -88,8 +87,8 @@ namespace ZALREDOR.Tests
             }));
             Assert.Equal("1,540.00", total);   // R7002-1 的 50 + R7004-1 的 1490；锁定的 R7004-2 不算
             Assert.Equal(2, rows);
-            Assert.Equal("1490", Rows("SELECT CURR_QTY FROM T_PART_STOCK_DTL WHERE RECEIVE_ID='R7004' AND BOX_NO='1'"));
-            Assert.Equal("-10|M2202|ADJUST|U001", Rows("SELECT QTY, REASON_CD, OPER_TYPE, USER_ID FROM T_PART_STOCK_HIS WHERE RECEIVE_ID='R7004'"));
+            Assert.Equal("1490", Ui.Rows("SELECT CURR_QTY FROM T_PART_STOCK_DTL WHERE RECEIVE_ID='R7004' AND BOX_NO='1'"));
+            Assert.Equal("-10|M2202|ADJUST|U001", Ui.Rows("SELECT QTY, REASON_CD, OPER_TYPE, USER_ID FROM T_PART_STOCK_HIS WHERE RECEIVE_ID='R7004'"));
         }
 
         // 盘点：选今天的计划，扫描的箱显示账面数量，保存（原数量或改过的数量）记入该计划
@@ -111,7 +110,7 @@ namespace ZALREDOR.Tests
                 Assert.Empty(Ui.Messages);
                 Assert.Equal("", Text(f, "txtReceiveId"));
             }));
-            Assert.Equal("C7001|R7002|50|48|U001|C7001|R7004|1500|1500|U001", Rows("SELECT CHECK_SCHEDULE_ID, RECEIVE_ID, BOOK_QTY, CHECK_QTY, CHECK_USER FROM T_CHECK_RESULT ORDER BY RECEIVE_ID"));
+            Assert.Equal("C7001|R7002|50|48|U001;C7001|R7004|1500|1500|U001", Ui.Rows("SELECT CHECK_SCHEDULE_ID, RECEIVE_ID, BOOK_QTY, CHECK_QTY, CHECK_USER FROM T_CHECK_RESULT ORDER BY RECEIVE_ID"));
         }
 
         // 材料入库的拒绝：责任人、货架位的顺序和存在，材料仓库以外的货架位，已在库、无收货记录、IQC 不合格、非待入库的箱
@@ -126,7 +125,7 @@ namespace ZALREDOR.Tests
                     SysVariable.MSG_PLP3010_007, SysVariable.MSG_PLP3010_012, SysVariable.MSG_PLP3010_009, SysVariable.MSG_PLP3010_010,
                     SysVariable.MSG_PLP3010_011, SysVariable.MSG_HT0060_006 }, Ui.Messages);
             }));
-            Assert.Equal("0|0", Rows("SELECT (SELECT COUNT(*) FROM T_PART_STOCK_DTL WHERE RECEIVE_ID='R7001'), (SELECT COUNT(*) FROM T_PART_STOCK_HIS WHERE RECEIVE_ID LIKE 'R7%')"));
+            Assert.Equal("0|0", Ui.Rows("SELECT (SELECT COUNT(*) FROM T_PART_STOCK_DTL WHERE RECEIVE_ID='R7001'), (SELECT COUNT(*) FROM T_PART_STOCK_HIS WHERE RECEIVE_ID LIKE 'R7%')"));
         }
 
         // 个别入库的拒绝：在库的箱、没有记录的箱；没选入库理由时不保存
@@ -139,7 +138,7 @@ namespace ZALREDOR.Tests
                 Ui.Click(f, "BTN_01");
                 Assert.Equal(new[] { SysVariable.MSG_PLP3010_012, SysVariable.MSG_PLP3010_015, SysVariable.MSG_HT0030_001 }, Ui.Messages);
             }));
-            Assert.Equal("0", Rows("SELECT CURR_QTY FROM T_PART_STOCK_DTL WHERE RECEIVE_ID='R7003'"));
+            Assert.Equal("0", Ui.Rows("SELECT CURR_QTY FROM T_PART_STOCK_DTL WHERE RECEIVE_ID='R7003'"));
         }
 
         // 在库调整的拒绝：不在库的箱、非部品标签、未选理由、数量不足 1
@@ -158,7 +157,7 @@ namespace ZALREDOR.Tests
                 Assert.Equal(new[] { SysVariable.MSG_PLP3100_002, SysVariable.MSG_PLP3115_003, SysVariable.MSG_PLP3115_005, SysVariable.MSG_PLP3115_010 }, Ui.Messages);
                 Assert.Equal("", Text(f, "txtQtyIn"));
             }));
-            Assert.Equal("1500", Rows("SELECT CURR_QTY FROM T_PART_STOCK_DTL WHERE RECEIVE_ID='R7004' AND BOX_NO='1'"));
+            Assert.Equal("1500", Ui.Rows("SELECT CURR_QTY FROM T_PART_STOCK_DTL WHERE RECEIVE_ID='R7004' AND BOX_NO='1'"));
         }
 
         // 盘点的拒绝：未选计划、未扫描、非部品标签、数量空或非数字；不在库的箱账面为 0
@@ -180,7 +179,7 @@ namespace ZALREDOR.Tests
                 Assert.Equal(new[] { SysVariable.MSG_PLP3135_006, SysVariable.MSG_PLP3135_007, SysVariable.MSG_PLP3135_003,
                     SysVariable.MSG_PLP3135_009, SysVariable.MSG_PLP3135_010 }, Ui.Messages);
             }));
-            Assert.Equal("0", Rows("SELECT COUNT(*) FROM T_CHECK_RESULT"));
+            Assert.Equal("0", Ui.Rows("SELECT COUNT(*) FROM T_CHECK_RESULT"));
         }
     }
 }

@@ -33,15 +33,9 @@ namespace ZALREDOR.Tests
             return f.Controls.Find(name, true).Single().Text;
         }
 
-        // 存储中的查询结果：行以 | 、列以 , 连接
-        static string Rows(string sql)
-        {
-            return string.Join("|", Ui.Store(sql).Rows.Cast<System.Data.DataRow>().Select(r => string.Join(",", r.ItemArray)));
-        }
-
         static string Checks(string schedule, string section)
         {
-            return Rows("SELECT SEQ, LANE, PART_CD, PART_LOT, COMPLETE_FLG FROM T_SMT_SCAN_CHECK WHERE SCHEDULE_ID = '" + schedule + "' AND SECTION_CD = '" + section + "' ORDER BY SEQ, DTL_NO");
+            return Ui.Rows("SELECT SEQ, LANE, PART_CD, PART_LOT, COMPLETE_FLG FROM T_SMT_SCAN_CHECK WHERE SCHEDULE_ID = '" + schedule + "' AND SECTION_CD = '" + section + "' ORDER BY SEQ, DTL_NO");
         }
 
         // 仓库照合：4 个料盘按格板顺序（同一部品的第 2 盘进下一个格板，OR 部品进其所代替部品的格板），完成后产线照合按物料表逐盘照合，最后一盘自动完成
@@ -63,7 +57,7 @@ namespace ZALREDOR.Tests
                     Ui.Click(d, "BTN_OK");
                 });
                 Assert.Equal(new[] { SysVariable.MSG_PLP4020_004 }, Ui.Messages);
-                Assert.Equal("1,T1-F01,S4R0603-10K,A410001,1|1,T1-F02,S4R0603-10K,A410002,1|1,T1-F03,S4C0603-1UF,A410003,1|1,T1-F04,S4IC-LM358B,A410004,1", Checks("S4001", "L3801"));
+                Assert.Equal("1|T1-F01|S4R0603-10K|A410001|1;1|T1-F02|S4R0603-10K|A410002|1;1|T1-F03|S4C0603-1UF|A410003|1;1|T1-F04|S4IC-LM358B|A410004|1", Checks("S4001", "L3801"));
 
                 Choose<PLP4020>("PLP4020", "产线", "SMT1", "L3901", "4F100", "S4001", d =>
                 {
@@ -74,7 +68,7 @@ namespace ZALREDOR.Tests
                     Assert.Equal("", Text(d, "txtSEQ"));
                 });
                 Assert.Equal(new[] { SysVariable.MSG_PLP4020_004, SysVariable.MSG_PLP4020_006 }, Ui.Messages);
-                Assert.Equal("1,T1-F01,S4R0603-10K,A410001,1|1,T1-F02,S4R0603-10K,A410002,1|1,T1-F03,S4C0603-1UF,A410003,1|1,T1-F04,S4IC-LM358B,A410004,1", Checks("S4001", "L3802"));
+                Assert.Equal("1|T1-F01|S4R0603-10K|A410001|1;1|T1-F02|S4R0603-10K|A410002|1;1|T1-F03|S4C0603-1UF|A410003|1;1|T1-F04|S4IC-LM358B|A410004|1", Checks("S4001", "L3802"));
             });
         }
 
@@ -94,7 +88,7 @@ namespace ZALREDOR.Tests
                     });
                 }
                 Assert.Equal(new[] { SysVariable.MSG_PLP4020_004, SysVariable.MSG_PLP4020_006 }, Ui.Messages);
-                Assert.Equal("1,T1-F01,S4C0603-1UF,A420001,1", Checks("S4002", "L3802"));
+                Assert.Equal("1|T1-F01|S4C0603-1UF|A420001|1", Checks("S4002", "L3802"));
             });
         }
 
@@ -120,14 +114,14 @@ namespace ZALREDOR.Tests
                     scanned = Checks("S4001", "L3801");
                     Ui.Click(d, "BTN_CLEAR");
                 });
-                Assert.Equal("1,T1-F03,S4C0603-1UF,A410003,0", scanned);
+                Assert.Equal("1|T1-F03|S4C0603-1UF|A410003|0", scanned);
                 Assert.Equal("", Checks("S4001", "L3801"));
                 Choose<PLP4020>("PLP4020", "产线", "SMT1", "L3901", "4F100", "S4001", d => { Ui.Scan("U001"); Ui.Scan("S4R0603-10K,A410001"); });
                 Choose<PLP4020>("PLP4020", "产线", "SMT2", "L3901", "4F200", "S4003", d => { Ui.Scan("U001"); Ui.Scan("S4C0603-1UF,A400012"); });
                 Assert.Equal(new[] { SysVariable.MSG_PLP4025_001, SysVariable.MSG_PLP4025_002, SysVariable.MSG_PLP4022_001, SysVariable.MSG_PLP4022_004, SysVariable.MSG_PLP4022_004,
                     SysVariable.MSG_PLP4020_001, SysVariable.MSG_PLP4020_002, SysVariable.MSG_PLP4020_008, SysVariable.MSG_PLP4020_012, SysVariable.MSG_PLP4020_013, SysVariable.MSG_PLP4020_002 }, Ui.Messages);
                 Assert.Equal("", Checks("S4001", "L3802"));
-                Assert.Equal("1,T2-F01,S4R0603-10K,A400011,1|1,T2-F02,S4C0603-1UF,A400012,1", Checks("S4003", "L3802"));
+                Assert.Equal("1|T2-F01|S4R0603-10K|A400011|1;1|T2-F02|S4C0603-1UF|A400012|1", Checks("S4003", "L3802"));
             });
         }
 
@@ -150,8 +144,8 @@ namespace ZALREDOR.Tests
                     Assert.Equal("", Text(d, "txtPartCD"));
                 });
                 Assert.Equal(new[] { SysVariable.MSG_PLP4021_003, SysVariable.MSG_PLP4021_003 }, Ui.Messages);
-                Assert.Equal("S4C0603-1UF,S4C0603-1UF-M,U001|S4IC-LM358,S4IC-LM358B,U001|S4R0603-10K,S4R0603-10K-Y,U001",
-                    Rows("SELECT PART_CD, OR_PART_CD, USER_ID FROM T_SMT_OR_PART WHERE SCHEDULE_ID = 'S4001' ORDER BY PART_CD"));
+                Assert.Equal("S4C0603-1UF|S4C0603-1UF-M|U001;S4IC-LM358|S4IC-LM358B|U001;S4R0603-10K|S4R0603-10K-Y|U001",
+                    Ui.Rows("SELECT PART_CD, OR_PART_CD, USER_ID FROM T_SMT_OR_PART WHERE SCHEDULE_ID = 'S4001' ORDER BY PART_CD"));
             });
         }
 
@@ -178,8 +172,8 @@ namespace ZALREDOR.Tests
                     Splice(d, "S4C0603-1UF-M,A400021", "S4C0603-1UF,A400023", "2100");
                 });
                 Assert.Equal(Enumerable.Repeat(SysVariable.MSG_PLP4022_010, 3), Ui.Messages);
-                Assert.Equal("S4C0603-1UF,S4C0603-1UF-M,A400021,1200,U001|S4R0603-10K,S4R0603-10K,A400022,1500,U001|S4C0603-1UF,S4C0603-1UF,A400023,2100,U001",
-                    Rows("SELECT CD_PARTS, PART_CD, PART_LOT, PRODUCT_QTY, USER_ID FROM T_SMT_SPLICE WHERE SCHEDULE_ID = 'S4003' ORDER BY SPLICE_ID"));
+                Assert.Equal("S4C0603-1UF|S4C0603-1UF-M|A400021|1200|U001;S4R0603-10K|S4R0603-10K|A400022|1500|U001;S4C0603-1UF|S4C0603-1UF|A400023|2100|U001",
+                    Ui.Rows("SELECT CD_PARTS, PART_CD, PART_LOT, PRODUCT_QTY, USER_ID FROM T_SMT_SPLICE WHERE SCHEDULE_ID = 'S4003' ORDER BY SPLICE_ID"));
             });
         }
 
@@ -196,7 +190,7 @@ namespace ZALREDOR.Tests
                     Splice(d, "", "S4C0603-1UF,A400012", "100");
                 });
                 Assert.Equal(new[] { SysVariable.MSG_PLP4021_001, SysVariable.MSG_PLP4022_002, SysVariable.MSG_PLP4022_003, SysVariable.MSG_PLP4022_011 }, Ui.Messages);
-                Assert.Equal("0", Rows("SELECT COUNT(*) FROM T_SMT_SPLICE"));
+                Assert.Equal("0", Ui.Rows("SELECT COUNT(*) FROM T_SMT_SPLICE"));
             });
         }
 

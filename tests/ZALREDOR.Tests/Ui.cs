@@ -195,6 +195,18 @@ namespace ZALREDOR.Tests
         }
 
         /// <summary>服务器存储中的查询，用于检查结果</summary>
+        /// <summary>存储中的查询结果：行以 ; 、列以 | 连接</summary>
+        public static string Rows(string sql)
+        {
+            return string.Join(";", Store(sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+        }
+
+        /// <summary>箱的在库数</summary>
+        public static string Stock(string receiveId, string boxNo)
+        {
+            return Rows("SELECT CURR_QTY FROM T_PART_STOCK_DTL WHERE RECEIVE_ID = '" + receiveId + "' AND BOX_NO = '" + boxNo + "'");
+        }
+
         public static DataTable Store(string sql)
         {
             Process p = Process.Start(new ProcessStartInfo("sqlite3", "-header -separator \"\t\" \"" + db + "\" \"" + sql.Replace("\"", "\\\"") + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
