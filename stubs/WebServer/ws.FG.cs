@@ -224,7 +224,7 @@ namespace ZALREDOR.Server
         [WebMethod]
         public DataSet PLP5051_GetSAPByProductCode(string actualFcode, string stockOutNo, string stockOutType)
         {
-            return Store.Select("SELECT F_CODE FROM FG_ITEM_MAP WHERE ACTUAL_FCODE = @p0 ORDER BY F_CODE", actualFcode);
+            return PLP5041_GetFcodeListByFcode(actualFcode);
         }
 
         /// <summary>P/L 中与该品番相同的SAP品番 (无对应关系的品番)</summary>
@@ -245,7 +245,7 @@ namespace ZALREDOR.Server
         [WebMethod]
         public DataSet PLP5051_GetProductSnoIsSNByFcode(string sapFcode, string stockOutNo, string stockOutType)
         {
-            return Store.Select("SELECT SN_TYPE FROM FG_ITEM WHERE F_CODE = @p0", sapFcode);
+            return PLP5041_GetProductSnoIsSNByFcode(sapFcode);
         }
 
         /// <summary>P/L 中该SAP品番的已出数量 (一行)</summary>

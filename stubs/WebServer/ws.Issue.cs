@@ -98,8 +98,7 @@ namespace ZALREDOR.Server
         [WebMethod]
         public DataSet PLP3115_GetScanBoxInfo(string receiveId, string boxNo)
         {
-            return Store.Select("SELECT PART_CD, RECEIVE_ID, PART_LOT, BOX_NO, CURR_QTY, POSITION_CD FROM T_PART_STOCK_DTL"
-                + " WHERE RECEIVE_ID = @p0 AND BOX_NO = @p1 AND CURR_QTY > 0", receiveId, boxNo);
+            return PLP3020_GetPartStockInfo(receiveId, boxNo);
         }
 
         /// <summary>
