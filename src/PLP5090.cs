@@ -327,7 +327,6 @@ namespace ZALREDOR
                 DataGridTableStyle AddTableStyle = new DataGridTableStyle();
                 AddTableStyle.MappingName = "ScRst";
                 ScanResult.TableStyles.Clear();
-                ScanResult.TableStyles.Add(AddTableStyle);
 
                 ds_Rst = sv.PLP5090_GetScanResult(SearchStr, ScTp);
                 DataTable dt_Rst = new DataTable();
@@ -355,6 +354,7 @@ namespace ZALREDOR
                 {//数据找到
                     dt_Rst.TableName = "ScRst";
                     ScanResult.DataSource = dt_Rst;
+                    ScanResult.TableStyles.Add(AddTableStyle);
                     grdStyleSet();
                 }
             }

@@ -28,10 +28,17 @@ namespace ZALREDOR.Tests
         static string[] Query(string radio, string label)
         {
             PLP5090 q = Ui.Open(new PLP5090());
+            string[] rows = Query(q, radio, label);
+            Ui.Click(q, "BTN_05");
+            return rows;
+        }
+
+        // 在已打开的 PLP5090 中再查询一次
+        static string[] Query(PLP5090 q, string radio, string label)
+        {
             Ui.Find<RadioButton>(q, radio).Checked = true;
             Ui.Scan(label);
             DataTable t = Ui.Find<DataGrid>(q, "ScanResult").DataSource as DataTable;
-            Ui.Click(q, "BTN_05");
             return t == null ? new string[0] : t.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
         }
 
@@ -142,15 +149,17 @@ namespace ZALREDOR.Tests
             });
         }
 
-        // 库位查询：按库位、SAP品番、成品SN (扫描或输入后回车)
+        // 库位查询：同一画面中按两个库位、SAP品番、成品SN (扫描或输入后回车)
         [Fact]
         public void QueryByBinPartAndSn()
         {
             Ui.Run("U001", () =>
             {
-                Assert.Equal(new[] { "FGS100|2|1001", "FGS200|50|1001" }, Query("ScanBinLo", "ZP-FG-A01"));
-                Assert.Equal(new[] { "FG-A01|2|1001" }, Query("ScanSapCd", "FGS100"));
+                Ui.Store("UPDATE FG_STOCK SET POSITION_ID = 'FG-A02' WHERE F_CODE = 'FGS200'");
                 PLP5090 q = Ui.Open(new PLP5090());
+                Assert.Equal(new[] { "FGS100|2|1001" }, Query(q, "ScanBinLo", "ZP-FG-A01"));
+                Assert.Equal(new[] { "FGS200|50|1001" }, Query(q, "ScanBinLo", "ZP-FG-A02"));
+                Assert.Equal(new[] { "FG-A01|2|1001" }, Query(q, "ScanSapCd", "FGS100"));
                 Ui.Find<RadioButton>(q, "ScanPdtSN").Checked = true;
                 Type(q, "txt_ShowScan", "FGSN011");
                 Assert.Equal("FGS100|FG-A01|1001", string.Join("|", ((DataTable)Ui.Find<DataGrid>(q, "ScanResult").DataSource).Rows[0].ItemArray));
