@@ -197,20 +197,21 @@ namespace ZALREDOR.Tests
             Assert.Equal("L2701", Ui.Store("SELECT ORDER_STATUS FROM T_PLAN_ORDER_TIME WHERE SCHEDULE_ID = 'S9003' AND SEQ = '2'").Rows[0][0]);
         }
 
-        // PLP6000：扫出库单和两箱，确定后出库（超过预约数时「否」不出库）
+        // PLP6000：扫出库单和两箱，确定后以带出的数量出库（千位以上亦可）；超过预约数时「否」不出库
         [Fact]
         public void OrderIssue()
         {
             Ui.Run("U001", () =>
             {
+                Ui.Store("UPDATE T_PART_STOCK_DTL SET CURR_QTY = 1200 WHERE RECEIVE_ID = 'R9009'; UPDATE T_PLAN_OUT_ORDER_DTL SET PLAN_QTY = 1230 WHERE ORDER_NO = 'P-9000000001'");
                 PLP6000 f = Ui.Open(new PLP6000());
                 Ui.Scan("P-9000000001");
                 Ui.Scan("B,R9009,P9004,L9A,1,50");
-                Assert.Equal("50.00", Ui.Find<TextBox>(f, "txt_Qty").Text);
+                Assert.Equal("1200.00", Ui.Find<TextBox>(f, "txt_Qty").Text);
                 Ui.Click(f, "BTN_02");
                 Ui.Scan("B,R9010,P9004,L9B,1,50");
                 Assert.Equal("30", Ui.Find<TextBox>(f, "txt_Qty").Text);
-                Assert.Equal("50", Ui.Find<TextBox>(f, "txtTotalOutQty").Text);
+                Assert.Equal("1200", Ui.Find<TextBox>(f, "txtTotalOutQty").Text);
                 Ui.Find<TextBox>(f, "txt_Qty").Text = "40";
                 Ui.Answer(DialogResult.No);
                 Ui.Click(f, "BTN_02");
@@ -221,7 +222,7 @@ namespace ZALREDOR.Tests
             Assert.Equal(new[] { SysVariable.MSG_PLP6000_006, SysVariable.MSG_PLP6000_008, SysVariable.MSG_PLP6000_006 }, Ui.Messages);
             Assert.Equal("0", Ui.Stock("R9009", "1"));
             Assert.Equal("20", Ui.Stock("R9010", "1"));
-            Assert.Equal("80", Ui.Store("SELECT SUM(OUT_QTY) FROM T_PLAN_OUT_REC WHERE ORDER_NO = 'P-9000000001'").Rows[0][0]);
+            Assert.Equal("1230", Ui.Store("SELECT SUM(OUT_QTY) FROM T_PLAN_OUT_REC WHERE ORDER_NO = 'P-9000000001'").Rows[0][0]);
         }
 
         // PLP6000 的拒绝：先扫部品、不存在的出库单、IQC 不合格、不在出库单、超过在库数；违反先进先出时取消越权确认则不出库，主管确认后出库

@@ -304,7 +304,7 @@ namespace ZALREDOR
 						else
 						{
 							this.txt_Qty.Text =
-								CommonFunction.strToIntTxt(ds.Tables[0].Rows[0]["CURR_QTY"].ToString());
+								CommonFunction.strToIntTxt(ds.Tables[0].Rows[0]["CURR_QTY"].ToString()).Replace(",", "");
 						}
 
 						this.txtTotalOutQty.Text = Convert.ToInt32(Double.Parse(decOutQty.ToString())).ToString();
