@@ -305,7 +305,7 @@ namespace ZALREDOR
                     MessageBox.Show(SysVariable.MSG_HT0010_013);
                     return;
                 }
-                if (this.txt_Qty.Text.Trim() == "0")
+                if (Convert.ToDouble(this.txt_Qty.Text.Trim()) == 0)
                 {
                     MessageBox.Show(SysVariable.MSG_HT0010_014);
                     return;

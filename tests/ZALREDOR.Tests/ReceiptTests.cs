@@ -128,7 +128,7 @@ namespace ZALREDOR.Tests
             Assert.Equal("0|0", Ui.Rows("SELECT (SELECT COUNT(*) FROM T_PART_STOCK_DTL WHERE RECEIVE_ID='R7001'), (SELECT COUNT(*) FROM T_PART_STOCK_HIS WHERE RECEIVE_ID LIKE 'R7%')"));
         }
 
-        // 个别入库的拒绝：在库的箱、没有记录的箱；没选入库理由时不保存
+        // 个别入库的拒绝：在库的箱、没有记录的箱；没选入库理由、数量为 0 (0.00) 时不保存
         [Fact]
         public void Ht0030RefusesBoxesInStockOrUnknownAndNeedsAReason()
         {
@@ -136,7 +136,10 @@ namespace ZALREDOR.Tests
             {
                 foreach (string label in new[] { "USER^U001", "ST^1^A-01-01", "BP^R7002^1^P7001^L7002^50", "BP^R7001^1^P7001^L7001^100", "BP^R7003^1^P7002^L7003^80" }) Ui.Scan(label);
                 Ui.Click(f, "BTN_01");
-                Assert.Equal(new[] { SysVariable.MSG_PLP3010_012, SysVariable.MSG_PLP3010_015, SysVariable.MSG_HT0030_001 }, Ui.Messages);
+                Ui.Find<ComboBox>(f, "cmb_TypeIn").SelectedValue = "M3202";
+                Ui.Find<TextBox>(f, "txt_Qty").Text = "0.00";
+                Ui.Click(f, "BTN_01");
+                Assert.Equal(new[] { SysVariable.MSG_PLP3010_012, SysVariable.MSG_PLP3010_015, SysVariable.MSG_HT0030_001, SysVariable.MSG_HT0010_014 }, Ui.Messages);
             }));
             Assert.Equal("0", Ui.Rows("SELECT CURR_QTY FROM T_PART_STOCK_DTL WHERE RECEIVE_ID='R7003'"));
         }
