@@ -194,7 +194,6 @@ namespace ZALREDOR.Tests
             return t;
         }
 
-        /// <summary>服务器存储中的查询，用于检查结果</summary>
         /// <summary>存储中的查询结果：行以 ; 、列以 | 连接</summary>
         public static string Rows(string sql)
         {
@@ -207,6 +206,7 @@ namespace ZALREDOR.Tests
             return Rows("SELECT CURR_QTY FROM T_PART_STOCK_DTL WHERE RECEIVE_ID = '" + receiveId + "' AND BOX_NO = '" + boxNo + "'");
         }
 
+        /// <summary>服务器存储中的查询，用于检查结果</summary>
         public static DataTable Store(string sql)
         {
             Process p = Process.Start(new ProcessStartInfo("sqlite3", "-header -separator \"\t\" \"" + db + "\" \"" + sql.Replace("\"", "\\\"") + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
