@@ -280,6 +280,8 @@ namespace ZALREDOR
                 ws wsobj = new ws();
                 string ip = ZALREDOR.Common.SysVariable.ServiceIp;
                 wsobj.Url = "http://" + ip + "/WebService/ws.asmx";
+                //权限取得之前按钮不可用
+                this.BTN_02.Enabled = false;
                 this.ds_Role = wsobj.F_H000_GetRoleList(ZALREDOR.Common.SysVariable.gStr_UserId);
                 this.Role_Check();
 

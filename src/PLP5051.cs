@@ -161,6 +161,8 @@ namespace ZALREDOR
                 Bt.ScanLib.Control.btScanEnable();           //开启扫描功能
 
 
+                //权限取得之前按钮不可用
+                this.BTN_01.Enabled = false;
                 ds_Role = WebSV.F_H000_GetRoleList(SysVariable.gStr_UserId);
                 Role_Check();
 

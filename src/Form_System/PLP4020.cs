@@ -70,6 +70,9 @@ namespace ZALREDOR
                 WebService.ws ws = new WebService.ws();
                 string s_SvrIp = SysVariable.ServiceIp;
                 ws.Url = "http://" + s_SvrIp + "/WebService/ws.asmx";
+                //权限取得之前按钮不可用
+                this.BTN_CLEAR.Enabled = false;
+                this.BTN_OK.Enabled = false;
                 this.ds_Role = ws.F_H000_GetRoleList(SysVariable.gStr_UserId);
                 this.Role_Check();
 

@@ -109,6 +109,14 @@ namespace ZALREDOR.Tests
             return form;
         }
 
+        /// <summary>服务器不通（连接被拒绝）时执行 act，之后恢复服务器地址</summary>
+        public static void Offline(Action act)
+        {
+            string ip = SysVariable.ServiceIp;
+            SysVariable.ServiceIp = "127.0.0.1:1";
+            try { act(); } finally { SysVariable.ServiceIp = ip; }
+        }
+
         /// <summary>处理窗口消息；期间出现的对话框按预先给出的回答处理</summary>
         public static void Pump(int ms = 300)
         {

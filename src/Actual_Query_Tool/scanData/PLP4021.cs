@@ -78,6 +78,8 @@ namespace ZALREDOR
                 theWs.Url = "http://" + sIP + "/WebService/ws.asmx";
 
                 //取得当前用户权限
+                //权限取得之前按钮不可用
+                BTN_OK.Enabled = false;
                 ds_Role = theWs.F_H000_GetRoleList(SysVariable.gStr_UserId);
 
 

@@ -78,6 +78,8 @@ namespace ZALREDOR
                 ws service = new ws();
                 string ip = SysVariable.ServiceIp;
                 service.Url = @"http://" + ip + "/WebService/ws.asmx";
+                //权限取得之前按钮不可用
+                BTN_OK.Enabled = false;
                 ds_Role = service.F_H000_GetRoleList(SysVariable.gStr_UserId);
                 // 权限的设定
                 Role_Check();

@@ -89,6 +89,8 @@ namespace ZALREDOR
             }
             catch
             {
+                // 权限没取到则全部禁用
+                Role_Check();
                 MessageBox.Show(SysVariable.MSG_COM_012);
             }
         }
@@ -99,7 +101,7 @@ namespace ZALREDOR
         {
             DataRow[] rows;
 
-            if (ds_Role.Tables[0].Rows.Count <= 0) {
+            if (ds_Role.Tables.Count == 0 || ds_Role.Tables[0].Rows.Count <= 0) {
                 // 权限为空则全部禁用
                 BTN_PLP3010.Enabled = false;
                 BTN_PLP3020.Enabled = false;
@@ -108,6 +110,9 @@ namespace ZALREDOR
                 BTN_PLP3115.Enabled = false;
                 BTN_PLP3060.Enabled = false;
                 BTN_PLP3117.Enabled = false;
+                BTN_PLP60021.Enabled = false;
+                BTN_PLP60022.Enabled = false;
+                BTN_PLP3135.Enabled = false;
                 return;
             }
 

@@ -130,6 +130,9 @@ namespace ZALREDOR
 				String sUrl = SysVariable.ServiceIp;
 				web.Url = "http://" + sUrl + "/WebService/ws.asmx";
 				// 获取权限信息
+				//权限取得之前按钮不可用
+				this.BTN_01.Enabled = false;
+				this.BTN_02.Enabled = false;
 				ds_Role = web.F_H000_GetRoleList(SysVariable.gStr_UserId);
 				//权限判断
 				Role_Check();

@@ -47,6 +47,8 @@ namespace ZALREDOR
                 string ip = SysVariable.ServiceIp;
                 cs.Url = "http://" + ip + "/WebService/ws.asmx";
                 // 取得权限信息
+                //权限取得之前按钮不可用
+                BTN_OK_IN.Enabled = false;
                 ds_Role = cs.F_H000_GetRoleList(SysVariable.gStr_UserId);
 
                 Role_Check();

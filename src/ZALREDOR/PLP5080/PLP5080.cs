@@ -56,6 +56,8 @@ namespace ZALREDOR
                 Marshal.FreeCoTaskMem(pSetting2);
                 Bt.ScanLib.Control.btScanEnable();
 
+                //权限取得之前按钮不可用
+                BTN_01.Enabled = false;
                 ds_Role = sv.F_H000_GetRoleList(SysVariable.gStr_UserId);
                 Role_Check();
 

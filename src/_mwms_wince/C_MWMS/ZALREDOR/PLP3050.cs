@@ -249,6 +249,9 @@ namespace ZALREDOR
 				wsdl.Url = "http://" + strServiceIp + "/WebService/ws.asmx";
 
 				//取得权限信息
+				//权限取得之前按钮不可用
+				this.BTN_01.Enabled = false;
+				this.BTN_02.Enabled = false;
 				ds_Role = wsdl.F_H000_GetRoleList(SysVariable.gStr_UserId);
 
 				//页面权限设定

@@ -100,6 +100,9 @@ namespace ZALREDOR
                 string ServiceIp = ZALREDOR.Common.SysVariable.ServiceIp;
                 ws.Url = "http://" + ServiceIp + "/WebService/ws.asmx";
 
+                //权限取得之前按钮不可用
+                BTN_OK_OUT.Enabled = false;
+                BTN_DTL.Enabled = false;
                 ds_Role = ws.F_H000_GetRoleList(syslib.SysVariable.gStr_UserId);
                 Role_Check();
             }

@@ -324,6 +324,8 @@ namespace ZALREDOR
                 WebService.ws ws = new WebService.ws();
                 string sServiceIp = Common.SysVariable.ServiceIp;
                 ws.Url = "http://" + sServiceIp + "/WebService/ws.asmx";
+                //权限取得之前按钮不可用
+                BTN_OK.Enabled = false;
                 ds_Role = ws.F_H000_GetRoleList(Common.SysVariable.gStr_UserId);
 
                 // 权限检测
