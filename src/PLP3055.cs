@@ -36,7 +36,7 @@ namespace ZALREDOR
 
         ScanCommon scanComm = new ZALREDOR.Common.ScanCommon();
         public string sScheduleId;
-        public string sProcess;
+        public string sProcess = string.Empty;
         public string sOutType;
         public string sNextOutFlg;
 
@@ -639,57 +639,64 @@ namespace ZALREDOR
         // 「出库数量确定」按钮
         private void BTN_02_Click(object sender, System.EventArgs e)
         {
-            ws wsobj = new ws();
-            string ip = ZALREDOR.Common.SysVariable.ServiceIp;
-            wsobj.Url = "http://" + ip + "/WebService/ws.asmx";
+            try
+            {
+                ws wsobj = new ws();
+                string ip = ZALREDOR.Common.SysVariable.ServiceIp;
+                wsobj.Url = "http://" + ip + "/WebService/ws.asmx";
 
-            string strScheduleID = string.Empty;
-            string strProcess = string.Empty;
-            if (!this.sProcess.Equals("0102"))
-            {
-                strProcess = "0";
-            }
-            DataSet dsAssignID = wsobj.PLP3050_GetAssigningID(this.sScheduleId, strProcess, this.sOutType);
-            if (dsAssignID.Tables[0].Rows.Count > 0)
-            {
-                this.m_strAssignID = dsAssignID.Tables[0].Rows[0]["ASSIGN_ID"].ToString();
-            }
-            else
-            {
-                this.m_strAssignID = string.Empty;
-            }
+                string strScheduleID = string.Empty;
+                string strProcess = string.Empty;
+                if (!this.sProcess.Equals("0102"))
+                {
+                    strProcess = "0";
+                }
+                DataSet dsAssignID = wsobj.PLP3050_GetAssigningID(this.sScheduleId, strProcess, this.sOutType);
+                if (dsAssignID.Tables[0].Rows.Count > 0)
+                {
+                    this.m_strAssignID = dsAssignID.Tables[0].Rows[0]["ASSIGN_ID"].ToString();
+                }
+                else
+                {
+                    this.m_strAssignID = string.Empty;
+                }
 
-            if (this.m_strAssignID.Equals(string.Empty))
-            {
-                MessageBox.Show(ZALREDOR.Common.SysVariable.MSG_PLP3050_006);
+                if (this.m_strAssignID.Equals(string.Empty))
+                {
+                    MessageBox.Show(ZALREDOR.Common.SysVariable.MSG_PLP3050_006);
+                    this.InitialFrom();
+                    return;
+                }
+
+                DialogResult result =
+                    MessageBox.Show( ZALREDOR.Common.SysVariable.MSG_PLP3050_009, "确认信息:", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                if(result == DialogResult.No)
+                {
+                    return;
+                }
+
                 this.InitialFrom();
-                return;
+
+                DataSet dsChild = new DataSet();
+                dsChild.Tables.Add(this.m_dtAssign.Copy());
+
+                string strResult = wsobj.F_PLP3055_StockOutComplete(this.m_strAssignID, ZALREDOR.Common.SysVariable.gStr_UserId);
+                if(strResult == "ERROR")
+                {
+                    MessageBox.Show(ZALREDOR.Common.SysVariable.MSG_PLP3050_007);
+                    return;
+                }
+                else
+                {
+                    this.m_dtAssign.Rows.Clear();
+                    this.dgrid.DataSource = this.m_dtAssign;
+                    this.BTN_02.Enabled  = false;
+                    MessageBox.Show(ZALREDOR.Common.SysVariable.MSG_PLP3050_008);
+                }
             }
-
-            DialogResult result =
-                MessageBox.Show( ZALREDOR.Common.SysVariable.MSG_PLP3050_009, "确认信息:", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-            if(result == DialogResult.No)
+            catch (Exception)
             {
-                return;
-            }
-
-            this.InitialFrom();
-
-            DataSet dsChild = new DataSet();
-            dsChild.Tables.Add(this.m_dtAssign.Copy());
-
-            string strResult = wsobj.F_PLP3055_StockOutComplete(this.m_strAssignID, ZALREDOR.Common.SysVariable.gStr_UserId);
-            if(strResult == "ERROR")
-            {
-                MessageBox.Show(ZALREDOR.Common.SysVariable.MSG_PLP3050_007);
-                return;
-            }
-            else
-            {
-                this.m_dtAssign.Rows.Clear();
-                this.dgrid.DataSource = this.m_dtAssign;
-                this.BTN_02.Enabled  = false;
-                MessageBox.Show(ZALREDOR.Common.SysVariable.MSG_PLP3050_008);
+                MessageBox.Show(ZALREDOR.Common.SysVariable.MSG_COM_012);
             }
         }
         // 「关闭」按钮

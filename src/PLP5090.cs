@@ -302,7 +302,7 @@ namespace ZALREDOR
             catch (Exception e)
             {
                 //框体显示异常信息
-                throw new Exception(e.Message);
+                MessageBox.Show(SysVariable.MSG_COM_012);
             }
             finally
             {
@@ -598,7 +598,7 @@ namespace ZALREDOR
             }
             catch (Exception Err)
             {
-                throw new Exception(Err.Message);
+                MessageBox.Show(SysVariable.MSG_COM_012);
             }
             finally
             {

@@ -265,7 +265,7 @@ namespace ZALREDOR.Tests
             });
         }
 
-        // 库位查询的拒绝：不是该区分的条码、库位/SAP品番不存在、无在库
+        // 库位查询的拒绝：不是该区分的条码、库位/SAP品番不存在、无在库；服务器不通时显示系统异常
         [Fact]
         public void QueryRefusals()
         {
@@ -276,9 +276,10 @@ namespace ZALREDOR.Tests
                 Query("ScanSapCd", "ZP-FG-A01");
                 Query("ScanSapCd", "FGS999");
                 Query("ScanBinLo", "ZP-FG-B01");
+                Ui.Offline(() => Query("ScanBinLo", "ZP-FG-A01"));
                 Assert.Equal(new[] { string.Format(SysVariable.MSG_PLP5090_001, "FGS100", "库位"), string.Format(SysVariable.MSG_PLP5090_002, "A-01-01", "库位"),
                     string.Format(SysVariable.MSG_PLP5090_001, "ZP-FG-A01", "SAP品番"), string.Format(SysVariable.MSG_PLP5090_002, "FGS999", "SAP品番"),
-                    string.Format(SysVariable.MSG_PLP5090_003, "FG-B01", "库位") }, Ui.Messages);
+                    string.Format(SysVariable.MSG_PLP5090_003, "FG-B01", "库位"), SysVariable.MSG_COM_012 }, Ui.Messages);
             });
         }
 

@@ -225,7 +225,7 @@ namespace ZALREDOR.Tests
             Assert.Equal("1230", Ui.Store("SELECT SUM(OUT_QTY) FROM T_PLAN_OUT_REC WHERE ORDER_NO = 'P-9000000001'").Rows[0][0]);
         }
 
-        // PLP6000 的拒绝：先扫部品、不存在的出库单、IQC 不合格、不在出库单、超过在库数；违反先进先出时取消越权确认则不出库，主管确认后出库
+        // PLP6000 的拒绝：先扫部品、不存在的出库单、IQC 不合格、不在出库单、数量只有负号、超过在库数；违反先进先出时取消越权确认则不出库，主管确认后出库
         [Fact]
         public void OrderIssueRefusalsAndFifoOverride()
         {
@@ -236,6 +236,8 @@ namespace ZALREDOR.Tests
                 {
                     Ui.Scan(label);
                 }
+                Ui.Find<TextBox>(f, "txt_Qty").Text = "-";
+                Ui.Click(f, "BTN_02");
                 Ui.Find<TextBox>(f, "txt_Qty").Text = "60";
                 Ui.Click(f, "BTN_02");
                 Ui.Scan("B,R9010,P9004,L9B,1,50");
@@ -252,8 +254,37 @@ namespace ZALREDOR.Tests
                 Ui.Click(f, "BTN_10");
             });
             Assert.Equal(new[] { SysVariable.MSG_PLP6000_002, SysVariable.MSG_PLP6000_001, SysVariable.MSG_PLP3050_014, SysVariable.MSG_PLP6000_004,
-                SysVariable.MSG_PLP3050_021, SysVariable.MSG_PLP6000_006 }, Ui.Messages);
+                SysVariable.MSG_PLP3050_020, SysVariable.MSG_PLP3050_021, SysVariable.MSG_PLP6000_006 }, Ui.Messages);
             Assert.Equal(new[] { "50", "0" }, new[] { Ui.Stock("R9009", "1"), Ui.Stock("R9010", "1") });
+        }
+
+        // 没有该计划时 PLP3055 的出库确定为无拣货；服务器不通时 PLP3055、PLP3050、PLP6000 的确定和 PLP3051 选工程显示系统异常
+        [Fact]
+        public void NoPlanOrServiceDown()
+        {
+            Ui.Run("U001", () =>
+            {
+                PLP3055 none = Ui.Open(new PLP3055 { ScheduleId = "S9999", OutType = "L4502" });
+                Ui.Click(none, "BTN_02");
+                Ui.Click(none, "BTN_10");
+                Plan3055(f => Ui.Offline(() => Ui.Click(f, "BTN_02")));
+                PLP3051 sel = Ui.Open(new PLP3051 { FormId = "PLP3050" });
+                Select(sel, "cmbProcess", "0104");
+                Select(sel, "cmbFCode", "F9003");
+                Select(sel, "cmbSchedule", "S9003");
+                Select(sel, "cmbOrderTime", "1");
+                Within<PLP3050>(f => { Ui.Offline(() => Ui.Click(f, "BTN_02")); Ui.Click(f, "BTN_10"); });
+                Ui.Click(sel, "BTN_OK");
+                Check();
+                Ui.Find<ComboBox>(sel, "cmbProcess").SelectedIndex = 0;
+                Ui.Offline(() => Select(sel, "cmbProcess", "0104"));
+                PLP6000 o = Ui.Open(new PLP6000());
+                Ui.Scan("P-9000000001");
+                Ui.Offline(() => Ui.Click(o, "BTN_02"));
+                Ui.Click(o, "BTN_10");
+            });
+            Assert.Equal(new[] { SysVariable.MSG_PLP3050_006, SysVariable.MSG_COM_012, SysVariable.MSG_COM_012,
+                SysVariable.MSG_COM_012, SysVariable.MSG_COM_012, SysVariable.MSG_COM_012 }, Ui.Messages);
         }
 
         // PLP6002：仓库核对（"1"）扫出库单和箱，表格显示已核对；再扫或不在单上的箱被拒绝；产线交接（"2"）另行核对

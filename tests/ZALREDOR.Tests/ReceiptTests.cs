@@ -163,7 +163,7 @@ namespace ZALREDOR.Tests
             Assert.Equal("1500", Ui.Rows("SELECT CURR_QTY FROM T_PART_STOCK_DTL WHERE RECEIVE_ID='R7004' AND BOX_NO='1'"));
         }
 
-        // 盘点的拒绝：未选计划、未扫描、非部品标签、数量空或非数字；不在库的箱账面为 0
+        // 盘点的拒绝：未选计划、未扫描、非部品标签、数量空或非数字；不在库的箱账面为 0；服务器不通时换日期显示系统异常
         [Fact]
         public void Plp3135RefusesWithoutPlanBoxOrNumber()
         {
@@ -179,8 +179,9 @@ namespace ZALREDOR.Tests
                 Ui.Click(f, "BTN_OK");
                 Ui.Find<TextBox>(f, "txtQty").Text = "8O";
                 Ui.Click(f, "BTN_OK");
+                Ui.Offline(() => Ui.Find<DateTimePicker>(f, "dtpCheckDt").Value = DateTime.Today.AddDays(1));
                 Assert.Equal(new[] { SysVariable.MSG_PLP3135_006, SysVariable.MSG_PLP3135_007, SysVariable.MSG_PLP3135_003,
-                    SysVariable.MSG_PLP3135_009, SysVariable.MSG_PLP3135_010 }, Ui.Messages);
+                    SysVariable.MSG_PLP3135_009, SysVariable.MSG_PLP3135_010, SysVariable.MSG_COM_012 }, Ui.Messages);
             }));
             Assert.Equal("0", Ui.Rows("SELECT COUNT(*) FROM T_CHECK_RESULT"));
         }

@@ -12,6 +12,16 @@ namespace ZALREDOR.Tests
         // 菜单的按钮打开 PLP4025 (FormId, sDept)；依次选择产线、AB面、机种、计划，按 确定 打开的画面 T 交给 job，最后按 关闭
         static void Choose<T>(string formId, string dept, string line, string ab, string fCode, string schedule, Action<T> job) where T : Form
         {
+            PLP4025 sel = Select(formId, dept, line, ab, fCode, schedule);
+            Exception error = null;
+            Ui.OnDialog<T>(d => { try { job(d); } catch (Exception ex) { error = ex; } Ui.Click(d, "BTN_CLOSE"); });
+            Ui.Click(sel, "BTN_OK");
+            sel.Close();
+            if (error != null) throw new Exception(error.Message + " [" + string.Join("; ", Ui.Messages) + "]", error);
+        }
+
+        static PLP4025 Select(string formId, string dept, string line, string ab, string fCode, string schedule)
+        {
             PLP4025 sel = new PLP4025();
             sel.FormId = formId;
             sel.sDept = dept;
@@ -21,11 +31,7 @@ namespace ZALREDOR.Tests
             {
                 if (values[i] != "") { Ui.Find<ComboBox>(sel, combos[i]).SelectedValue = values[i]; Ui.Pump(100); }
             }
-            Exception error = null;
-            Ui.OnDialog<T>(d => { try { job(d); } catch (Exception ex) { error = ex; } Ui.Click(d, "BTN_CLOSE"); });
-            Ui.Click(sel, "BTN_OK");
-            sel.Close();
-            if (error != null) throw new Exception(error.Message + " [" + string.Join("; ", Ui.Messages) + "]", error);
+            return sel;
         }
 
         static string Text(Control f, string name)
@@ -174,6 +180,19 @@ namespace ZALREDOR.Tests
                 Assert.Equal(Enumerable.Repeat(SysVariable.MSG_PLP4022_010, 3), Ui.Messages);
                 Assert.Equal("S4C0603-1UF|S4C0603-1UF-M|A400021|1200|U001;S4R0603-10K|S4R0603-10K|A400022|1500|U001;S4C0603-1UF|S4C0603-1UF|A400023|2100|U001",
                     Ui.Rows("SELECT CD_PARTS, PART_CD, PART_LOT, PRODUCT_QTY, USER_ID FROM T_SMT_SPLICE WHERE SCHEDULE_ID = 'S4003' ORDER BY SPLICE_ID"));
+            });
+        }
+
+        // 服务器不通：产线照合的确定显示系统异常，不打开照合画面
+        [Fact]
+        public void LineCheckWhenServiceDownShowsError()
+        {
+            Ui.Run("U001", () =>
+            {
+                PLP4025 sel = Select("PLP4020", "产线", "SMT1", "L3901", "4F100", "S4001");
+                Ui.Offline(() => Ui.Click(sel, "BTN_OK"));
+                sel.Close();
+                Assert.Equal(new[] { SysVariable.MSG_COM_012 }, Ui.Messages);
             });
         }
 

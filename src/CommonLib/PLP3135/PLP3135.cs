@@ -163,17 +163,24 @@ namespace ZALREDOR
             this.txtPosition.Text = string.Empty;
             this.txtBoxNo.Text = string.Empty;
 
-            ws service = null;
-            string ip = "";
-            service = new ws();
-            ip = SysVariable.ServiceIp;
-            service.Url = @"http://" + ip + "/WebService/ws.asmx";
+            try
+            {
+                ws service = null;
+                string ip = "";
+                service = new ws();
+                ip = SysVariable.ServiceIp;
+                service.Url = @"http://" + ip + "/WebService/ws.asmx";
 
-            // 获取可盘点计划
-            DataSet dsTmp = service.PLP3135_GetCheckScheduleList(
-                this.dtpCheckDt.Value.ToString("yyyy-MM-dd"));
+                // 获取可盘点计划
+                DataSet dsTmp = service.PLP3135_GetCheckScheduleList(
+                    this.dtpCheckDt.Value.ToString("yyyy-MM-dd"));
 
-            CommonFunction.SetComboxNameID(dsTmp, ref cmbSchedule, 2);
+                CommonFunction.SetComboxNameID(dsTmp, ref cmbSchedule, 2);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(SysVariable.MSG_COM_012);
+            }
 
 
             txtReceiveId.Text = string.Empty;

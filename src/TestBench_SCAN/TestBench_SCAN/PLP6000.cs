@@ -345,139 +345,147 @@ namespace ZALREDOR
 		#region 完成按钮
 		private void BTN_02_Click(object sender, System.EventArgs e)
 		{
-			WebService.ws web = new WebService.ws();
-			String sUrl = SysVariable.ServiceIp;
-			web.Url = "http://" + sUrl + "/WebService/ws.asmx";
-
-			if (this.txtOrderNO.Text.Trim().Length == 0)
+			try
 			{
-				MessageBox.Show(SysVariable.MSG_PLP6000_001);
-				return;
-			}
+				WebService.ws web = new WebService.ws();
+				String sUrl = SysVariable.ServiceIp;
+				web.Url = "http://" + sUrl + "/WebService/ws.asmx";
 
-			DataSet dsOrder = web.PLP6000_GetOutOrder(this.txtOrderNO.Text.Trim());
-			if (dsOrder.Tables[0].Rows.Count == 0)
-			{
-				MessageBox.Show(SysVariable.MSG_PLP6000_001);
-				return;
-			}
-
-			if (this.txt_PartCd.Text.Trim().Length == 0)
-			{
-				MessageBox.Show(SysVariable.MSG_PLP6000_003);
-				return;
-			}
-
-
-			if (this.txt_Qty.Text.Trim().Length == 0)
-			{
-				MessageBox.Show(SysVariable.MSG_PLP3050_020);
-				this.txt_Qty.Text = "";
-				return;
-			}
-
-
-			DataSet ds = web.PLP3050_GetPartInfo(this.txt_ReceiveId.Text.Trim(),
-				this.txt_BoxNo.Text.Trim());
-
-
-			if (ds.Tables[0].Rows.Count == 0)
-			{
-				MessageBox.Show(SysVariable.MSG_PLP3050_003);
-				return;
-			}
-
-			if (!ds.Tables[0].Rows[0]["STATUS_FLAG"].ToString().Equals("L2401"))
-			{
-				MessageBox.Show(SysVariable.MSG_PLP3050_013);
-				return;
-			}
-
-			if (!ds.Tables[0].Rows[0]["IQC_STATUS"].ToString().Equals("L2002"))
-			{
-				MessageBox.Show(SysVariable.MSG_PLP3050_014);
-				return;
-			}
-
-            DataSet dsPartInfo2;
-            dsPartInfo2 = web.PLP6000_FIFOCheck(this.txt_ReceiveId.Text.Trim(), txt_PartCd.Text.Trim());
-            //存在先入先出检查数据
-            if (dsPartInfo2.Tables[0].Rows.Count > 0)
-            {
-                PLP6001 frmPLP6001 = new PLP6001();
-                frmPLP6001.ShowDialog();
-                m_strFIFOFlag = frmPLP6001.mFlag;
-                if (m_strFIFOFlag.Equals("0"))
-                {
-                    return;
-                }
-            }
-
-
-			DataSet dsOrderQty;
-			dsOrderQty = web.PLP6000_GetOutQty(this.txtOrderNO.Text, ds.Tables[0].Rows[0]["PART_CD"].ToString());
-		
-			if (!IsNumber(this.txt_Qty.Text.Trim()) || Double.Parse(this.txt_Qty.Text.Trim()) <= 0)
-			{
-				MessageBox.Show(SysVariable.MSG_PLP3050_020);
-				this.txt_Qty.Text = "";
-				return;
-			}
-
-			decimal decQty = decimal.Parse(this.txt_Qty.Text.Trim());
-
-			if (decQty > mdQty)
-			{
-				MessageBox.Show(SysVariable.MSG_PLP3050_021);
-				this.txt_Qty.Text = "";
-				return;
-			}
-
-			if (dsOrderQty.Tables[0].Rows.Count > 0)
-			{
-				decimal decOutQty = decimal.Parse(dsOrderQty.Tables[0].Rows[0]["OUT_QTY"].ToString());
-				decimal decPlanQty = decimal.Parse(dsOrderQty.Tables[0].Rows[0]["PLAN_QTY"].ToString());
-
-
-				if (decOutQty + decQty > decPlanQty)
+				if (this.txtOrderNO.Text.Trim().Length == 0)
 				{
-					//是否要坐样品出库
-					DialogResult dialogRes = MessageBox.Show(SysVariable.MSG_PLP6000_008, "确认信息:",
-						MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-					if (dialogRes == DialogResult.No)
+					MessageBox.Show(SysVariable.MSG_PLP6000_001);
+					return;
+				}
+
+				DataSet dsOrder = web.PLP6000_GetOutOrder(this.txtOrderNO.Text.Trim());
+				if (dsOrder.Tables[0].Rows.Count == 0)
+				{
+					MessageBox.Show(SysVariable.MSG_PLP6000_001);
+					return;
+				}
+
+				if (this.txt_PartCd.Text.Trim().Length == 0)
+				{
+					MessageBox.Show(SysVariable.MSG_PLP6000_003);
+					return;
+				}
+
+
+				if (this.txt_Qty.Text.Trim().Length == 0)
+				{
+					MessageBox.Show(SysVariable.MSG_PLP3050_020);
+					this.txt_Qty.Text = "";
+					return;
+				}
+
+
+				DataSet ds = web.PLP3050_GetPartInfo(this.txt_ReceiveId.Text.Trim(),
+					this.txt_BoxNo.Text.Trim());
+
+
+				if (ds.Tables[0].Rows.Count == 0)
+				{
+					MessageBox.Show(SysVariable.MSG_PLP3050_003);
+					return;
+				}
+
+				if (!ds.Tables[0].Rows[0]["STATUS_FLAG"].ToString().Equals("L2401"))
+				{
+					MessageBox.Show(SysVariable.MSG_PLP3050_013);
+					return;
+				}
+
+				if (!ds.Tables[0].Rows[0]["IQC_STATUS"].ToString().Equals("L2002"))
+				{
+					MessageBox.Show(SysVariable.MSG_PLP3050_014);
+					return;
+				}
+
+                DataSet dsPartInfo2;
+                dsPartInfo2 = web.PLP6000_FIFOCheck(this.txt_ReceiveId.Text.Trim(), txt_PartCd.Text.Trim());
+                //存在先入先出检查数据
+                if (dsPartInfo2.Tables[0].Rows.Count > 0)
+                {
+                    PLP6001 frmPLP6001 = new PLP6001();
+                    frmPLP6001.ShowDialog();
+                    m_strFIFOFlag = frmPLP6001.mFlag;
+                frmPLP6001.Dispose();
+                    if (m_strFIFOFlag.Equals("0"))
+                    {
+                        return;
+                    }
+                }
+
+
+				DataSet dsOrderQty;
+				dsOrderQty = web.PLP6000_GetOutQty(this.txtOrderNO.Text, ds.Tables[0].Rows[0]["PART_CD"].ToString());
+		
+				if (!IsNumber(this.txt_Qty.Text.Trim()) || Double.Parse(this.txt_Qty.Text.Trim()) <= 0)
+				{
+					MessageBox.Show(SysVariable.MSG_PLP3050_020);
+					this.txt_Qty.Text = "";
+					return;
+				}
+
+				decimal decQty = decimal.Parse(this.txt_Qty.Text.Trim());
+
+				if (decQty > mdQty)
+				{
+					MessageBox.Show(SysVariable.MSG_PLP3050_021);
+					this.txt_Qty.Text = "";
+					return;
+				}
+
+				if (dsOrderQty.Tables[0].Rows.Count > 0)
+				{
+					decimal decOutQty = decimal.Parse(dsOrderQty.Tables[0].Rows[0]["OUT_QTY"].ToString());
+					decimal decPlanQty = decimal.Parse(dsOrderQty.Tables[0].Rows[0]["PLAN_QTY"].ToString());
+
+
+					if (decOutQty + decQty > decPlanQty)
 					{
-						return;
+						//是否要坐样品出库
+						DialogResult dialogRes = MessageBox.Show(SysVariable.MSG_PLP6000_008, "确认信息:",
+							MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+						if (dialogRes == DialogResult.No)
+						{
+							return;
+						}
 					}
 				}
-			}
 
-			DialogResult dialogConfirm = MessageBox.Show(SysVariable.MSG_PLP6000_006, "确认信息:",
-				MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-			if (dialogConfirm == DialogResult.No)
-			{
-				return;
-			}
+				DialogResult dialogConfirm = MessageBox.Show(SysVariable.MSG_PLP6000_006, "确认信息:",
+					MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+				if (dialogConfirm == DialogResult.No)
+				{
+					return;
+				}
 
-			//记入部品扫描履历
-            string strRes = web.F_PLP3050_PartScan(this.txtOrderNO.Text.Trim(),
-                   "", this.txtOrderNO.Text.Trim(), this.txt_ReceiveId.Text.Trim(),
-                   this.txt_BoxNo.Text.Trim(), ds.Tables[0].Rows[0]["PART_CD"].ToString(),
-                   ds.Tables[0].Rows[0]["PART_LOT"].ToString(), ds.Tables[0].Rows[0]["POSITION_CD"].ToString(),
-                   decQty.ToString(), SysVariable.gStr_UserId);
+				//记入部品扫描履历
+                string strRes = web.F_PLP3050_PartScan(this.txtOrderNO.Text.Trim(),
+                       "", this.txtOrderNO.Text.Trim(), this.txt_ReceiveId.Text.Trim(),
+                       this.txt_BoxNo.Text.Trim(), ds.Tables[0].Rows[0]["PART_CD"].ToString(),
+                       ds.Tables[0].Rows[0]["PART_LOT"].ToString(), ds.Tables[0].Rows[0]["POSITION_CD"].ToString(),
+                       decQty.ToString(), SysVariable.gStr_UserId);
 
-			if (strRes == "ERROR")
-			{
-				MessageBox.Show(SysVariable.MSG_PLP6000_007);
+				if (strRes == "ERROR")
+				{
+					MessageBox.Show(SysVariable.MSG_PLP6000_007);
+				}
+				else
+				{
+					this.txt_ReceiveId.Text = "";
+					this.txt_BoxNo.Text = "";
+					this.txt_PartCd.Text = "";
+					this.txt_PartLot.Text = "";
+					this.txt_Qty.Text = "";
+					this.txtTotalOutQty.Text = "";
+					this.txtOrderQty.Text = "";
+				}
 			}
-			else
+			catch (Exception )
 			{
-				this.txt_ReceiveId.Text = "";
-				this.txt_BoxNo.Text = "";
-				this.txt_PartCd.Text = "";
-				this.txt_PartLot.Text = "";
-				this.txt_Qty.Text = "";
-				this.txtTotalOutQty.Text = "";
-				this.txtOrderQty.Text = "";
+				MessageBox.Show(SysVariable.MSG_COM_012);
 			}
 		}
 		#endregion
@@ -496,7 +504,7 @@ namespace ZALREDOR
 			Regex objTwoDotPattern = new Regex("[0-9]*[.][0-9]*[.][0-9]*");
 			Regex objTwoMinusPattern = new Regex("[0-9]*[-][0-9]*[-][0-9]*");
 			String strValidRealPattern = "^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";
-			String strValidIntegerPattern = "^([-]|[0-9])[0-9]*$";
+			String strValidIntegerPattern = "^[-]?[0-9]+$";
 			Regex objNumberPattern =
 				new Regex("(" + strValidRealPattern + ")|(" + strValidIntegerPattern + ")");
 

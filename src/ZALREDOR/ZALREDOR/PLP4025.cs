@@ -526,15 +526,23 @@ namespace ZALREDOR
                     string sServiceIp = Common.SysVariable.ServiceIp;
                     ws.Url = "http://" + sServiceIp + "/WebService/ws.asmx";
 
-                   if (ws.PLP4020_IsChanXianChecked(this.cmbSchedule.SelectedValue.ToString()))
+                   try
                    {
-                       DialogResult result = MessageBox.Show(Common.SysVariable.MSG_PLP4020_013, "确认信息:",
-                                     MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-                       if (result == DialogResult.No)
+                       if (ws.PLP4020_IsChanXianChecked(this.cmbSchedule.SelectedValue.ToString()))
                        {
-                           return;
+                           DialogResult result = MessageBox.Show(Common.SysVariable.MSG_PLP4020_013, "确认信息:",
+                                         MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                           if (result == DialogResult.No)
+                           {
+                               return;
+                           }
+                       
                        }
-                   
+                   }
+                   catch
+                   {
+                       MessageBox.Show(Common.SysVariable.MSG_COM_012);
+                       return;
                    }
                
                 }

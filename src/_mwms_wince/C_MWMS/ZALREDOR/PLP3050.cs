@@ -691,64 +691,71 @@ namespace ZALREDOR
 		#region 出库确定
 		private void BTN_02_Click(object sender, System.EventArgs e)
 		{
-			WebService.ws wsdl = new ws();
-			string strServiceIp;
-			strServiceIp = SysVariable.ServiceIp;
-			wsdl.Url = "http://"+strServiceIp+"/WebService/ws.asmx";
-
-			string strScheduleStatus = string.Empty;
-			DataSet dsScheduleStatus = wsdl.PLP3050_GetOrderStatus(this.sScheduleId, this.sSeq);
-			if (dsScheduleStatus.Tables[0].Rows.Count > 0)
+			try
 			{
-				strScheduleStatus = dsScheduleStatus.Tables[0].Rows[0]["ORDER_STATUS"].ToString();
-			}
-            if (strScheduleStatus.Equals("L2705"))
-            {
-                System.Windows.Forms.MessageBox.Show(SysVariable.MSG_PLP3050_017);
-                return;
-            }
+				WebService.ws wsdl = new ws();
+				string strServiceIp;
+				strServiceIp = SysVariable.ServiceIp;
+				wsdl.Url = "http://"+strServiceIp+"/WebService/ws.asmx";
 
-            //获取收集编号
-            DataSet dsAssigningID = wsdl.PLP3050_GetAssigningID(this.sScheduleId, this.sSeq, "L4501");
-            if (dsAssigningID.Tables[0].Rows.Count > 0)
-            {
-                this.m_strAssignID = dsAssigningID.Tables[0].Rows[0]["ASSIGN_ID"].ToString();
-            }
-            else
-            {
-                this.m_strAssignID = string.Empty;
-            }
+				string strScheduleStatus = string.Empty;
+				DataSet dsScheduleStatus = wsdl.PLP3050_GetOrderStatus(this.sScheduleId, this.sSeq);
+				if (dsScheduleStatus.Tables[0].Rows.Count > 0)
+				{
+					strScheduleStatus = dsScheduleStatus.Tables[0].Rows[0]["ORDER_STATUS"].ToString();
+				}
+                if (strScheduleStatus.Equals("L2705"))
+                {
+                    System.Windows.Forms.MessageBox.Show(SysVariable.MSG_PLP3050_017);
+                    return;
+                }
 
-            if (this.m_strAssignID.Equals(string.Empty))
-			{
-                System.Windows.Forms.MessageBox.Show(SysVariable.MSG_PLP3050_006);
+                //获取收集编号
+                DataSet dsAssigningID = wsdl.PLP3050_GetAssigningID(this.sScheduleId, this.sSeq, "L4501");
+                if (dsAssigningID.Tables[0].Rows.Count > 0)
+                {
+                    this.m_strAssignID = dsAssigningID.Tables[0].Rows[0]["ASSIGN_ID"].ToString();
+                }
+                else
+                {
+                    this.m_strAssignID = string.Empty;
+                }
+
+                if (this.m_strAssignID.Equals(string.Empty))
+				{
+                    System.Windows.Forms.MessageBox.Show(SysVariable.MSG_PLP3050_006);
+                    this.InitialFrom();
+					return;
+				}
+
+                System.Windows.Forms.DialogResult ret = MessageBox.Show(SysVariable.MSG_PLP3050_009, "确认信息:", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+				if(ret == DialogResult.No)
+				{
+					return;
+				}
+
                 this.InitialFrom();
-				return;
-			}
 
-            System.Windows.Forms.DialogResult ret = MessageBox.Show(SysVariable.MSG_PLP3050_009, "确认信息:", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-			if(ret == DialogResult.No)
-			{
-				return;
+                DataSet dsMain = new DataSet();
+                dsMain.Tables.Add(m_dtAssign.Copy());
+                string sComplete = wsdl.F_PLP3050_StockOutComplete(this.sScheduleId, this.sSeq, this.m_strAssignID, dsMain, SysVariable.gStr_UserId);
+                if (sComplete == "ERROR")
+				{
+                    System.Windows.Forms.MessageBox.Show(SysVariable.MSG_PLP3050_007);
+                    return;
+				}
+				else
+				{
+                    m_dtAssign.Rows.Clear();
+                    this.dgrid.DataSource = m_dtAssign;
+                    this.BTN_02.Enabled = false;
+                    MessageBox.Show(SysVariable.MSG_PLP3050_008);
+                }
 			}
-
-            this.InitialFrom();
-
-            DataSet dsMain = new DataSet();
-            dsMain.Tables.Add(m_dtAssign.Copy());
-            string sComplete = wsdl.F_PLP3050_StockOutComplete(this.sScheduleId, this.sSeq, this.m_strAssignID, dsMain, SysVariable.gStr_UserId);
-            if (sComplete == "ERROR")
+			catch( Exception )
 			{
-                System.Windows.Forms.MessageBox.Show(SysVariable.MSG_PLP3050_007);
-                return;
+				System.Windows.Forms.MessageBox.Show(SysVariable.MSG_COM_012);
 			}
-			else
-			{
-                m_dtAssign.Rows.Clear();
-                this.dgrid.DataSource = m_dtAssign;
-                this.BTN_02.Enabled = false;
-                MessageBox.Show(SysVariable.MSG_PLP3050_008);
-            }
 		}
 		#endregion
 

@@ -265,14 +265,22 @@ namespace ZALREDOR
         {
             if (cmbProcess.SelectedIndex > 0)
             {
-                //webservice对象声明初始化
-                ws webService = new ws();
-                //关联webservice对象
-                webService.Url = "http://" + SysVariable.ServiceIp + "/WebService/ws.asmx";
-                //取得产线下拉列表数据
-                DataSet dsLine = webService.PLP3051_GetLineList(cmbProcess.SelectedValue.ToString());
-                //绑定产线下拉列表
-                CommonFunction.SetComboxNameID(dsLine, ref cmbLineId, 2);
+                try
+                {
+                    //webservice对象声明初始化
+                    ws webService = new ws();
+                    //关联webservice对象
+                    webService.Url = "http://" + SysVariable.ServiceIp + "/WebService/ws.asmx";
+                    //取得产线下拉列表数据
+                    DataSet dsLine = webService.PLP3051_GetLineList(cmbProcess.SelectedValue.ToString());
+                    //绑定产线下拉列表
+                    CommonFunction.SetComboxNameID(dsLine, ref cmbLineId, 2);
+                }
+                catch
+                {
+                    //画面出错时显示"系统异常"
+                    MessageBox.Show(SysVariable.MSG_COM_012);
+                }
             }
             else
             {
