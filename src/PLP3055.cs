@@ -518,6 +518,7 @@ namespace ZALREDOR
                         PLP3056 PLP3056frm = new PLP3056(ZALREDOR.Common.SysVariable.MSG_PLP3055_002 , "确认信息:");
 
                         DialogResult dr = PLP3056frm.ShowDialog();
+                        PLP3056frm.Dispose();
                         Cursor.Current = Cursors.WaitCursor;
                         this.scanComm.Scaned += new ZALREDOR.Common.ScanCommon.ScanedEventHandler(this.PLP3055_OnScaned);
 
@@ -550,6 +551,7 @@ namespace ZALREDOR
                     PLP3052frm.sOrderQty = AssignQty.ToString();
                     PLP3052frm.StockQty = stockQty.ToString();
                     DialogResult dr1 = PLP3052frm.ShowDialog();
+                    PLP3052frm.Dispose();
                     Cursor.Current = Cursors.WaitCursor;
                     this.scanComm.Scaned += new ZALREDOR.Common.ScanCommon.ScanedEventHandler(this.PLP3055_OnScaned);
                     if (dr1 == DialogResult.OK)

@@ -94,6 +94,8 @@ namespace ZALREDOR
             }
             catch
             {
+                MessageBox.Show(SysVariable.MSG_PLP5041_011);
+                return false;
             }
 
             if (!string.IsNullOrEmpty(selectedFcode) && qty > 0
@@ -796,6 +798,7 @@ namespace ZALREDOR
                         DataRow[] rows = stockTable.Select("POSITION_ID='" + location + "' and F_CODE='" + dr["F_CODE"] + "'");
                         if (rows != null && rows.Length > 0)
                         {
+                            currentCount = currentCount - Convert.ToInt32(rows[0]["STOCK_OUT_QTY"]) + Convert.ToInt32(dr["STOCK_IN_QTY"]);
                             rows[0]["STOCK_OUT_QTY"] = dr["STOCK_IN_QTY"];
                             continue;
                         }
@@ -1412,9 +1415,9 @@ namespace ZALREDOR
 
                     if (dss.Tables.Count > 0 && dss.Tables[0].Rows.Count > 0)
                     {
+                        rowData = dss.Tables[0].Rows[0];
                         if (dss.Tables[0].Rows[0]["NAME12"] != DBNull.Value)
                         {
-                            rowData = dss.Tables[0].Rows[0];
                             this.txt_qtyTotal.Text = Convert.ToInt32(dss.Tables[0].Rows[0]["NAME12"]).ToString();
                         }
                         else

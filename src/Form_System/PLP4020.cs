@@ -256,7 +256,7 @@ namespace ZALREDOR
                         //SMT孔「１つ」
                         if (ds_SMTMaterialLane.Tables[0].Rows.Count == 1)
                         {
-                            if (ds_SMTMaterialLane.Tables[0].Rows[0]["LANE"] != null)
+                            if (ds_SMTMaterialLane.Tables[0].Rows[0]["LANE"] != DBNull.Value)
                             {
                                 s_Lane = ds_SMTMaterialLane.Tables[0].Rows[0]["LANE"].ToString().Trim();
                             }
@@ -289,7 +289,7 @@ namespace ZALREDOR
                             }
                             else
                             {
-                                if (ds_SMTMaterialLane.Tables[0].Rows[0]["LANE"] != null)
+                                if (ds_SMTMaterialLane.Tables[0].Rows[0]["LANE"] != DBNull.Value)
                                 {
                                     s_Lane = ds_SMTMaterialLane.Tables[0].Rows[0]["LANE"].ToString().Trim();
                                 }

@@ -155,6 +155,7 @@ namespace ZALREDOR
                 this.txt_PartLot.Text = string.Empty;
                 this.txt_BoxNo.Text = string.Empty;
                 this.txt_Qty.Text = string.Empty;
+                this.txt_part_name.Text = string.Empty;
             }
             catch (Exception exp)
             {
@@ -256,6 +257,7 @@ namespace ZALREDOR
                     this.txt_PartLot.Text = string.Empty;
                     this.txt_BoxNo.Text = string.Empty;
                     this.txt_Qty.Text = string.Empty;
+                    this.txt_part_name.Text = string.Empty;
                 }
             }
             catch (Exception)
@@ -289,6 +291,11 @@ namespace ZALREDOR
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
+                if ("".Equals(this.txt_Name.Text.Trim()))
+                {
+                    MessageBox.Show(SysVariable.MSG_PLP3010_013);
+                    return;
+                }
                 if (string.Empty.Equals(this.cmb_TypeIn.SelectedValue))
                 {
                     MessageBox.Show(SysVariable.MSG_HT0030_001);

@@ -110,6 +110,8 @@ namespace ZALREDOR
             }
             catch
             {
+                MessageBox.Show(SysVariable.MSG_PLP5041_011);
+                return false;
             }
 
             if (!string.IsNullOrEmpty(fcode) && qty > 0

@@ -208,6 +208,12 @@ namespace ZALREDOR
                         {
                             boolResult2 = aWs.HT0070_005(txt_Out_Plan_Id.Text.Trim(), SysVariable.gStr_UserId, "M2002");
                         }
+
+                        if (!boolResult2)
+                        {
+                            MessageBox.Show(SysVariable.MSG_HT0070_005);
+                            return;
+                        }
                         #endregion  M1703 - 2014/10/14 EL7垂直库
                     }
                     else

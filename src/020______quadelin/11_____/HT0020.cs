@@ -217,6 +217,7 @@ namespace ZALREDOR
                     plp6001.initVal_FUNC_ID = "BTN_10";
                     plp6001.ShowDialog();
                     m_strFIFOFlag = plp6001.mFlag;
+                    plp6001.Dispose();
                     if (m_strFIFOFlag.Equals("0"))//判断是否越权
                     {
                         return;
@@ -238,6 +239,7 @@ namespace ZALREDOR
                     plp6001.initVal_FUNC_ID = "BTN_12";
                     plp6001.ShowDialog();
                     m_strFIFOFlag = plp6001.mFlag;
+                    plp6001.Dispose();
                     if (m_strFIFOFlag.Equals("0"))//判断是否越权
                     {
                         return;

@@ -313,7 +313,7 @@ namespace ZALREDOR
                     return;
                 }
 
-                if (!Regex.IsMatch(txtQty.Text.Trim(), @"^[+-]?\d*[.]?\d*$"))
+                if (!Regex.IsMatch(txtQty.Text.Trim(), @"^[+-]?(\d+[.]?\d*|[.]\d+)$"))
                 {
                     MessageBox.Show(SysVariable.MSG_PLP3135_010);
                     return; 

@@ -529,6 +529,7 @@ namespace ZALREDOR
 			scanComm.Scaned -= new ScanCommon.ScanedEventHandler(PLP6000_OnScaned);
 			PLP3116 PLP3116 = new PLP3116();
 			PLP3116.ShowDialog();
+			PLP3116.Dispose();
 			scanComm.Scaned += new ScanCommon.ScanedEventHandler(PLP6000_OnScaned);
 		}
 	

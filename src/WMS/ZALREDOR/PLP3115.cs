@@ -147,7 +147,7 @@ namespace ZALREDOR
                 // 调整理由判断
                 if ((string.Empty).Equals(cmb_TypeIn.SelectedValue))
                 {
-                    MessageBox.Show(SysVariable.MSG_PLP3115_001);
+                    MessageBox.Show(SysVariable.MSG_PLP3115_005);
                     return;
                 }
 

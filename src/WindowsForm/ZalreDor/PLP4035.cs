@@ -198,6 +198,7 @@ namespace ZALREDOR
             }
             catch (System.Exception ex)
             {
+                txtLanes.Text = string.Empty;
                 MessageBox.Show(SysVariable.MSG_COM_012);
             }
             finally

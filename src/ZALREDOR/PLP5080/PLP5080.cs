@@ -1285,6 +1285,8 @@ namespace ZALREDOR
             }
             catch
             {
+                MessageBox.Show(SysVariable.MSG_PLP5041_011);
+                return false;
             }
             if (!string.IsNullOrEmpty(sapCode) && inCount2 > 0
                 && !(txt_ProductSn.Enabled && snList.Count <= 0 && txt_ProductSn.Text == ""))

@@ -482,6 +482,7 @@ namespace ZALREDOR
                 PLP4022 PLP4022 = new PLP4022();
                 PLP4022.ScheduleId = this.cmbSchedule.SelectedValue.ToString();
                 PLP4022.ShowDialog();
+                PLP4022.Dispose();
                 
             }
 
@@ -490,6 +491,7 @@ namespace ZALREDOR
                 PLP4021 PLP4021 = new PLP4021();
                 PLP4021.ScheduleId = this.cmbSchedule.SelectedValue.ToString();
                 PLP4021.ShowDialog();
+                PLP4021.Dispose();
             
             }
 
@@ -500,6 +502,7 @@ namespace ZALREDOR
                 PLP4035 PLP4035 = new PLP4035();
                 PLP4035.ScheduleId = this.cmbSchedule.SelectedValue.ToString();
                 PLP4035.ShowDialog();
+                PLP4035.Dispose();
 
             }
 
@@ -554,6 +557,7 @@ namespace ZALREDOR
                 PLP4020.LineId = this.cmbLineId.SelectedValue.ToString();
                 PLP4020.FCode = this.cmbFCode.SelectedValue.ToString();
                 PLP4020.ShowDialog();
+                PLP4020.Dispose();
             }
 
         }

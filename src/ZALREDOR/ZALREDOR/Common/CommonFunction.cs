@@ -86,14 +86,16 @@ namespace ZALREDOR.Common
                 }
 
 
-                StreamWriter writer = File.AppendText(pathLogFile);
-                writer.WriteLine(FunctionId + "  " + SysVariable.DeviceID + "  " + Operator + "  " + timeValue + "  " + Description);
-                if (ExceptionLog.Trim() != "")
+                using (StreamWriter writer = File.AppendText(pathLogFile))
                 {
-                    writer.WriteLine("      " + ExceptionLog);
+                    writer.WriteLine(FunctionId + "  " + SysVariable.DeviceID + "  " + Operator + "  " + timeValue + "  " + Description);
+                    if (ExceptionLog.Trim() != "")
+                    {
+                        writer.WriteLine("      " + ExceptionLog);
+                    }
+                    writer.Flush();
+                    writer.Close();
                 }
-                writer.Flush();
-                writer.Close();
             }
             catch (Exception)
             {
@@ -128,7 +130,7 @@ namespace ZALREDOR.Common
         /// <returns></returns>
         public static bool ChkIsNum(string UserID)
         {
-            bool flag = true;
+            bool flag = UserID.Length > 0;
             for (int i = 0; i < UserID.Length; i++)
             {
                 if (!Char.IsNumber(UserID, i))
@@ -401,7 +403,7 @@ namespace ZALREDOR.Common
 
         public static bool isNumber(string strValue)
         {
-            System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex("^[0-9]*$");
+            System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex("^[0-9]+$");
             return r.IsMatch(strValue);
         }
 

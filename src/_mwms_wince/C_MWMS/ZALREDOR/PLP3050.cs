@@ -512,6 +512,7 @@ namespace ZALREDOR
 						FormPLP3052.sOrderQty = nOrderQty.ToString();
 						FormPLP3052.StockQty = dInputQty.ToString();
 						System.Windows.Forms.DialogResult ret = FormPLP3052.ShowDialog();
+						FormPLP3052.Dispose();
 						Cursor.Current = Cursors.WaitCursor;
 						//添加IC卡读取事件
 						this.scanComm.Scaned	+=new ScanCommon.ScanedEventHandler(this.PLP3050_OnScaned);
@@ -764,6 +765,7 @@ namespace ZALREDOR
             this.scanComm.Scaned -= new ScanCommon.ScanedEventHandler(this.PLP3050_OnScaned);
             PLP3020 FormPLP3020 = new PLP3020();
             FormPLP3020.ShowDialog();
+            FormPLP3020.Dispose();
             this.scanComm.Scaned += new ScanCommon.ScanedEventHandler(this.PLP3050_OnScaned);
         }
 

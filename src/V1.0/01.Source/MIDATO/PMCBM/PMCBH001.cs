@@ -273,6 +273,7 @@ namespace ZALREDOR
         {
             PLP5041 myform = new PLP5041("P0101");
             myform.ShowDialog();
+            myform.Dispose();
         }
 
         #endregion
@@ -284,6 +285,7 @@ namespace ZALREDOR
         {
             PLP5041 myform = new PLP5041("P0102");
             myform.ShowDialog();
+            myform.Dispose();
         }
 
         #endregion
@@ -295,6 +297,7 @@ namespace ZALREDOR
         {
             PLP5051 myform = new PLP5051("P0103");
             myform.ShowDialog();
+            myform.Dispose();
         }
 
         #endregion
@@ -306,6 +309,7 @@ namespace ZALREDOR
         {
             PLP5051 myform = new PLP5051("P0104");
             myform.ShowDialog();
+            myform.Dispose();
         }
 
         #endregion
@@ -318,6 +322,7 @@ namespace ZALREDOR
         {
             PLP5080 myform = new PLP5080();
             myform.ShowDialog();
+            myform.Dispose();
         }
 
         #endregion
@@ -327,6 +332,7 @@ namespace ZALREDOR
         {
             PLP5090 myform = new PLP5090();
             myform.ShowDialog();
+            myform.Dispose();
         }
         #endregion
     }

@@ -271,6 +271,7 @@ namespace ZALREDOR
 
             PLP3116 PLP3116 = new PLP3116();
             PLP3116.ShowDialog();
+            PLP3116.Dispose();
 
             scanComm.Scaned += new ZALREDOR.Common.ScanCommon.ScanedEventHandler(this.PLP3117_OnScaned);
 

@@ -190,6 +190,7 @@ namespace ZALREDOR
                     PLP3050.Seq = string.Empty;
                 }
                 PLP3050.ShowDialog();
+                PLP3050.Dispose();
             }
             else if (sFormId.Equals("PLP3055_1"))
             {
@@ -200,6 +201,7 @@ namespace ZALREDOR
                 PLP3055.OutType = "L4502";
                 PLP3055.NextOutFlg = sNextOutFlag;                
                 PLP3055.ShowDialog();
+                PLP3055.Dispose();
             }
             else if (sFormId.Equals("PLP3055_2"))
             {
@@ -210,6 +212,7 @@ namespace ZALREDOR
                 PLP3055.OutType = "L4503";
                 PLP3055.NextOutFlg = sNextOutFlag;
                 PLP3055.ShowDialog();
+                PLP3055.Dispose();
             }
             BindSchedule();
         }
