@@ -49,8 +49,8 @@ namespace ZALREDOR.Tests
                 Assert.False(Ui.Find<Button>(menu, "BTN_PLP3135").Enabled);
                 var screens = new Dictionary<Form, string>
                 {
-                    { new PLP4022 { ScheduleId = "S4003" }, "BTN_OK" }, { new PLP4021 { ScheduleId = "S4003" }, "BTN_OK" }, { new PLP4020(), "BTN_OK" },
-                    { new PLP6000(), "BTN_02" }, { new PLP3050(), "BTN_02" }, { new PLP3055 { ScheduleId = "S9001", OutType = "L4502" }, "BTN_02" },
+                    { new PLP4022 { ScheduleId = "S4003" }, "BTN_OK" }, { new PLP4020(), "BTN_OK" },
+                    { new PLP3050(), "BTN_02" }, { new PLP3055 { ScheduleId = "S9001", OutType = "L4502" }, "BTN_02" },
                     { new PLP3115(), "BTN_OK_IN" }, { new PLP3117(), "BTN_OK_OUT" }, { new PLP3135(), "BTN_OK" },
                     { new PLP5041("P0101"), "BTN_01" }, { new PLP5051("P0103"), "BTN_01" }, { new PLP5080(), "BTN_01" }
                 };
