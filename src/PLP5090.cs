@@ -299,7 +299,7 @@ namespace ZALREDOR
                     }
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 //框体显示异常信息
                 MessageBox.Show(SysVariable.MSG_COM_012);
@@ -596,7 +596,7 @@ namespace ZALREDOR
                         this.DataSearchBand(TheReaderData, ScanType);
                 }
             }
-            catch (Exception Err)
+            catch (Exception)
             {
                 MessageBox.Show(SysVariable.MSG_COM_012);
             }
