@@ -126,20 +126,20 @@ namespace ZALREDOR.Common
         /// <summary>
         /// ChkIsNum
         /// </summary>
-        /// <param name="UserID"></param>
+        /// <param name="strValue"></param>
         /// <returns></returns>
-        public static bool ChkIsNum(string UserID)
+        public static bool ChkIsNum(string strValue)
         {
-            bool flag = UserID.Length > 0;
-            for (int i = 0; i < UserID.Length; i++)
+            bool isNum = strValue.Length > 0;
+            for (int i = 0; i < strValue.Length; i++)
             {
-                if (!Char.IsNumber(UserID, i))
+                if (!Char.IsNumber(strValue, i))
                 {
-                    flag = false;
+                    isNum = false;
                     break;
                 }
             }
-            return flag;
+            return isNum;
         }
 
 
