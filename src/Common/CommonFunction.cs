@@ -335,25 +335,25 @@ namespace ZALREDOR.Common
             try
             {
                 string strConfigPath = System.IO.Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
-                char[] charSM = new char[] { '#' };
-                string[] strSMCode;
+                char[] charSeparator = new char[] { '#' };
+                string[] strLines;
                 string strPath = strConfigPath + "/SLS.txt";
                 StreamReader reader = File.OpenText(strPath);
                 string strContext = reader.ReadToEnd();
                 strContext = strContext.Replace("\r\n", "#");
                 reader.Close();
-                strSMCode = strContext.Split(charSM);
-                if (strSMCode.Length < 1)
+                strLines = strContext.Split(charSeparator);
+                if (strLines.Length < 1)
                 {
                     return -1;
                 }
-                if (strSMCode[0].Trim() == "")
+                if (strLines[0].Trim() == "")
                 {
                     return -1;
                 }
                 else
                 {
-                    SysVariable.ServiceIp = strSMCode[0];
+                    SysVariable.ServiceIp = strLines[0];
                     return 0;
                 }
             }
