@@ -263,9 +263,8 @@ namespace ZALREDOR.Common
         /// <returns></returns>
         public static string[] getLableInfo(string str_BarCode)
         {
-            string s = str_BarCode;
             char[] delimiters = new char[] { '^' };
-            string[] parts = s.Split(delimiters);
+            string[] parts = str_BarCode.Split(delimiters);
             return parts;
         }
 
