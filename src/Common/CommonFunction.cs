@@ -115,7 +115,7 @@ namespace ZALREDOR.Common
 
                 File.Move(pathLogFile, NewPathLogFile);
 
-                File.Delete("/Application/" + curTime + "Log.txt");
+                File.Delete(NewPathLogFile);
             }
             catch (Exception e)
             {
