@@ -27,12 +27,12 @@ namespace ZALREDOR.Common
             get
             {
                 string ipstr = string.Empty;
-                IPAddress[] host = Dns.GetHostEntry(Dns.GetHostName()).AddressList;
-                for (int i = 0; i < host.Length; i++)
+                IPAddress[] addresses = Dns.GetHostEntry(Dns.GetHostName()).AddressList;
+                for (int i = 0; i < addresses.Length; i++)
                 {
-                    if (host[i].AddressFamily == AddressFamily.InterNetwork)
+                    if (addresses[i].AddressFamily == AddressFamily.InterNetwork)
                     {
-                        ipstr = host[i].ToString();
+                        ipstr = addresses[i].ToString();
                         break;
                     }
                 }
