@@ -72,16 +72,15 @@ namespace ZALREDOR
             String ip = SysVariable.ServiceIp;
             
             try {
-                WebService.ws dp = new WebService.ws();
-                dp.Url = "http://" + ip + "/WebService/ws.asmx";
+                WebService.ws ws = new WebService.ws();
+                ws.Url = "http://" + ip + "/WebService/ws.asmx";
 
                 // 取得抛光油数据
-                SysVariable.ds_M_STOCK = dp.F_H000_1();
-                ds_Role = dp.F_H000_GetRoleList(SysVariable.gStr_UserId);
+                SysVariable.ds_M_STOCK = ws.F_H000_1();
+                ds_Role = ws.F_H000_GetRoleList(SysVariable.gStr_UserId);
                 Role_Check();
 
-                DataSet ds = new DataSet();
-                ds = dp.F_H000_GetUserName(SysVariable.gStr_UserId);
+                DataSet ds = ws.F_H000_GetUserName(SysVariable.gStr_UserId);
                 if (ds.Tables [ 0 ].Rows.Count > 0)
                 {
                     this.lblName.Text = ds.Tables[0].Rows[0]["NAME"].ToString();
