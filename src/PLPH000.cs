@@ -42,7 +42,7 @@ namespace ZALREDOR
         private System.Data.DataSet ds_Role = new System.Data.DataSet();
 
         //使用界面相关变量
-        private System.ComponentModel.IContainer components1 = null;
+        private System.ComponentModel.IContainer components = null;
 
         public PLPH000()
         {
@@ -501,9 +501,9 @@ namespace ZALREDOR
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && components1 != null)
+            if (disposing && components != null)
             {
-                components1.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
