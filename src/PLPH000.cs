@@ -400,7 +400,7 @@ namespace ZALREDOR
         }
 
         /// <summary>
-        /// PMCBರ˜氬叏
+        /// 成品仓库菜单
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
