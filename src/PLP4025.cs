@@ -325,8 +325,8 @@ namespace ZALREDOR
                 DataSet dsFCode = ws.PLP4025_GetFCodeList(this.dtpProductDt.Value.ToString("yyyy-MM-dd"), sLineId, sABFace);
                 CommonFunction.SetComboxNameID(dsFCode, ref this.cmbFCode, 2);
 
-                DataSet dsABFace= ws.PLP4025_GetScheduleList(this.dtpProductDt.Value, sFCode, sLineId, sABFace);
-                this.cmbSchedule = CommonFunction.SetComboxNameID(dsABFace, ref this.cmbSchedule, 2);
+                DataSet dsSchedule = ws.PLP4025_GetScheduleList(this.dtpProductDt.Value, sFCode, sLineId, sABFace);
+                this.cmbSchedule = CommonFunction.SetComboxNameID(dsSchedule, ref this.cmbSchedule, 2);
 
             }
             catch
@@ -364,8 +364,8 @@ namespace ZALREDOR
                 string sServiceIp = Common.SysVariable.ServiceIp;
                 ws.Url = "http://" + sServiceIp + "/WebService/ws.asmx";
 
-                DataSet dsABFace1 = ws.PLP4025_GetScheduleList(this.dtpProductDt.Value, sFCode, sLineId, sABFace);
-                this.cmbSchedule = CommonFunction.SetComboxNameID(dsABFace1, ref this.cmbSchedule, 2);
+                DataSet dsSchedule = ws.PLP4025_GetScheduleList(this.dtpProductDt.Value, sFCode, sLineId, sABFace);
+                this.cmbSchedule = CommonFunction.SetComboxNameID(dsSchedule, ref this.cmbSchedule, 2);
 
             }
             catch
@@ -408,8 +408,8 @@ namespace ZALREDOR
                 DataSet dsFCode = ws.PLP4025_GetFCodeList(this.dtpProductDt.Value.ToString("yyyy-MM-dd"), sLineId, sABFace);
                 CommonFunction.SetComboxNameID(dsFCode, ref this.cmbFCode, 2);
 
-                DataSet dsABFace1 = ws.PLP4025_GetScheduleList(this.dtpProductDt.Value, sFCode, sLineId, sABFace);
-                this.cmbSchedule = CommonFunction.SetComboxNameID(dsABFace1, ref this.cmbSchedule, 2);
+                DataSet dsSchedule = ws.PLP4025_GetScheduleList(this.dtpProductDt.Value, sFCode, sLineId, sABFace);
+                this.cmbSchedule = CommonFunction.SetComboxNameID(dsSchedule, ref this.cmbSchedule, 2);
 
 
 
@@ -451,8 +451,8 @@ namespace ZALREDOR
                 DataSet dsFCode = ws.PLP4025_GetFCodeList(this.dtpProductDt.Value.ToString("yyyy-MM-dd"), sLineId, sABFace);
                 CommonFunction.SetComboxNameID(dsFCode, ref this.cmbFCode, 2);
 
-                DataSet dsABFace1 = ws.PLP4025_GetScheduleList(this.dtpProductDt.Value, sFCode, sLineId, sABFace);
-                this.cmbSchedule = CommonFunction.SetComboxNameID(dsABFace1, ref this.cmbSchedule, 2);
+                DataSet dsSchedule = ws.PLP4025_GetScheduleList(this.dtpProductDt.Value, sFCode, sLineId, sABFace);
+                this.cmbSchedule = CommonFunction.SetComboxNameID(dsSchedule, ref this.cmbSchedule, 2);
 
             }
             catch
