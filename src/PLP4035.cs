@@ -55,17 +55,17 @@ namespace ZALREDOR
 
                 lblPlan.Text = sScheduleId;
                 //生产计划检查
-                WebService.ws s = new WebService.ws();
+                WebService.ws ws = new WebService.ws();
                 String IPAddress = SysVariable.ServiceIp;
-                s.Url = "http://" + IPAddress + "/WebService/ws.asmx";
-                DataSet dSet = s.PLP4030_GetPlanInfo(sScheduleId);
-                if (dSet.Tables[0].Rows.Count > 0)
+                ws.Url = "http://" + IPAddress + "/WebService/ws.asmx";
+                DataSet dsPlan = ws.PLP4030_GetPlanInfo(sScheduleId);
+                if (dsPlan.Tables[0].Rows.Count > 0)
                 {
-                    lblDate.Text = dSet.Tables[0].Rows[0]["PRODUCT_DATE"].ToString();
-                    lblLine.Text = dSet.Tables[0].Rows[0]["LINE_ID"].ToString();
-                    lblAB.Text = dSet.Tables[0].Rows[0]["AB"].ToString();
-                    lblF_CODE.Text = dSet.Tables[0].Rows[0]["F_CODE"].ToString();
-                    lblF_CODENAME.Text = dSet.Tables[0].Rows[0]["F_CODENAME"].ToString();
+                    lblDate.Text = dsPlan.Tables[0].Rows[0]["PRODUCT_DATE"].ToString();
+                    lblLine.Text = dsPlan.Tables[0].Rows[0]["LINE_ID"].ToString();
+                    lblAB.Text = dsPlan.Tables[0].Rows[0]["AB"].ToString();
+                    lblF_CODE.Text = dsPlan.Tables[0].Rows[0]["F_CODE"].ToString();
+                    lblF_CODENAME.Text = dsPlan.Tables[0].Rows[0]["F_CODENAME"].ToString();
                 }
                 lblPartCD.Text = string.Empty;
                 lblPartName.Text = string.Empty;
@@ -142,9 +142,9 @@ namespace ZALREDOR
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                WebService.ws s = new WebService.ws();
+                WebService.ws ws = new WebService.ws();
                 String IPAddress = SysVariable.ServiceIp;
-                s.Url = "http://" + IPAddress + "/WebService/ws.asmx";
+                ws.Url = "http://" + IPAddress + "/WebService/ws.asmx";
 
                 String[] sPartInfo = CommonFunction.getSmtPartInfo(TheReaderData);
                 if (sPartInfo.Length == 2)
@@ -154,18 +154,18 @@ namespace ZALREDOR
                     if (sPartInfo[0].Length == 7)
                     {
                         sPCBCD = sPartInfo[1];
-                        sPCBName = s.PLP4022_GetSMTPartName(sPCBCD);
+                        sPCBName = ws.PLP4022_GetSMTPartName(sPCBCD);
                     }
                     else if (sPartInfo[1].Length == 7)
                     {
                         sPCBCD = sPartInfo[0];
-                        sPCBName = s.PLP4022_GetSMTPartName(sPCBCD);
+                        sPCBName = ws.PLP4022_GetSMTPartName(sPCBCD);
                     }
                     lblPartCD.Text = sPCBCD;
                     lblPartName.Text = sPCBName;
                     //部品所属Lane检查
-                    DataSet d = s.PLP4030_GetSMTMaterialLane(lblPlan.Text, sPCBCD);
-                    if (d.Tables[0].Rows.Count == 0)
+                    DataSet dsLane = ws.PLP4030_GetSMTMaterialLane(lblPlan.Text, sPCBCD);
+                    if (dsLane.Tables[0].Rows.Count == 0)
                     {
                         txtLanes.Text = "数据不存在！";
                         txtLanes.ForeColor = System.Drawing.Color.Red;
@@ -173,15 +173,15 @@ namespace ZALREDOR
                     else
                     {
                         string sLane = "";
-                        for (int i = 0; i < d.Tables[0].Rows.Count; i++)
+                        for (int i = 0; i < dsLane.Tables[0].Rows.Count; i++)
                         {
                             if (sLane.Equals(""))
                             {
-                                sLane = d.Tables[0].Rows[i]["LANE"].ToString();
+                                sLane = dsLane.Tables[0].Rows[i]["LANE"].ToString();
                             }
                             else
                             {
-                                sLane = sLane + "/" + d.Tables[0].Rows[i]["LANE"].ToString();
+                                sLane = sLane + "/" + dsLane.Tables[0].Rows[i]["LANE"].ToString();
                             }
                         }
                         txtLanes.Text = sLane;
