@@ -75,28 +75,28 @@ namespace ZALREDOR
 
                 ///设定输出代码
                 int iResult;
-                int NO_ADD = 3;					// NONE_ADD
+                int iOemConv = (int)BT_SCAN_DATA_METHOD.BT_OEMCONV_ALTERNATE;
 
-                IntPtr iNO_ADD = Marshal.AllocCoTaskMem(Marshal.SizeOf(NO_ADD));
-                Marshal.WriteInt32(iNO_ADD, NO_ADD);
-                iResult = Bt.ScanLib.Setting.btScanSetProperty(1792u, iNO_ADD);
-                Marshal.FreeCoTaskMem(iNO_ADD);
+                IntPtr pOemConv = Marshal.AllocCoTaskMem(Marshal.SizeOf(iOemConv));
+                Marshal.WriteInt32(pOemConv, iOemConv);
+                iResult = Bt.ScanLib.Setting.btScanSetProperty((uint)BT_SCAN_ATTR.BT_SCAN_OEMDATA_OPTION, pOemConv);
+                Marshal.FreeCoTaskMem(pOemConv);
 
-                int iSUFFIX_CR = Convert.ToInt32("0x2C", 16);
+                int iEndMark = Convert.ToInt32("0x2C", 16);
 
-                IntPtr iCR = Marshal.AllocCoTaskMem(Marshal.SizeOf(iSUFFIX_CR));
-                Marshal.WriteInt32(iCR, iSUFFIX_CR);
-                iResult = Bt.ScanLib.Setting.btScanSetProperty(4119u, iCR);
-                Marshal.FreeCoTaskMem(iCR);
+                IntPtr pEndMark = Marshal.AllocCoTaskMem(Marshal.SizeOf(iEndMark));
+                Marshal.WriteInt32(pEndMark, iEndMark);
+                iResult = Bt.ScanLib.Setting.btScanSetProperty((uint)BT_SCAN_ATTR.BT_SCAN_TRACK2_OEMEND_CHAR, pEndMark);
+                Marshal.FreeCoTaskMem(pEndMark);
 
                 // Get Decoder Parameters
                 IntPtr iFdset = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
-                iResult = Bt.ScanLib.Setting.btScanGetProperty(3328u, iFdset);
+                iResult = Bt.ScanLib.Setting.btScanGetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, iFdset);
                 BT_SCAN_FD_SET_PARAM FdSetParam = (BT_SCAN_FD_SET_PARAM)Marshal.PtrToStructure(iFdset, typeof(BT_SCAN_FD_SET_PARAM));
 
                 FdSetParam.typecount = 1;
                 FdSetParam.rsv1 = 0;
-                FdSetParam.codeset[0].type = 2;
+                FdSetParam.codeset[0].type = (Byte)BT_SCAN_FD_CODE.BT_SCAN_OEM_CODE;
                 FdSetParam.codeset[0].codecount = 2;
                 FdSetParam.codeset[0].min1 = 1;
                 FdSetParam.codeset[0].min2 = 1;
@@ -109,7 +109,7 @@ namespace ZALREDOR
 
                 IntPtr iFdset1 = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
                 Marshal.StructureToPtr(FdSetParam, iFdset1, false);
-                iResult = Bt.ScanLib.Setting.btScanSetProperty(3328u, iFdset1);
+                iResult = Bt.ScanLib.Setting.btScanSetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, iFdset1);
                 Marshal.FreeCoTaskMem(iFdset);
                 Marshal.FreeCoTaskMem(iFdset1);
                 //设定完成后的一些处理
