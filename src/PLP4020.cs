@@ -535,14 +535,14 @@ namespace ZALREDOR
                     Bt.ScanLib.Control.btScanDisable();
                     int ret;
                     IntPtr point = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
-                    ret = Bt.ScanLib.Setting.btScanGetProperty(3328u, point);
+                    ret = Bt.ScanLib.Setting.btScanGetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, point);
 
                     BT_SCAN_FD_SET_PARAM bPm = new BT_SCAN_FD_SET_PARAM();
 
 
                     IntPtr pValue = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
                     Marshal.StructureToPtr(bPm, pValue, false);
-                    ret = Bt.ScanLib.Setting.btScanSetProperty(3328u, pValue);
+                    ret = Bt.ScanLib.Setting.btScanSetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, pValue);
 
                     Marshal.FreeCoTaskMem(point);
                     Marshal.FreeCoTaskMem(pValue);
@@ -570,36 +570,36 @@ namespace ZALREDOR
 
                     Bt.ScanLib.Control.btScanDisable();
                     Int32 ret;
-                    Int32 pValue = 3;
-                    IntPtr point = Marshal.AllocCoTaskMem(Marshal.SizeOf(pValue));
-                    Marshal.WriteInt32(point, pValue);
-                    ret = Bt.ScanLib.Setting.btScanSetProperty(1792u, point);
+                    Int32 oemConv = (Int32)BT_SCAN_DATA_METHOD.BT_OEMCONV_ALTERNATE;
+                    IntPtr point = Marshal.AllocCoTaskMem(Marshal.SizeOf(oemConv));
+                    Marshal.WriteInt32(point, oemConv);
+                    ret = Bt.ScanLib.Setting.btScanSetProperty((uint)BT_SCAN_ATTR.BT_SCAN_OEMDATA_OPTION, point);
                     Marshal.FreeCoTaskMem(point);
-                    Int32 set_imagertype = Convert.ToInt32("0x2C", 16);
-                    IntPtr pt2 = Marshal.AllocCoTaskMem(Marshal.SizeOf(set_imagertype));
-                    Marshal.WriteInt32(pt2, set_imagertype);
+                    Int32 endMark = Convert.ToInt32("0x2C", 16);
+                    IntPtr pEndMark = Marshal.AllocCoTaskMem(Marshal.SizeOf(endMark));
+                    Marshal.WriteInt32(pEndMark, endMark);
 
-                    ret = Bt.ScanLib.Setting.btScanSetProperty(4119u, pt2);
-                    Marshal.FreeCoTaskMem(pt2);
+                    ret = Bt.ScanLib.Setting.btScanSetProperty((uint)BT_SCAN_ATTR.BT_SCAN_TRACK2_OEMEND_CHAR, pEndMark);
+                    Marshal.FreeCoTaskMem(pEndMark);
                     IntPtr point2 = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
-                    ret = Bt.ScanLib.Setting.btScanGetProperty(3328u, point2);
+                    ret = Bt.ScanLib.Setting.btScanGetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, point2);
 
                     BT_SCAN_FD_SET_PARAM bPm = (BT_SCAN_FD_SET_PARAM)System.Runtime.InteropServices.Marshal.PtrToStructure(point2, typeof(BT_SCAN_FD_SET_PARAM));
                     bPm.typecount = 1;    //行数
                     bPm.rsv1 = 0;         //保留
-                    bPm.codeset[0].type = 2;
+                    bPm.codeset[0].type = (Byte)BT_SCAN_FD_CODE.BT_SCAN_OEM_CODE;
                     bPm.codeset[0].codecount = 2;
                     bPm.codeset[0].min1 = 1;
                     bPm.codeset[0].min2 = 1;
                     bPm.codeset[0].min3 = 0;
                     bPm.codeset[0].min4 = 0;
-                    bPm.codeset[0].max1 = 0x14;
-                    bPm.codeset[0].max2 = 0x14;
+                    bPm.codeset[0].max1 = 20;
+                    bPm.codeset[0].max2 = 20;
                     bPm.codeset[0].max3 = 0;
                     bPm.codeset[0].max4 = 0;
                     IntPtr pValue2 = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
                     Marshal.StructureToPtr(bPm, pValue2, false);
-                    ret = Bt.ScanLib.Setting.btScanSetProperty(3328u, pValue2);
+                    ret = Bt.ScanLib.Setting.btScanSetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, pValue2);
                     Marshal.FreeCoTaskMem(point2);
                     Marshal.FreeCoTaskMem(pValue2);
                     Bt.ScanLib.Control.btScanEnable();
