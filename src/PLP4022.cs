@@ -492,7 +492,7 @@ namespace ZALREDOR
 
                     //获取条码.读芯属性设定信息
                     param = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
-                    iRet = Bt.ScanLib.Setting.btScanGetProperty((uint)0x0D00, param);
+                    iRet = Bt.ScanLib.Setting.btScanGetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, param);
 
                     //依据读取模式设置码制信息
                     BT_SCAN_FD_SET_PARAM pramfset;
@@ -500,7 +500,7 @@ namespace ZALREDOR
                     IntPtr si = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
                     System.Runtime.InteropServices.Marshal.StructureToPtr(pramfset, si, false);
 
-                    iRet = Bt.ScanLib.Setting.btScanSetProperty((uint)0x0D00, si);
+                    iRet = Bt.ScanLib.Setting.btScanSetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, si);
                     
                     //释放相关联的资源                
                     System.Runtime.InteropServices.Marshal.FreeCoTaskMem(param);
@@ -529,18 +529,18 @@ namespace ZALREDOR
                     
                     #region 设定读取模式
                     //设置读取模式
-                    int iTrigVal = 3;
-                    IntPtr intptr0 = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(iTrigVal));
-                    System.Runtime.InteropServices.Marshal.WriteInt32(intptr0, (int)iTrigVal);
-                    iRet = Bt.ScanLib.Setting.btScanSetProperty((uint)0x0700, intptr0);
-                    System.Runtime.InteropServices.Marshal.FreeCoTaskMem(intptr0);
+                    int iOemConv = (int)BT_SCAN_DATA_METHOD.BT_OEMCONV_ALTERNATE;
+                    IntPtr pOemConv = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(iOemConv));
+                    System.Runtime.InteropServices.Marshal.WriteInt32(pOemConv, iOemConv);
+                    iRet = Bt.ScanLib.Setting.btScanSetProperty((uint)BT_SCAN_ATTR.BT_SCAN_OEMDATA_OPTION, pOemConv);
+                    System.Runtime.InteropServices.Marshal.FreeCoTaskMem(pOemConv);
 
-                    //设置读取延迟时间
-                    int iIntVal = Convert.ToInt32("0x2C", 16);
-                    IntPtr intptr1 = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(iIntVal));
-                    System.Runtime.InteropServices.Marshal.WriteInt32(intptr1, (int)iIntVal);
-                    iRet = Bt.ScanLib.Setting.btScanSetProperty((uint)0x1017, intptr1);
-                    System.Runtime.InteropServices.Marshal.FreeCoTaskMem(intptr1);
+                    //设置track2终止标记
+                    int iEndMark = Convert.ToInt32("0x2C", 16);
+                    IntPtr pEndMark = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(iEndMark));
+                    System.Runtime.InteropServices.Marshal.WriteInt32(pEndMark, iEndMark);
+                    iRet = Bt.ScanLib.Setting.btScanSetProperty((uint)BT_SCAN_ATTR.BT_SCAN_TRACK2_OEMEND_CHAR, pEndMark);
+                    System.Runtime.InteropServices.Marshal.FreeCoTaskMem(pEndMark);
                     #endregion
 
                     #region 设定码制
@@ -548,17 +548,15 @@ namespace ZALREDOR
 
                     //获取条码.读芯属性设定信息
                     param = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
-                    iRet = Bt.ScanLib.Setting.btScanGetProperty((uint)0x0D00, param);
+                    iRet = Bt.ScanLib.Setting.btScanGetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, param);
 
-                    BT_SCAN_FD_SET_PARAM structRW = (BT_SCAN_FD_SET_PARAM)System.Runtime.InteropServices.Marshal.PtrToStructure(param, typeof(BT_SCAN_FD_SET_PARAM));
+                    BT_SCAN_FD_SET_PARAM pramfset = (BT_SCAN_FD_SET_PARAM)System.Runtime.InteropServices.Marshal.PtrToStructure(param, typeof(BT_SCAN_FD_SET_PARAM));
 
                     //依据读取模式设置码制信息
-                    BT_SCAN_FD_SET_PARAM pramfset;
                     //设定自动模式下的码制
-                    pramfset = structRW;
                     pramfset.typecount = 1;
                     pramfset.rsv1 = 0;
-                    pramfset.codeset[0].type = 2;
+                    pramfset.codeset[0].type = (Byte)BT_SCAN_FD_CODE.BT_SCAN_OEM_CODE;
                     pramfset.codeset[0].codecount = 2;
                     pramfset.codeset[0].min1 = 1;
                     pramfset.codeset[0].min2 = 1;
@@ -571,7 +569,7 @@ namespace ZALREDOR
                     IntPtr si = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
                     System.Runtime.InteropServices.Marshal.StructureToPtr(pramfset, si, false);
 
-                    iRet = Bt.ScanLib.Setting.btScanSetProperty((uint)0x0D00, si);
+                    iRet = Bt.ScanLib.Setting.btScanSetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, si);
 
                     //释放相关联的资源                
                     System.Runtime.InteropServices.Marshal.FreeCoTaskMem(param);
