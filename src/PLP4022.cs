@@ -615,7 +615,7 @@ namespace ZALREDOR
                 }
                 if(this.txtBPartLot.Text.Trim().Length>0
                     && this.txtAPartLot.Text.Trim().Length > 0
-                    && this.txtBPartLot.Text.Trim().ToString().Trim().Equals(this.txtAPartLot.Text.Trim().ToString().Trim()))
+                    && this.txtBPartLot.Text.Trim().Equals(this.txtAPartLot.Text.Trim()))
                 {
                     MessageBox.Show(Common.SysVariable.MSG_PLP4022_011);
                     return;
