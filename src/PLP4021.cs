@@ -240,7 +240,7 @@ namespace ZALREDOR
             }
         }
 
-        private void rdBtn2_CheckedChanged(object sender, EventArgs ex)
+        private void rdBtn2_CheckedChanged(object sender, EventArgs e)
         {
             try
             {
