@@ -149,22 +149,22 @@ namespace ZALREDOR
                 String[] sPartInfo = CommonFunction.getSmtPartInfo(TheReaderData);
                 if (sPartInfo.Length == 2)
                 {
-                    string sPCBCD = string.Empty;
-                    string sPCBName = string.Empty;
+                    string sPartCD = string.Empty;
+                    string sPartName = string.Empty;
                     if (sPartInfo[0].Length == 7)
                     {
-                        sPCBCD = sPartInfo[1];
-                        sPCBName = ws.PLP4022_GetSMTPartName(sPCBCD);
+                        sPartCD = sPartInfo[1];
+                        sPartName = ws.PLP4022_GetSMTPartName(sPartCD);
                     }
                     else if (sPartInfo[1].Length == 7)
                     {
-                        sPCBCD = sPartInfo[0];
-                        sPCBName = ws.PLP4022_GetSMTPartName(sPCBCD);
+                        sPartCD = sPartInfo[0];
+                        sPartName = ws.PLP4022_GetSMTPartName(sPartCD);
                     }
-                    lblPartCD.Text = sPCBCD;
-                    lblPartName.Text = sPCBName;
+                    lblPartCD.Text = sPartCD;
+                    lblPartName.Text = sPartName;
                     //部品所属Lane检查
-                    DataSet dsLane = ws.PLP4030_GetSMTMaterialLane(lblPlan.Text, sPCBCD);
+                    DataSet dsLane = ws.PLP4030_GetSMTMaterialLane(lblPlan.Text, sPartCD);
                     if (dsLane.Tables[0].Rows.Count == 0)
                     {
                         txtLanes.Text = "数据不存在！";
