@@ -63,11 +63,10 @@ namespace ZALREDOR
                 {
                     Url = "http://" + SysVariable.ServiceIp + "/WebService/ws.asmx"
                 };
-                string[] strArray = CommonFunction.getLableInfo(TheReaderData);
-                string[] strArray2 = CommonFunction.getLableInfo(TheReaderData);
-                if (strArray[0].Equals("ST"))
+                string[] labelInfo = CommonFunction.getLableInfo(TheReaderData);
+                if (labelInfo[0].Equals("ST"))
                 {
-                    DataSet set = service.PLP3010_GetStock(strArray[2].ToString());
+                    DataSet set = service.PLP3010_GetStock(labelInfo[2]);
                     if (set.Tables[0].Rows.Count == 0)
                     {
                         MessageBox.Show(SysVariable.MSG_PLP3010_006);
@@ -79,7 +78,7 @@ namespace ZALREDOR
                     else
                     {
                         this.txt_InStockId.Text = set.Tables[0].Rows[0]["POSITION_NAME"].ToString();
-                        this.txt_InStockName.Text = strArray[2].ToString();
+                        this.txt_InStockName.Text = labelInfo[2];
                         this.txt_CB_ID.Text = string.Empty;
                         this.txt_PAPER_ID.Text = string.Empty;
                         this.txt_ORDER.Text = string.Empty;
@@ -89,7 +88,7 @@ namespace ZALREDOR
                         this.txt_RemainBoxCount.Text = string.Empty;
                     }
                 }
-                else if (strArray2[0].Equals("CB"))
+                else if (labelInfo[0].Equals("CB"))
                 {
                     if (string.Empty.Equals(this.txt_InStockId.Text.Trim()))
                     {
@@ -97,7 +96,7 @@ namespace ZALREDOR
                     }
                     else
                     {
-                        DataSet set2 = service.HT0060_005(strArray2[1].ToString());
+                        DataSet set2 = service.HT0060_005(labelInfo[1]);
                         if (set2.Tables[0].Rows.Count == 0)
                         {
                             MessageBox.Show(SysVariable.MSG_HT0060_008);
@@ -116,8 +115,7 @@ namespace ZALREDOR
                 }
                 else
                 {
-                    string[] stringArray = CommonFunction.getLableInfo(TheReaderData);
-                    if (stringArray[0].Equals("CT"))
+                    if (labelInfo[0].Equals("CT"))
                     {
                         string str = string.Empty;
                         string str2 = string.Empty;
@@ -133,8 +131,8 @@ namespace ZALREDOR
                         }
                         else
                         {
-                            str = stringArray[1];
-                            str2 = stringArray[2];
+                            str = labelInfo[1];
+                            str2 = labelInfo[2];
                             DataSet set3 = service.HT0060_001(str);
                             DataSet set4 = service.HT0070_001(str);
                             if (set4.Tables[0].Rows.Count > 0)
@@ -162,7 +160,7 @@ namespace ZALREDOR
                                     this.txt_PAPER_ID.Text = set3.Tables[0].Rows[0]["PAPER_ID"].ToString();
                                     this.txt_PRODUCT_ID.Text = set3.Tables[0].Rows[0]["PRODUCT_ID"].ToString();
                                     this.txt_Qty.Text = CommonFunction.strToIntTxt(set3.Tables[0].Rows[0]["QTY"].ToString());
-                                    if (!service.HT0060_004(str, this.txt_CB_ID.Text.ToString(), "M1701", SysVariable.gStr_UserId, str8, this.txt_InStockName.Text.Trim(), this.txt_ORDER.Text.Trim(), this.txt_PRODUCT_ID.Text.Trim(), str, this.txt_Qty.Text.Trim()))
+                                    if (!service.HT0060_004(str, this.txt_CB_ID.Text, "M1701", SysVariable.gStr_UserId, str8, this.txt_InStockName.Text.Trim(), this.txt_ORDER.Text.Trim(), this.txt_PRODUCT_ID.Text.Trim(), str, this.txt_Qty.Text.Trim()))
                                     {
                                         MessageBox.Show(SysVariable.MSG_HT0060_004);
                                     }
