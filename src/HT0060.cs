@@ -66,18 +66,18 @@ namespace ZALREDOR
                 string[] labelInfo = CommonFunction.getLableInfo(TheReaderData);
                 if (labelInfo[0].Equals("ST"))
                 {
-                    DataSet set = service.PLP3010_GetStock(labelInfo[2]);
-                    if (set.Tables[0].Rows.Count == 0)
+                    DataSet stockSet = service.PLP3010_GetStock(labelInfo[2]);
+                    if (stockSet.Tables[0].Rows.Count == 0)
                     {
                         MessageBox.Show(SysVariable.MSG_PLP3010_006);
                     }
-                    else if (set.Tables[0].Rows[0]["STOCK_CD"].ToString() != "M1303")
+                    else if (stockSet.Tables[0].Rows[0]["STOCK_CD"].ToString() != "M1303")
                     {
                         MessageBox.Show(SysVariable.MSG_HT0060_001);
                     }
                     else
                     {
-                        this.txt_InStockId.Text = set.Tables[0].Rows[0]["POSITION_NAME"].ToString();
+                        this.txt_InStockId.Text = stockSet.Tables[0].Rows[0]["POSITION_NAME"].ToString();
                         this.txt_InStockName.Text = labelInfo[2];
                         this.txt_CB_ID.Text = string.Empty;
                         this.txt_PAPER_ID.Text = string.Empty;
@@ -96,14 +96,14 @@ namespace ZALREDOR
                     }
                     else
                     {
-                        DataSet set2 = service.HT0060_005(labelInfo[1]);
-                        if (set2.Tables[0].Rows.Count == 0)
+                        DataSet boxSet = service.HT0060_005(labelInfo[1]);
+                        if (boxSet.Tables[0].Rows.Count == 0)
                         {
                             MessageBox.Show(SysVariable.MSG_HT0060_008);
                         }
                         else
                         {
-                            this.txt_CB_ID.Text = set2.Tables[0].Rows[0]["T_PRODUCT_BOX_NAME"].ToString();
+                            this.txt_CB_ID.Text = boxSet.Tables[0].Rows[0]["T_PRODUCT_BOX_NAME"].ToString();
                             this.txt_PAPER_ID.Text = string.Empty;
                             this.txt_ORDER.Text = string.Empty;
                             this.txt_BOARD_ID.Text = string.Empty;
@@ -117,10 +117,8 @@ namespace ZALREDOR
                 {
                     if (labelInfo[0].Equals("CT"))
                     {
-                        string str = string.Empty;
+                        string labelId = string.Empty;
                         string str2 = string.Empty;
-                        string str3 = string.Empty;
-                        string str4 = string.Empty;
                         if (string.Empty.Equals(this.txt_InStockId.Text.Trim()))
                         {
                             MessageBox.Show(SysVariable.MSG_PLP3010_008);
@@ -131,51 +129,47 @@ namespace ZALREDOR
                         }
                         else
                         {
-                            str = labelInfo[1];
+                            labelId = labelInfo[1];
                             str2 = labelInfo[2];
-                            DataSet set3 = service.HT0060_001(str);
-                            DataSet set4 = service.HT0070_001(str);
-                            if (set4.Tables[0].Rows.Count > 0)
+                            DataSet labelSet = service.HT0060_001(labelId);
+                            DataSet shippedSet = service.HT0070_001(labelId);
+                            if (shippedSet.Tables[0].Rows.Count > 0)
                             {
                                 MessageBox.Show(SysVariable.MSG_HT0060_005);
                             }
-                            else if (set3.Tables[0].Rows.Count <= 0)
+                            else if (labelSet.Tables[0].Rows.Count <= 0)
                             {
                                 MessageBox.Show(SysVariable.MSG_HT0060_002);
                             }
                             else
                             {
-                                string str5 = set3.Tables[0].Rows[0]["BOARD_ID"].ToString();
-                                string str6 = set3.Tables[0].Rows[0]["PAPER_ID"].ToString();
-                                string str7 = set3.Tables[0].Rows[0]["PRODUCT_ID"].ToString();
-                                if (service.HT0060_002(str).Tables[0].Rows.Count > 0)
+                                string productId = labelSet.Tables[0].Rows[0]["PRODUCT_ID"].ToString();
+                                if (service.HT0060_002(labelId).Tables[0].Rows.Count > 0)
                                 {
                                     MessageBox.Show(SysVariable.MSG_HT0060_003);
                                 }
                                 else
                                 {
-                                    string str8 = set3.Tables[0].Rows[0]["POSITION_CD"].ToString();
-                                    this.txt_ORDER.Text = set3.Tables[0].Rows[0]["ORDER_ID"].ToString();
-                                    this.txt_BOARD_ID.Text = set3.Tables[0].Rows[0]["BOARD_ID"].ToString();
-                                    this.txt_PAPER_ID.Text = set3.Tables[0].Rows[0]["PAPER_ID"].ToString();
-                                    this.txt_PRODUCT_ID.Text = set3.Tables[0].Rows[0]["PRODUCT_ID"].ToString();
-                                    this.txt_Qty.Text = CommonFunction.strToIntTxt(set3.Tables[0].Rows[0]["QTY"].ToString());
-                                    if (!service.HT0060_004(str, this.txt_CB_ID.Text, "M1701", SysVariable.gStr_UserId, str8, this.txt_InStockName.Text.Trim(), this.txt_ORDER.Text.Trim(), this.txt_PRODUCT_ID.Text.Trim(), str, this.txt_Qty.Text.Trim()))
+                                    string fromPositionCd = labelSet.Tables[0].Rows[0]["POSITION_CD"].ToString();
+                                    this.txt_ORDER.Text = labelSet.Tables[0].Rows[0]["ORDER_ID"].ToString();
+                                    this.txt_BOARD_ID.Text = labelSet.Tables[0].Rows[0]["BOARD_ID"].ToString();
+                                    this.txt_PAPER_ID.Text = labelSet.Tables[0].Rows[0]["PAPER_ID"].ToString();
+                                    this.txt_PRODUCT_ID.Text = labelSet.Tables[0].Rows[0]["PRODUCT_ID"].ToString();
+                                    this.txt_Qty.Text = CommonFunction.strToIntTxt(labelSet.Tables[0].Rows[0]["QTY"].ToString());
+                                    if (!service.HT0060_004(labelId, this.txt_CB_ID.Text, "M1701", SysVariable.gStr_UserId, fromPositionCd, this.txt_InStockName.Text.Trim(), this.txt_ORDER.Text.Trim(), this.txt_PRODUCT_ID.Text.Trim(), labelId, this.txt_Qty.Text.Trim()))
                                     {
                                         MessageBox.Show(SysVariable.MSG_HT0060_004);
                                     }
                                     else
                                     {
-                                        string str9 = string.Empty;
-                                        string str10 = string.Empty;
-                                        string str11 = string.Empty;
-                                        string str12 = string.Empty;
-                                        DataSet set5 = service.HT0060_003(this.txt_ORDER.Text.Trim(), str7);
-                                        if (set5.Tables[0].Rows.Count > 0)
+                                        string totalQty = string.Empty;
+                                        string remainQty = string.Empty;
+                                        DataSet orderQtySet = service.HT0060_003(this.txt_ORDER.Text.Trim(), productId);
+                                        if (orderQtySet.Tables[0].Rows.Count > 0)
                                         {
-                                            str9 = set5.Tables[0].Rows[0]["SUM_QTY"].ToString();
-                                            str10 = set5.Tables[0].Rows[0]["QTY"].ToString();
-                                            this.txt_RemainBoxCount.Text = CommonFunction.strToIntTxt(str10) + "/" + CommonFunction.strToIntTxt(str9);
+                                            totalQty = orderQtySet.Tables[0].Rows[0]["SUM_QTY"].ToString();
+                                            remainQty = orderQtySet.Tables[0].Rows[0]["QTY"].ToString();
+                                            this.txt_RemainBoxCount.Text = CommonFunction.strToIntTxt(remainQty) + "/" + CommonFunction.strToIntTxt(totalQty);
                                         }
                                         else
                                         {
