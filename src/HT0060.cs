@@ -206,15 +206,14 @@ namespace ZALREDOR
                     Url = "http://" + SysVariable.ServiceIp + "/WebService/ws.asmx"
                 };
                 Bt.ScanLib.Control.btScanDisable();
-                int num2;
-                IntPtr zero = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
-                num2 = Setting.btScanGetProperty(0xd00, zero);
-                BT_SCAN_FD_SET_PARAM bt_scan_fd_set_parameter = new BT_SCAN_FD_SET_PARAM();
-                IntPtr ptr2 = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
-                Marshal.StructureToPtr(bt_scan_fd_set_parameter, ptr2, false);
-                num2 = Setting.btScanSetProperty(0xd00, ptr2);
-                Marshal.FreeCoTaskMem(zero);
-                Marshal.FreeCoTaskMem(ptr2);
+                IntPtr pCurrentFdSet = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
+                Setting.btScanGetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, pCurrentFdSet);
+                BT_SCAN_FD_SET_PARAM fdSetParam = new BT_SCAN_FD_SET_PARAM();
+                IntPtr pNewFdSet = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
+                Marshal.StructureToPtr(fdSetParam, pNewFdSet, false);
+                Setting.btScanSetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, pNewFdSet);
+                Marshal.FreeCoTaskMem(pCurrentFdSet);
+                Marshal.FreeCoTaskMem(pNewFdSet);
                 Bt.ScanLib.Control.btScanEnable();
             }
             catch (Exception)
