@@ -50,7 +50,7 @@ namespace ZALREDOR
         /// <summary>
         /// 画面加载时，注册扫描事件并设置扫描器
         /// </summary>
-        private void HT0060_Load(object sender, EventArgs e)
+        private void HT0070_Load(object sender, EventArgs e)
         {
             try
             {
@@ -63,18 +63,18 @@ namespace ZALREDOR
                 int result;
 
                 Bt.ScanLib.Control.btScanDisable();
-                IntPtr pt = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(Bt.LibDef.BT_SCAN_FD_SET_PARAM)));
-                result = Bt.ScanLib.Setting.btScanGetProperty(3328u, pt);
+                IntPtr pCurrentFdSet = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(Bt.LibDef.BT_SCAN_FD_SET_PARAM)));
+                result = Bt.ScanLib.Setting.btScanGetProperty((uint)Bt.LibDef.BT_SCAN_ID.BT_SCAN_FD_SET, pCurrentFdSet);
 
                 Bt.LibDef.BT_SCAN_FD_SET_PARAM fdParam = new Bt.LibDef.BT_SCAN_FD_SET_PARAM();
 
-                IntPtr pb1 = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(Bt.LibDef.BT_SCAN_FD_SET_PARAM)));
-                Marshal.StructureToPtr(fdParam, pb1, false);
+                IntPtr pNewFdSet = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(Bt.LibDef.BT_SCAN_FD_SET_PARAM)));
+                Marshal.StructureToPtr(fdParam, pNewFdSet, false);
 
-                result = Bt.ScanLib.Setting.btScanSetProperty(3328u, pb1);
+                result = Bt.ScanLib.Setting.btScanSetProperty((uint)Bt.LibDef.BT_SCAN_ID.BT_SCAN_FD_SET, pNewFdSet);
 
-                Marshal.FreeCoTaskMem(pt);
-                Marshal.FreeCoTaskMem(pb1);
+                Marshal.FreeCoTaskMem(pCurrentFdSet);
+                Marshal.FreeCoTaskMem(pNewFdSet);
 
                 Bt.ScanLib.Control.btScanEnable();
             }
@@ -518,7 +518,7 @@ namespace ZALREDOR
             this.Name = "HT0070";
             this.Text = "成品出货(HT0070)";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.HT0060_Load);
+            this.Load += new System.EventHandler(this.HT0070_Load);
             this.ResumeLayout(false);
 
         }
