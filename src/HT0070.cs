@@ -107,12 +107,12 @@ namespace ZALREDOR
                 ZALREDOR.WebServiceNew.ws aWs = new ZALREDOR.WebServiceNew.ws();
                 aWs.Url = "http://" + SysVariable.ServiceIp + "/WebService/ws.asmx";
 
-                string[] StrSQL_CODE = CommonFunction.getLableInfo(TheReaderData);
+                string[] labelInfo = CommonFunction.getLableInfo(TheReaderData);
 
                 #region 出货计划票
-                if (StrSQL_CODE[0].Equals("CH"))
+                if (labelInfo[0].Equals("CH"))
                 {
-                    DataSet dsCH = aWs.HT0070_007(StrSQL_CODE[1].ToString());
+                    DataSet dsCH = aWs.HT0070_007(labelInfo[1]);
                     if (dsCH.Tables[0].Rows.Count == 0)
                     {
                         MessageBox.Show(SysVariable.MSG_HT0070_001);
@@ -124,7 +124,7 @@ namespace ZALREDOR
                         return;
                     }
 
-                    txt_Out_Plan_Id.Text = StrSQL_CODE[1].ToString();
+                    txt_Out_Plan_Id.Text = labelInfo[1];
 
                     //新的计划初始化下面不需要显示的内容
                     txt_InStockId.Text = string.Empty;
@@ -139,10 +139,8 @@ namespace ZALREDOR
                 #endregion
                 else
                 {
-                    StrSQL_CODE = CommonFunction.getLableInfo(TheReaderData);
-
                     #region 铲本号
-                    if (StrSQL_CODE[0].Equals("CB"))
+                    if (labelInfo[0].Equals("CB"))
                     {
                         if (string.Empty.Equals(txt_Out_Plan_Id.Text))
                         {
@@ -150,7 +148,7 @@ namespace ZALREDOR
                             return;
                         }
 
-                        DataSet dsBox = aWs.HT0060_005(StrSQL_CODE[1].ToString());
+                        DataSet dsBox = aWs.HT0060_005(labelInfo[1]);
                         if (dsBox.Tables[0].Rows.Count == 0)
                         {
                             MessageBox.Show(SysVariable.MSG_HT0060_008);
@@ -159,15 +157,15 @@ namespace ZALREDOR
 
                         txt_CB_ID.Text = dsBox.Tables[0].Rows[0]["T_PRODUCT_BOX_NAME"].ToString();
 
-                        DataSet ds0070_01 = aWs.HT0070_011(txt_CB_ID.Text.ToString());
-                        if(ds0070_01.Tables[0].Rows.Count > 0)
+                        DataSet dsBoxShipped = aWs.HT0070_011(txt_CB_ID.Text);
+                        if(dsBoxShipped.Tables[0].Rows.Count > 0)
                         {
                             //铲本在已经存在其他计划上已经使用
                             MessageBox.Show(SysVariable.MSG_HT0070_006);
                             return;
                         }
 
-                        DataSet dsStockInfo = aWs.HT0070_010(txt_CB_ID.Text.ToString());
+                        DataSet dsStockInfo = aWs.HT0070_010(txt_CB_ID.Text);
                         if (dsStockInfo.Tables[0].Rows.Count == 0)
                         {
                             //未找到库存情报
@@ -176,12 +174,12 @@ namespace ZALREDOR
                         }
                         else
                         {
-                            DataSet dsStockInfo1 = aWs.HT0070_009(txt_CB_ID.Text.ToString());
+                            DataSet dsStockInfo1 = aWs.HT0070_009(txt_CB_ID.Text);
                             txt_Qty.Text = CommonFunction.strToIntTxt(dsStockInfo1.Tables[0].Rows[0]["CURR_QTY"].ToString());
 
                         }
 
-                        bool boolResult1 = aWs.HT0070_002(txt_Out_Plan_Id.Text.Trim(),txt_CB_ID.Text.ToString(), "M1701", SysVariable.gStr_UserId, txt_InStockName.Text.Trim(), "", txt_ORDER.Text.Trim(),
+                        bool boolResult1 = aWs.HT0070_002(txt_Out_Plan_Id.Text.Trim(),txt_CB_ID.Text, "M1701", SysVariable.gStr_UserId, txt_InStockName.Text.Trim(), "", txt_ORDER.Text.Trim(),
                            txt_PRODUCT_ID.Text.Trim(), "", txt_Qty.Text.Trim(),"");
 
                         if (!boolResult1)
@@ -197,10 +195,10 @@ namespace ZALREDOR
                         // 全部出货则修改出货计划状态为出货完了。
 
                         bool boolResult2;
-                        DataSet ds0070_08 = aWs.HT0070_004(txt_Out_Plan_Id.Text.Trim());
+                        DataSet dsPlanQty = aWs.HT0070_004(txt_Out_Plan_Id.Text.Trim());
 
                         // 总包装箱数量 = 实际出货良品数量 
-                        if (ds0070_08.Tables[0].Rows[0]["PRO_COUNT"].ToString() == ds0070_08.Tables[0].Rows[0]["CURR_QTY"].ToString())
+                        if (dsPlanQty.Tables[0].Rows[0]["PRO_COUNT"].ToString() == dsPlanQty.Tables[0].Rows[0]["CURR_QTY"].ToString())
                         {
                             boolResult2 = aWs.HT0070_005(txt_Out_Plan_Id.Text.Trim(), SysVariable.gStr_UserId, "M2003");
                         }
