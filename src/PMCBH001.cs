@@ -136,11 +136,11 @@ namespace ZALREDOR
             Name = "PMCBH001";
             Text = "PLPH001-MENU";
             TopMost = true;
-            Load += new System.EventHandler(SLS_H000_Load);
+            Load += new System.EventHandler(PMCBH001_Load);
             ResumeLayout(false);
         }
 
-        private void SLS_H000_Load(object sender, EventArgs e)
+        private void PMCBH001_Load(object sender, EventArgs e)
         {
             string sIpAddress = SysVariable.ServiceIp;
             try
