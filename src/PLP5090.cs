@@ -43,15 +43,15 @@ namespace ZALREDOR
                 Bt.ScanLib.Control.btScanDisable();
                 //ConfirmRead属性关闭
                 int ret;
-                IntPtr ip2 = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
-                ret = Setting.btScanGetProperty(0x0D00, ip2);
+                IntPtr pCurrentFdSet = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
+                ret = Setting.btScanGetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, pCurrentFdSet);
                 //ConfirmRead
                 BT_SCAN_FD_SET_PARAM set;
                 set = new BT_SCAN_FD_SET_PARAM();
                 IntPtr pNative = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
                 Marshal.StructureToPtr(set, pNative, false);
-                ret = Setting.btScanSetProperty(0x0D00, pNative);
-                Marshal.FreeCoTaskMem(ip2);
+                ret = Setting.btScanSetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, pNative);
+                Marshal.FreeCoTaskMem(pCurrentFdSet);
                 Marshal.FreeCoTaskMem(pNative);
                 //扫描状态设定
                 Bt.ScanLib.Control.btScanEnable();
@@ -259,18 +259,18 @@ namespace ZALREDOR
                 {//SAP品番区分
                     if (!(TheReaderData.StartsWith("ZP-") || TheReaderData.StartsWith("T-") || TheReaderData.StartsWith("%")))
                     {//未检测到要素标识
-                        String str_ZP = TheReaderData;
+                        String str_Fcode = TheReaderData;
 
-                        this.txt_ShowScan.Text = str_ZP;
+                        this.txt_ShowScan.Text = str_Fcode;
                         this.ScanSapCd.Focus();
 
-                        if (check_Fcode(sv, str_ZP))
+                        if (check_Fcode(sv, str_Fcode))
                         {//检查条码合法性
-                            this.DataSearchBand(str_ZP, ScanType);
+                            this.DataSearchBand(str_Fcode, ScanType);
                         }
                         else
                         {
-                            MessageBox.Show(string.Format(SysVariable.MSG_PLP5090_002, str_ZP, "SAP品番"));
+                            MessageBox.Show(string.Format(SysVariable.MSG_PLP5090_002, str_Fcode, "SAP品番"));
                         }
                     }
                     else
@@ -284,12 +284,12 @@ namespace ZALREDOR
                 {//成品SN区分
                     if (TheReaderData.StartsWith("%"))
                     {//检测到要素标识%
-                        String str_ZP = TheReaderData.Substring("%".Length);
+                        String str_SN = TheReaderData.Substring("%".Length);
 
-                        this.txt_ShowScan.Text = str_ZP;
+                        this.txt_ShowScan.Text = str_SN;
                         this.ScanPdtSN.Focus();
 
-                        this.DataSearchBand(str_ZP, ScanType);
+                        this.DataSearchBand(str_SN, ScanType);
                     }
                     else
                     {
