@@ -17,8 +17,8 @@ namespace ZALREDOR
     public class PLP5041 : Form
     {
         #region 字段定义
-        //扫描接口属性
-        private const uint SCAN_PROPERTY_INTERFACE = 3328;
+        //扫描FD设定属性
+        private const uint SCAN_PROPERTY_FD_SET = (uint)BT_SCAN_ID.BT_SCAN_FD_SET;
 
         //角色权限Table
         DataSet ds_Role = new DataSet();
@@ -154,13 +154,12 @@ namespace ZALREDOR
                 sv.Url = "http://" + str_Url + "/WebService/ws.asmx";
                 //使用扫枪输入
                 Bt.ScanLib.Control.btScanDisable();
-                int iRet;
                 IntPtr sParam = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
-                iRet = Bt.ScanLib.Setting.btScanGetProperty(SCAN_PROPERTY_INTERFACE, sParam);
-                BT_SCAN_FD_SET_PARAM infraredType = new BT_SCAN_FD_SET_PARAM();
+                Bt.ScanLib.Setting.btScanGetProperty(SCAN_PROPERTY_FD_SET, sParam);
+                BT_SCAN_FD_SET_PARAM fdSetParam = new BT_SCAN_FD_SET_PARAM();
                 IntPtr sParam1 = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
-                Marshal.StructureToPtr(infraredType, sParam1, false);
-                iRet = Bt.ScanLib.Setting.btScanSetProperty(SCAN_PROPERTY_INTERFACE, sParam1);
+                Marshal.StructureToPtr(fdSetParam, sParam1, false);
+                Bt.ScanLib.Setting.btScanSetProperty(SCAN_PROPERTY_FD_SET, sParam1);
                 if (sParam != IntPtr.Zero)
                 {
                     Marshal.FreeCoTaskMem(sParam);
