@@ -148,15 +148,14 @@ namespace ZALREDOR
 
                 //修改扫描二维码相关配置信息
                 Bt.ScanLib.Control.btScanDisable();          //关闭扫描功能
-                int result;
                 IntPtr pBuffer = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(Bt.LibDef.BT_SCAN_FD_SET_PARAM)));
-                result = Bt.ScanLib.Setting.btScanGetProperty(3328u, pBuffer);
+                Bt.ScanLib.Setting.btScanGetProperty((uint)Bt.LibDef.BT_SCAN_ID.BT_SCAN_FD_SET, pBuffer);
 
                 Bt.LibDef.BT_SCAN_FD_SET_PARAM fd_set = new Bt.LibDef.BT_SCAN_FD_SET_PARAM();
 
                 IntPtr param = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(Bt.LibDef.BT_SCAN_FD_SET_PARAM)));
                 Marshal.StructureToPtr(fd_set, param, false);
-                result = Bt.ScanLib.Setting.btScanSetProperty(3328u, param);
+                Bt.ScanLib.Setting.btScanSetProperty((uint)Bt.LibDef.BT_SCAN_ID.BT_SCAN_FD_SET, param);
 
                 Marshal.FreeCoTaskMem(pBuffer);
                 Marshal.FreeCoTaskMem(param);
