@@ -175,23 +175,23 @@ namespace ZALREDOR
                 ds_Role = sv.F_H000_GetRoleList(SysVariable.gStr_UserId);
                 Role_Check();
 
-                string ssInablePre = string.Empty;
+                string stockInNoPrefix = string.Empty;
                 if ("P0101".Equals(stockInType))
                 {
                     this.Text = "成品入库(PLP5041)";
-                    ssInablePre = "PSI";
+                    stockInNoPrefix = "PSI";
 
                 }
                 else if ("P0102".Equals(stockInType))
                 {
                     this.Text = "个别入库(PLP5041)";
                     this.BackColor = Color.LightGreen; //个别入库调色
-                    ssInablePre = "SSI";
+                    stockInNoPrefix = "SSI";
                 }
 
                 //成品入库单号
-                string ssInnableNo = DateTime.Now.ToString("yyyyMMddHHmmss");
-                this.txt_stockInNo.Text = ssInablePre + ssInnableNo;
+                string timeStamp = DateTime.Now.ToString("yyyyMMddHHmmss");
+                this.txt_stockInNo.Text = stockInNoPrefix + timeStamp;
 
                 initCombox(sv);
 
