@@ -288,17 +288,17 @@ namespace ZALREDOR
 
                 string palletText = this.txt_pallet.Text.Trim();
 
-                bool isNull = false;
+                bool palletEmpty = false;
                 if (string.IsNullOrEmpty(palletText))
                 {
-                    isNull = true;
+                    palletEmpty = true;
                 }
                 if (TheReaderData.StartsWith("%"))
                 {
-                    if (isNull)
+                    if (palletEmpty)
                     {
-                        string deSn = TheReaderData.Substring("%".Length);
-                        this.txt_productSno.Text = deSn;
+                        string sno = TheReaderData.Substring("%".Length);
+                        this.txt_productSno.Text = sno;
                         this.productSno_Handle(true);
                     }
                 }
@@ -307,17 +307,17 @@ namespace ZALREDOR
                     TheReaderData = SysVariable.filterText(TheReaderData);
                     if (TheReaderData.StartsWith("T-"))
                     {
-                        string deLabel = TheReaderData.Substring("T-".Length);
-                        this.txt_pallet.Text = deLabel;
+                        string pallet = TheReaderData.Substring("T-".Length);
+                        this.txt_pallet.Text = pallet;
                         pallet_Handle(true);
                     }
                     else if (TheReaderData.StartsWith("ZP-"))
                     {
-                        string label = TheReaderData.Substring("ZP-".Length);
-                        this.txt_position.Text = label;
+                        string position = TheReaderData.Substring("ZP-".Length);
+                        this.txt_position.Text = position;
                         position_Handle(true);
                     }
-                    else if (isNull)
+                    else if (palletEmpty)
                     {
                         string fcode = TheReaderData;
                         this.txt_fcode.Text = fcode;
