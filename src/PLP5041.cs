@@ -391,20 +391,20 @@ namespace ZALREDOR
                 this.snList = new List<string>();
                 this.snList.Add(ds.Tables[0].Rows[0]["PRODUCT_SNO"].ToString());
 
-                List<string> fcodeBLs = new List<string>();
-                fcodeBLs.Add(ds.Tables[0].Rows[0]["F_CODE"].ToString());
+                List<string> fcodes = new List<string>();
+                fcodes.Add(ds.Tables[0].Rows[0]["F_CODE"].ToString());
                 this.txt_fcode.Text = ds.Tables[0].Rows[0]["F_CODE"].ToString();
-                this.FCombox_Load(fcodeBLs);
+                this.FCombox_Load(fcodes);
                 this.cmbFcode.SelectedIndex = 0;
                 this.txt_productSno.Text = ds.Tables[0].Rows[0]["PRODUCT_SNO"].ToString();
 
             }
             else
             {
-                List<string> fcodeBLs = new List<string>();
-                fcodeBLs.Add(ds.Tables[0].Rows[0]["F_CODE"].ToString());
+                List<string> fcodes = new List<string>();
+                fcodes.Add(ds.Tables[0].Rows[0]["F_CODE"].ToString());
                 this.txt_fcode.Text = ds.Tables[0].Rows[0]["F_CODE"].ToString();
-                this.FCombox_Load(fcodeBLs);
+                this.FCombox_Load(fcodes);
                 this.cmbFcode.SelectedIndex = 0;
 
 
@@ -989,7 +989,7 @@ namespace ZALREDOR
 
         private void fCodeText_Handle()
         {
-            List<string> fcode = new List<string>();
+            List<string> fcodes = new List<string>();
 
             string orgFcode = SysVariable.filterText(txt_fcode.Text);
             this.txt_fcode.Text = orgFcode;
@@ -1022,34 +1022,34 @@ namespace ZALREDOR
             {
                 if (ds.Tables[0].Rows.Count == 1)//栈板的品番只有一个
                 {
-                    fcode.Add(ds.Tables[0].Rows[0][0].ToString());
+                    fcodes.Add(ds.Tables[0].Rows[0][0].ToString());
                 }
                 else
                 {
-                    fcode.Add("");
+                    fcodes.Add("");
 
                     foreach (DataRow dr in ds.Tables[0].Rows)
                     {
-                        fcode.Add(dr[0].ToString());
+                        fcodes.Add(dr[0].ToString());
                     }
                 }
             }
             else
             {
-                fcode.Add(orgFcode);
+                fcodes.Add(orgFcode);
             }
 
-            FCombox_Load(fcode);
-            if (fcode.Count == 1) //当一个SAP品番时，加载某些控件的初始状态
+            FCombox_Load(fcodes);
+            if (fcodes.Count == 1) //当一个SAP品番时，加载某些控件的初始状态
             {
                 cmbFcode.SelectedIndex = 0;
 
                 //判断是否是sn料
-                DataSet sn = new DataSet();
-                sn = sv.PLP5041_GetProductSnoIsSNByFcode(fcode[0]);
-                if (sn.Tables.Count > 0 && sn.Tables[0].Rows.Count > 0)
+                DataSet dsUseSn = new DataSet();
+                dsUseSn = sv.PLP5041_GetProductSnoIsSNByFcode(fcodes[0]);
+                if (dsUseSn.Tables.Count > 0 && dsUseSn.Tables[0].Rows.Count > 0)
                 {
-                    string useSnCode = sn.Tables[0].Rows[0][0].ToString();
+                    string useSnCode = dsUseSn.Tables[0].Rows[0][0].ToString();
                     if ("L3401".Equals(useSnCode))
                     {
                         this.txt_productSno.Enabled = true;
@@ -1073,9 +1073,9 @@ namespace ZALREDOR
         {
             cmbFcode.Items.Clear();
 
-            foreach (string fooBL in fcodes)
+            foreach (string fcode in fcodes)
             {
-                cmbFcode.Items.Add(fooBL);
+                cmbFcode.Items.Add(fcode);
             }
 
         }
