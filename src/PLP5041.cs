@@ -652,8 +652,6 @@ namespace ZALREDOR
 
         private bool check_Postion(ws sv, string position)
         {
-            bool flag = true;
-
             DataSet ds = new DataSet();
 
             sv.Url = "http://" + str_Url + "/WebService/ws.asmx";
@@ -663,13 +661,11 @@ namespace ZALREDOR
             {
                 return false;
             }
-            return flag;
+            return true;
         }
 
         private bool check_Fcode(ws sv, string fcode)
         {
-            bool flag = true;
-
             DataSet ds = new DataSet();
 
             sv.Url = "http://" + str_Url + "/WebService/ws.asmx";
@@ -679,7 +675,7 @@ namespace ZALREDOR
             {
                 return false;
             }
-            return flag;
+            return true;
         }
 
         private List<string> check_OQC_exists(ws sv, List<string> snoList)
