@@ -518,10 +518,10 @@ namespace ZALREDOR
             if (this.snList.Count > 0 && snoList.Count > 0 && this.txt_productSno.Enabled)
             {
                 //检查品番是否存OQC
-                List<string> oqcSnoList = check_OQC_exists(sv, snList);
-                if (oqcSnoList.Count > 0)
+                List<string> noOqcSnoList = check_OQC_exists(sv, snList);
+                if (noOqcSnoList.Count > 0)
                 {
-                    MessageBox.Show(string.Format(SysVariable.MSG_PLP5041_005, oqcSnoList[0]));
+                    MessageBox.Show(string.Format(SysVariable.MSG_PLP5041_005, noOqcSnoList[0]));
                     return false;
                 }
                 //检查品番是否OQC OK
@@ -532,10 +532,10 @@ namespace ZALREDOR
                     return false;
                 }
                 //检查是否重复的序列号
-                string orgFcode = check_SNO_exists(sv, snoList);
-                if (!string.IsNullOrEmpty(orgFcode))
+                string stockedSno = check_SNO_exists(sv, snoList);
+                if (!string.IsNullOrEmpty(stockedSno))
                 {
-                    MessageBox.Show(String.Format(SysVariable.MSG_PLP5041_007, orgFcode));
+                    MessageBox.Show(String.Format(SysVariable.MSG_PLP5041_007, stockedSno));
                     return false;
                 }
             }
@@ -1209,18 +1209,18 @@ namespace ZALREDOR
             ws sv = new ws();
             sv.Url = "http://" + str_Url + "/WebService/ws.asmx";
             List<string> snoList = new List<string>();
-            List<string> newList = new List<string>();
+            List<string> fcodeSnoList = new List<string>();
 
             snoList.Add(sno);
-            newList.Add(stockIn_fcode + "_" + sno);
+            fcodeSnoList.Add(stockIn_fcode + "_" + sno);
 
-            if (this.txt_productSno.Enabled && snoList.Count > 0 && newList.Count > 0)
+            if (this.txt_productSno.Enabled && snoList.Count > 0 && fcodeSnoList.Count > 0)
             {
                 //检查品番是否存OQC
-                List<string> oqcSnoList = check_OQC_exists(sv, snoList);
-                if (oqcSnoList.Count > 0)
+                List<string> noOqcSnoList = check_OQC_exists(sv, snoList);
+                if (noOqcSnoList.Count > 0)
                 {
-                    MessageBox.Show(string.Format(SysVariable.MSG_PLP5041_005, oqcSnoList[0]));
+                    MessageBox.Show(string.Format(SysVariable.MSG_PLP5041_005, noOqcSnoList[0]));
                     return false;
                 }
                 //检查品番是否OQC OK
@@ -1231,10 +1231,10 @@ namespace ZALREDOR
                     return false;
                 }
                 //检查是否重复的序列化
-                string orgFcode = check_SNO_exists(sv, newList);
-                if (!string.IsNullOrEmpty(orgFcode))
+                string stockedSno = check_SNO_exists(sv, fcodeSnoList);
+                if (!string.IsNullOrEmpty(stockedSno))
                 {
-                    MessageBox.Show(String.Format(SysVariable.MSG_PLP5041_007, orgFcode));
+                    MessageBox.Show(String.Format(SysVariable.MSG_PLP5041_007, stockedSno));
                     return false;
                 }
                 if (snList.Contains(sno))
