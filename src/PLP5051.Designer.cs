@@ -61,7 +61,7 @@ namespace ZALREDOR
             this.txt_stockOutNo.Name = "txt_stockOutNo";
             this.txt_stockOutNo.Size = new System.Drawing.Size(154, 20);
             this.txt_stockOutNo.TabIndex = 0;
-            this.txt_stockOutNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_stockInNo_KeyPress);
+            this.txt_stockOutNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_stockOutNo_KeyPress);
             // 
             // txt_fcode
             // 

@@ -1085,7 +1085,7 @@ namespace ZALREDOR
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void txt_stockInNo_KeyPress(object sender, KeyPressEventArgs e)
+        private void txt_stockOutNo_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r')
             {
