@@ -183,8 +183,8 @@ namespace ZALREDOR
                     qtySumLabel.Visible = false;
                     txt_qtySum.Visible = false;
                     this.BackColor = Color.LightGreen;
-                    string stockOutNo = System.DateTime.Now.ToString("yyyyMMddHHmmss");
-                    txt_stockOutNo.Text = stockOutNoHead + stockOutNo;
+                    string timeStamp = System.DateTime.Now.ToString("yyyyMMddHHmmss");
+                    txt_stockOutNo.Text = stockOutNoHead + timeStamp;
                 }
                 initForm();
             }
