@@ -418,8 +418,8 @@ namespace ZALREDOR
             else
             {
                 //检查库位是否存在
-                bool bl_a = check_Postion(sv, location);
-                if (!bl_a)
+                bool positionExists = check_Postion(sv, location);
+                if (!positionExists)
                 {
                     MessageBox.Show(string.Format(SysVariable.MSG_PLP5041_004, "库位"));
                     return false;
@@ -637,8 +637,8 @@ namespace ZALREDOR
             }
 
             //检查库位是否存在
-            bool bl_a = check_Postion(sv, location);
-            if (!bl_a)
+            bool positionExists = check_Postion(sv, location);
+            if (!positionExists)
             {
                 MessageBox.Show(string.Format(SysVariable.MSG_PLP5041_004, "库位"));
                 return false;
@@ -916,7 +916,6 @@ namespace ZALREDOR
         /// <returns></returns>
         private bool check_Postion(WebService.ws sv, string position)
         {
-            bool bl = true;
             DataSet ds = new DataSet();
             sv.Url = "http://" + str_Url + "/WebService/ws.asmx";
             ds = sv.PLP5041_CheckPositionExists(position);
@@ -924,7 +923,7 @@ namespace ZALREDOR
             {
                 return false;
             }
-            return bl;
+            return true;
         }
 
         /// <summary>
