@@ -1146,13 +1146,13 @@ namespace ZALREDOR
                             }
                         }
 
-                        DataSet ds3 = new DataSet();
-                        ds3 = sv.PLP5051_GetALLSAPList(stockOutNo);
-                        if (ds3.Tables.Count > 0 && ds3.Tables[0].Rows.Count > 0)
+                        DataSet dsSapList = new DataSet();
+                        dsSapList = sv.PLP5051_GetALLSAPList(stockOutNo);
+                        if (dsSapList.Tables.Count > 0 && dsSapList.Tables[0].Rows.Count > 0)
                         {
                             List<string> stockOutNoList = new List<string>();
                             stockOutNoList.Add("");
-                            foreach (DataRow dr in ds3.Tables[0].Rows)
+                            foreach (DataRow dr in dsSapList.Tables[0].Rows)
                             {
                                 stockOutNoList.Add(dr["NAME11"].ToString());
                             }
@@ -1223,9 +1223,9 @@ namespace ZALREDOR
                 sv.Url = "http://" + str_Url + "/WebService/ws.asmx";
                 if ("P0103".Equals(stockOutType))
                 {
-                    DataSet ds5 = new DataSet();
-                    ds5 = sv.PLP5051_GetALLSAPList(stockOutNo);
-                    if (!(ds5.Tables.Count > 0 && ds5.Tables[0].Rows.Count > 0))
+                    DataSet dsSapList = new DataSet();
+                    dsSapList = sv.PLP5051_GetALLSAPList(stockOutNo);
+                    if (!(dsSapList.Tables.Count > 0 && dsSapList.Tables[0].Rows.Count > 0))
                     {
                         MessageBox.Show(SysVariable.MSG_PLP5051_002);
                         return;
