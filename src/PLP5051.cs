@@ -1367,12 +1367,12 @@ namespace ZALREDOR
             WebService.ws sv = new WebService.ws();
             sv.Url = "http://" + str_Url + "/WebService/ws.asmx";
 
-            DataSet ds2 = new DataSet();
-            ds2 = sv.PLP5051_GetProductSnoIsSNByFcode(fcode, stockOutNo, stockOutType);
-            if (ds2.Tables.Count > 0 && ds2.Tables[0].Rows.Count > 0)
+            DataSet dsUseSn = new DataSet();
+            dsUseSn = sv.PLP5051_GetProductSnoIsSNByFcode(fcode, stockOutNo, stockOutType);
+            if (dsUseSn.Tables.Count > 0 && dsUseSn.Tables[0].Rows.Count > 0)
             {
-                string isSn = ds2.Tables[0].Rows[0][0].ToString();
-                if ("L3401".Equals(isSn))
+                string useSnCode = dsUseSn.Tables[0].Rows[0][0].ToString();
+                if ("L3401".Equals(useSnCode))
                 {
                     txt_productSno.Enabled = true;
                     txt_Qty.Enabled = false;
@@ -1387,7 +1387,7 @@ namespace ZALREDOR
             }
             else
             {
-                if (ds2.Tables[0].Rows.Count == 0)
+                if (dsUseSn.Tables[0].Rows.Count == 0)
                 {
                     txt_Qty.Enabled = false;
                     txt_productSno.Enabled = false;
