@@ -235,7 +235,7 @@ namespace ZALREDOR
         /// <summary>
         /// 托盘锁定
         /// </summary>
-        private void Pallet_Enabled()
+        private void Pallet_Lock()
         {
             this.txt_fcode.Enabled = false;
             this.cmbFcode.Enabled = false;
@@ -373,7 +373,7 @@ namespace ZALREDOR
                 this.Pallet_clear();
                 return;
             }
-            this.Pallet_Enabled();
+            this.Pallet_Lock();
 
             DataSet ds = new DataSet();
             ws sv = new ws();
