@@ -1498,15 +1498,15 @@ namespace ZALREDOR
             {
                 WebService.ws sv = new WebService.ws();
                 sv.Url = "http://" + str_Url + "/WebService/ws.asmx";
-                List<string> tmpList = new List<string>();
-                tmpList.Add(fcode + "_" + productSno);
-                if (txt_productSno.Enabled && tmpList.Count > 0)
+                List<string> fcodeSnoList = new List<string>();
+                fcodeSnoList.Add(fcode + "_" + productSno);
+                if (txt_productSno.Enabled && fcodeSnoList.Count > 0)
                 {
                     //检查库存表中是否存在条码
-                    bool stockOutExists = check_stock_out_exists(sv, tmpList, showMsg);
-                    if (!stockOutExists)
+                    bool notStockedOut = check_stock_out_exists(sv, fcodeSnoList, showMsg);
+                    if (!notStockedOut)
                     {
-                        return stockOutExists;
+                        return notStockedOut;
                     }
                 }
 
