@@ -682,8 +682,8 @@ namespace ZALREDOR
         {
 
             DataSet ds = new DataSet();
-            List<string> exsits = new List<string>();
-            List<string> noexsits = new List<string>();
+            List<string> oqcSnos = new List<string>();
+            List<string> noOqcSnos = new List<string>();
 
             sv.Url = "http://" + str_Url + "/WebService/ws.asmx";
             ds = sv.PLP5041_CheckSNOOQCExists(createListParam(snoList));
@@ -692,34 +692,34 @@ namespace ZALREDOR
             {
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
-                    if (!exsits.Contains(dr["PRODUCT_SNO"].ToString()))
+                    if (!oqcSnos.Contains(dr["PRODUCT_SNO"].ToString()))
                     {
-                        exsits.Add(dr["PRODUCT_SNO"].ToString());
+                        oqcSnos.Add(dr["PRODUCT_SNO"].ToString());
                     }
                 }
             }
 
-            if (exsits.Count != snoList.Count)
+            if (oqcSnos.Count != snoList.Count)
             {
                 foreach (string sno in snoList)
                 {
-                    if (!exsits.Contains(sno))
+                    if (!oqcSnos.Contains(sno))
                     {
-                        noexsits.Add(sno);
+                        noOqcSnos.Add(sno);
                         break;
                     }
                 }
             }
 
-            return noexsits;
+            return noOqcSnos;
         }
 
         private List<string> check_OQC_OK(ws sv, List<string> snoList)
         {
 
             DataSet ds = new DataSet();
-            List<string> exsits = new List<string>();
-            List<string> noexsits = new List<string>();
+            List<string> okSnos = new List<string>();
+            List<string> notOkSnos = new List<string>();
 
             sv.Url = "http://" + str_Url + "/WebService/ws.asmx";
             ds = sv.PLP5041_CheckSNOOQCOK(createListParam(snoList));
@@ -728,26 +728,26 @@ namespace ZALREDOR
             {
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
-                    if (!exsits.Contains(dr["PRODUCT_SNO"].ToString()))
+                    if (!okSnos.Contains(dr["PRODUCT_SNO"].ToString()))
                     {
-                        exsits.Add(dr["PRODUCT_SNO"].ToString());
+                        okSnos.Add(dr["PRODUCT_SNO"].ToString());
                     }
                 }
             }
 
-            if (exsits.Count != snoList.Count)
+            if (okSnos.Count != snoList.Count)
             {
                 foreach (string sno in snoList)
                 {
-                    if (!exsits.Contains(sno))
+                    if (!okSnos.Contains(sno))
                     {
-                        noexsits.Add(sno);
+                        notOkSnos.Add(sno);
                         break;
                     }
                 }
             }
 
-            return noexsits;
+            return notOkSnos;
         }
 
         private string createListParam(List<string> list)
