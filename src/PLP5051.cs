@@ -1552,13 +1552,13 @@ namespace ZALREDOR
         /// check_stock_out_exists
         /// </summary>
         /// <param name="sv"></param>
-        /// <param name="tmpList"></param>
+        /// <param name="fcodeSnoList"></param>
         /// <param name="showMsg"></param>
         /// <returns></returns>
-        private bool check_stock_out_exists(WebService.ws sv, List<string> tmpList, bool showMsg)
+        private bool check_stock_out_exists(WebService.ws sv, List<string> fcodeSnoList, bool showMsg)
         {
             DataSet ds = new DataSet();
-            ds = sv.PLP5051_SearchSnoExists(createListParam(tmpList));
+            ds = sv.PLP5051_SearchSnoExists(createListParam(fcodeSnoList));
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 if (showMsg)
@@ -1576,18 +1576,18 @@ namespace ZALREDOR
         /// check_stock_exists
         /// </summary>
         /// <param name="sv"></param>
-        /// <param name="tmpList"></param>
+        /// <param name="fcodeSnoList"></param>
         /// <param name="showMsg"></param>
         /// <returns></returns>
-        private bool check_stock_exists(WebService.ws sv, List<string> tmpList, bool showMsg)
+        private bool check_stock_exists(WebService.ws sv, List<string> fcodeSnoList, bool showMsg)
         {
             DataSet ds = new DataSet();
-            ds = sv.PLP5051_SearchStockSnoExists(createListParam(tmpList));
+            ds = sv.PLP5051_SearchStockSnoExists(createListParam(fcodeSnoList));
             if (ds.Tables.Count <= 0 || !(ds.Tables[0].Rows.Count > 0))
             {
                 if (showMsg)
                 {
-                    string str = tmpList[0];
+                    string str = fcodeSnoList[0];
                     string[] message = str.Split('_');
                     MessageBox.Show(string.Format(SysVariable.MSG_PLP5051_004, message[0], message[1]));
                 }
