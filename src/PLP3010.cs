@@ -605,21 +605,19 @@ namespace ZALREDOR
 
 
                 sv.Url = "http://" + url + "/WebService/ws.asmx";
-                string[] labelInfo = CommonFunction.getLableInfo(TheReaderData); //货架位
-                string[] labelInfoUser = CommonFunction.getLableInfo(TheReaderData);
-                string[] labelInfoPart = CommonFunction.getLableInfo(TheReaderData); //材料箱条码
+                string[] labelInfo = CommonFunction.getLableInfo(TheReaderData);
 
-                if (labelInfoUser[0].Equals("USER"))//责任人
+                if (labelInfo[0].Equals("USER"))//责任人
                 {
-                    SearchUser(labelInfoUser);
+                    SearchUser(labelInfo);
                 }
                 else if (labelInfo[0].Equals("ST"))//货架位
                 {
                     SearchPosition(labelInfo);
                 }
-                else if (labelInfoPart[0].Equals("BP"))//材料箱条码
+                else if (labelInfo[0].Equals("BP"))//材料箱条码
                 {
-                    SearchPart(labelInfoPart);
+                    SearchPart(labelInfo);
                 }
                 else
                 {
