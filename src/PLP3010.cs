@@ -416,7 +416,7 @@ namespace ZALREDOR
         {
             try
             {
-                DataSet ds = sv.GetUserName(strUser[1].ToString());
+                DataSet ds = sv.GetUserName(strUser[1]);
 
                 if (ds.Tables[0].Rows.Count == 0)
                 {
@@ -425,7 +425,7 @@ namespace ZALREDOR
                 }
 
                 this.txt_Name.Text = ds.Tables[0].Rows[0]["USER_NAME"].ToString();
-                this.txt_Name.Tag = strUser[1].ToString();
+                this.txt_Name.Tag = strUser[1];
             }
             catch (Exception ex)
             {
@@ -447,7 +447,7 @@ namespace ZALREDOR
                     MessageBox.Show(SysVariable.MSG_PLP3010_013);
                     return;
                 }
-                DataSet ds = sv.PLP3010_GetStock(str_ST[2].ToString());
+                DataSet ds = sv.PLP3010_GetStock(str_ST[2]);
 
                 if (ds.Tables[0].Rows.Count == 0)
                 {
@@ -462,7 +462,7 @@ namespace ZALREDOR
                 }
 
                 this.txt_InStockId.Text = ds.Tables[0].Rows[0]["POSITION_NAME"].ToString();
-                this.txt_InStockName.Text = str_ST[2].ToString();
+                this.txt_InStockName.Text = str_ST[2];
                 this.txt_ReceiveId.Text = string.Empty;
                 this.txt_PartCd.Text = string.Empty;
                 this.txt_PartLot.Text = string.Empty;
@@ -486,12 +486,12 @@ namespace ZALREDOR
         {
             try
             {
-                string partLabelCode = string.Empty;
-                string partBarcode = string.Empty;
+                string receiveId = string.Empty;
+                string boxNo = string.Empty;
                 string partType = string.Empty;
 
-                partLabelCode = str_part[1];
-                partBarcode = str_part[2];
+                receiveId = str_part[1];
+                boxNo = str_part[2];
 
                 #region [条件判断]
 
@@ -505,7 +505,7 @@ namespace ZALREDOR
                     MessageBox.Show(SysVariable.MSG_PLP3010_008);
                     return;
                 }
-                DataSet stockDs = sv.PLP3115_PART_STOCK_DTL(partLabelCode, partBarcode);
+                DataSet stockDs = sv.PLP3115_PART_STOCK_DTL(receiveId, boxNo);
                 if (stockDs.Tables[0].Rows.Count > 0)
                 {
 
@@ -516,7 +516,7 @@ namespace ZALREDOR
                 
                 #region 获取材料的详细信息
 
-                DataSet ds = sv.PLP3010_GetPART_RECEIVE_DTL(partLabelCode, partBarcode);
+                DataSet ds = sv.PLP3010_GetPART_RECEIVE_DTL(receiveId, boxNo);
 
                 if (ds.Tables[0].Rows.Count == 0)
                 {
@@ -549,7 +549,7 @@ namespace ZALREDOR
                 #endregion 获取材料的详细信息
 
                 #region 保存材料的入库信息
-                bool boon = sv.PLP3010(this.txt_Name.Tag.ToString()
+                bool saved = sv.PLP3010(this.txt_Name.Tag.ToString()
                                         , ""
                                         , this.txt_InStockName.Text
                                         , partType
@@ -561,7 +561,7 @@ namespace ZALREDOR
                                         ,SysVariable.gStr_UserId
                                         ,"PLP3010");
                 #endregion 保存材料的入库信息
-                if (!boon)
+                if (!saved)
                 {
                     MessageBox.Show(SysVariable.MSG_PLP3100_003);
                     return;
