@@ -249,14 +249,14 @@ namespace ZALREDOR
                 //将现有设置保存到Scan_fd_set_point中
                 IntPtr Scan_fd_set_point = System.Runtime.InteropServices.Marshal.AllocCoTaskMem
                 (System.Runtime.InteropServices.Marshal.SizeOf(typeof(Bt.LibDef.BT_SCAN_FD_SET_PARAM)));
-                val = (int)Bt.ScanLib.Setting.btScanGetProperty(3328u, Scan_fd_set_point);
+                val = Bt.ScanLib.Setting.btScanGetProperty((uint)Bt.LibDef.BT_SCAN_ID.BT_SCAN_FD_SET, Scan_fd_set_point);
 
                 //设置前缀符号等为空
                 Bt.LibDef.BT_SCAN_FD_SET_PARAM Scan_fd_set = new Bt.LibDef.BT_SCAN_FD_SET_PARAM();
                 IntPtr ScanPoint=System.Runtime.InteropServices.Marshal.AllocCoTaskMem
                                         (System.Runtime.InteropServices.Marshal.SizeOf(typeof(Bt.LibDef.BT_SCAN_FD_SET_PARAM)));
                 System.Runtime.InteropServices.Marshal.StructureToPtr(Scan_fd_set, ScanPoint, false);
-                val = (int)Bt.ScanLib.Setting.btScanSetProperty(3328u, ScanPoint);
+                val = Bt.ScanLib.Setting.btScanSetProperty((uint)Bt.LibDef.BT_SCAN_ID.BT_SCAN_FD_SET, ScanPoint);
 
                 //释放内存
                 System.Runtime.InteropServices.Marshal.FreeCoTaskMem(Scan_fd_set_point);
