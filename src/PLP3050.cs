@@ -232,12 +232,12 @@ namespace ZALREDOR
                 
                 int ret;
                 IntPtr Ptr1 = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(typeof( Bt.LibDef.BT_SCAN_FD_SET_PARAM)));
-                ret = Bt.ScanLib.Setting.btScanGetProperty(0x0d00, Ptr1);
+                ret = Bt.ScanLib.Setting.btScanGetProperty((uint)Bt.LibDef.BT_SCAN_ID.BT_SCAN_FD_SET, Ptr1);
                 
                 Bt.LibDef.BT_SCAN_FD_SET_PARAM stcFd = new Bt.LibDef.BT_SCAN_FD_SET_PARAM();
                 IntPtr Ptr = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(typeof(Bt.LibDef.BT_SCAN_FD_SET_PARAM)));
                 System.Runtime.InteropServices.Marshal.StructureToPtr(stcFd, Ptr, false);
-                ret = Bt.ScanLib.Setting.btScanSetProperty(0x0d00, Ptr);
+                ret = Bt.ScanLib.Setting.btScanSetProperty((uint)Bt.LibDef.BT_SCAN_ID.BT_SCAN_FD_SET, Ptr);
                 System.Runtime.InteropServices.Marshal.FreeCoTaskMem(Ptr1);
                 System.Runtime.InteropServices.Marshal.FreeCoTaskMem(Ptr);
                 Bt.ScanLib.Control.btScanEnable();
