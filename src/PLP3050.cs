@@ -433,16 +433,16 @@ namespace ZALREDOR
                     return;
                 }
 
-                string[] strRegion = CommonFunction.getPartInfo(TheReaderData);
-                if ((strRegion.Length == 6) && strRegion[0].Equals("B"))
+                string[] strPartInfo = CommonFunction.getPartInfo(TheReaderData);
+                if ((strPartInfo.Length == 6) && strPartInfo[0].Equals("B"))
 				{
-					string strPartCd = string.Empty;
-					string strPartLot = string.Empty;
+					string strReceiveId = string.Empty;
+					string strBoxNo = string.Empty;
 					
-					strPartCd = strRegion[1];
-					strPartLot = strRegion[4];
+					strReceiveId = strPartInfo[1];
+					strBoxNo = strPartInfo[4];
 					
-					ds_Msg = wsdl.PLP3050_GetPartInfo(strPartCd, strPartLot);
+					ds_Msg = wsdl.PLP3050_GetPartInfo(strReceiveId, strBoxNo);
 					if (ds_Msg.Tables[0].Rows.Count == 0)
 					{
                         System.Windows.Forms.MessageBox.Show(SysVariable.MSG_PLP3050_003);
@@ -552,7 +552,7 @@ namespace ZALREDOR
 							}
 						}
                         
-                        string sPartScan = wsdl.F_PLP3050_PartScan(this.sScheduleId, this.sSeq, this.m_strAssignID, strPartCd, strPartLot, ds_Msg.Tables[0].Rows[0]["PART_CD"].ToString(), ds_Msg.Tables[0].Rows[0]["PART_LOT"].ToString(), ds_Msg.Tables[0].Rows[0]["POSITION_CD"].ToString(), nOutQty.ToString(), SysVariable.gStr_UserId);
+                        string sPartScan = wsdl.F_PLP3050_PartScan(this.sScheduleId, this.sSeq, this.m_strAssignID, strReceiveId, strBoxNo, ds_Msg.Tables[0].Rows[0]["PART_CD"].ToString(), ds_Msg.Tables[0].Rows[0]["PART_LOT"].ToString(), ds_Msg.Tables[0].Rows[0]["POSITION_CD"].ToString(), nOutQty.ToString(), SysVariable.gStr_UserId);
 						if(sPartScan == "ERROR")
 						{
                             System.Windows.Forms.MessageBox.Show(SysVariable.MSG_PLP3050_004);
