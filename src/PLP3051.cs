@@ -78,9 +78,9 @@ namespace ZALREDOR
                 webService.Url = "http://" + SysVariable.ServiceIp + "/WebService/ws.asmx";
 
                 //取得工程下拉列表数据
-                DataSet dsPlant = webService.PLP3051_GetDictList("01");
+                DataSet dsProcess = webService.PLP3051_GetDictList("01");
                 //绑定工程下拉列表
-                CommonFunction.SetComboxNameID(dsPlant, ref cmbProcess, 2);
+                CommonFunction.SetComboxNameID(dsProcess, ref cmbProcess, 2);
 
                 //初期生产日期设置
                 dtpProductDt.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd"));
@@ -470,7 +470,7 @@ namespace ZALREDOR
 
                 //取得预约计划下拉列表数据
                 DataSet dsSchedule = webService.PLP3051_GetScheduleList(sProcess, dtpProductDt.Value, sFCode, sLineId, sShift);
-                cmbSchedule = (System.Windows.Forms.ComboBox)CommonFunction.SetComboxNameID(dsSchedule, ref cmbSchedule, 2);
+                cmbSchedule = CommonFunction.SetComboxNameID(dsSchedule, ref cmbSchedule, 2);
 
             }
             catch
@@ -510,8 +510,8 @@ namespace ZALREDOR
 
                         //根据预约计划ID绑定选中预约时间下拉列表
                         //取得预约时间下拉列表数据
-                        DataSet dsSchedule = webService.PLP3051_GetOrderTimeList(sScheduleId);
-                        cmbOrderTime = (System.Windows.Forms.ComboBox)CommonFunction.SetComboxNameID(dsSchedule, ref cmbOrderTime, 2);
+                        DataSet dsOrderTime = webService.PLP3051_GetOrderTimeList(sScheduleId);
+                        cmbOrderTime = CommonFunction.SetComboxNameID(dsOrderTime, ref cmbOrderTime, 2);
 
                     }
                     catch
