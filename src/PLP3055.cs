@@ -440,14 +440,14 @@ namespace ZALREDOR
                 string[] strPartInfo = CommonFunction.getPartInfo(TheReaderData);
                 if (strPartInfo.Length == 6 && strPartInfo[0].Equals("B"))
                 {
-                    string  strPartCD  = string.Empty;
-                    string  strPartLot = string.Empty;
+                    string  strReceiveId = string.Empty;
+                    string  strBoxNo     = string.Empty;
 
-                    strPartCD  = strPartInfo[1];
-                    strPartLot = strPartInfo[4];
+                    strReceiveId = strPartInfo[1];
+                    strBoxNo     = strPartInfo[4];
 
                     // 部品納入情報の存在チェック
-                    ds = wsobj.PLP3050_GetPartInfo(strPartCD, strPartLot);
+                    ds = wsobj.PLP3050_GetPartInfo(strReceiveId, strBoxNo);
                     if (ds.Tables[0].Rows.Count == 0)
                     {
                         MessageBox.Show(ZALREDOR.Common.SysVariable.MSG_PLP3050_003);
@@ -487,8 +487,6 @@ namespace ZALREDOR
                         return;
                     }
                     string strCheckPartCD   = ds.Tables[0].Rows[0]["PART_CD"].ToString();
-                    string strCheckPartLot  = ds.Tables[0].Rows[0]["PART_LOT"].ToString();
-                    string strPositionCD = ds.Tables[0].Rows[0]["POSITION_CD"].ToString();
                     // 預定数チェック
                     DataSet dsCheck   = wsobj.PLP3055_CheckAssignData(this.sScheduleId
                                                                      ,this.sOutType
@@ -588,7 +586,7 @@ namespace ZALREDOR
                         this.m_strAssignID = strAssignID;
                     }
 
-                    string strResult = wsobj.F_PLP3055_PartScan(this.sScheduleId,strProcess,this.m_strAssignID,this.sOutType,strPartCD,strPartLot,ds.Tables[0].Rows[0]["PART_CD"].ToString()
+                    string strResult = wsobj.F_PLP3055_PartScan(this.sScheduleId,strProcess,this.m_strAssignID,this.sOutType,strReceiveId,strBoxNo,ds.Tables[0].Rows[0]["PART_CD"].ToString()
                                                                ,ds.Tables[0].Rows[0]["PART_LOT"].ToString(),ds.Tables[0].Rows[0]["POSITION_CD"].ToString(), intOutQty.ToString(), this.sNextOutFlg, ZALREDOR.Common.SysVariable.gStr_UserId);
                     if(strResult == "ERROR")
                     {
@@ -647,7 +645,6 @@ namespace ZALREDOR
                 string ip = ZALREDOR.Common.SysVariable.ServiceIp;
                 wsobj.Url = "http://" + ip + "/WebService/ws.asmx";
 
-                string strScheduleID = string.Empty;
                 string strProcess = string.Empty;
                 if (!this.sProcess.Equals("0102"))
                 {
@@ -678,9 +675,6 @@ namespace ZALREDOR
                 }
 
                 this.InitialFrom();
-
-                DataSet dsChild = new DataSet();
-                dsChild.Tables.Add(this.m_dtAssign.Copy());
 
                 string strResult = wsobj.F_PLP3055_StockOutComplete(this.m_strAssignID, ZALREDOR.Common.SysVariable.gStr_UserId);
                 if(strResult == "ERROR")
