@@ -230,7 +230,7 @@ namespace ZALREDOR
 			this.Name = "PLP3060";
 			this.Text = "部品仓库退料(PLP3060)";
 			this.TopMost = true;
-			this.Load += new System.EventHandler(this.PLP1060_Load);
+			this.Load += new System.EventHandler(this.PLP3060_Load);
 			this.ResumeLayout(false);
 
 		}
@@ -240,12 +240,12 @@ namespace ZALREDOR
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void PLP1060_Load(object sender, System.EventArgs e)
+		private void PLP3060_Load(object sender, System.EventArgs e)
 		{
 			//注册扫描事件
 			//触发时转到第2个HANDLE事件数据处理函数
 			try{
-				scanComm.Scaned += new ZALREDOR.Common.ScanCommon.ScanedEventHandler(this.PLP1060_OnScaned);
+				scanComm.Scaned += new ZALREDOR.Common.ScanCommon.ScanedEventHandler(this.PLP3060_OnScaned);
 				//定义webservice对象
 				ws wService = new ws();
 				string strIp = SysVariable.ServiceIp;
@@ -312,7 +312,7 @@ namespace ZALREDOR
 		/// 扫描事件触发
 		/// </summary>
 		/// <param name="param"></param>
-		public void PLP1060_OnScaned(object sender,ZALREDOR.Common.ScanCommon.ScanEventArgs e){
+		public void PLP3060_OnScaned(object sender,ZALREDOR.Common.ScanCommon.ScanEventArgs e){
 			txt_InStockId.Focus();
 			HandleData(e.readData); //调用自定义数据处理方法
 		}
@@ -457,7 +457,7 @@ namespace ZALREDOR
 		/// <param name="e"></param>
 		private void BTN_10_Click(object sender, System.EventArgs e)
 		{
-			scanComm.Scaned -= new ZALREDOR.Common.ScanCommon.ScanedEventHandler(this.PLP1060_OnScaned);
+			scanComm.Scaned -= new ZALREDOR.Common.ScanCommon.ScanedEventHandler(this.PLP3060_OnScaned);
 			//将子窗体返回给父窗体
 			this.Close();
 		}
