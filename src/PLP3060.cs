@@ -255,13 +255,13 @@ namespace ZALREDOR
 				Bt.ScanLib.Control.btScanDisable();
 				int iRes;
 				IntPtr pFDParamOld = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
-				iRes= Bt.ScanLib.Setting.btScanGetProperty(3328u,pFDParamOld);	
+				iRes= Bt.ScanLib.Setting.btScanGetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET,pFDParamOld);	
 				//获得寄存器信息
 				BT_SCAN_FD_SET_PARAM tFDParam;
 				tFDParam = new BT_SCAN_FD_SET_PARAM();
 				IntPtr pFDParam = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
 				System.Runtime.InteropServices.Marshal.StructureToPtr(tFDParam, pFDParam, false);
-				iRes= Bt.ScanLib.Setting.btScanSetProperty(3328u,pFDParam);	
+				iRes= Bt.ScanLib.Setting.btScanSetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET,pFDParam);	
 				System.Runtime.InteropServices.Marshal.FreeCoTaskMem(pFDParamOld);
 				System.Runtime.InteropServices.Marshal.FreeCoTaskMem(pFDParam);
 				Bt.ScanLib.Control.btScanEnable();
