@@ -344,19 +344,19 @@ namespace ZALREDOR
 				}
 				else
 				{
-					string[] strArr = CommonFunction.getPartInfo(TheReaderData);
-					if ((strArr.Length == 6) && (strArr[0].Equals("B")))
+					string[] partInfo = CommonFunction.getPartInfo(TheReaderData);
+					if ((partInfo.Length == 6) && (partInfo[0].Equals("B")))
 					{
 						if (this.txt_InStockId.Text.Trim().Equals(string.Empty))
 						{
 							MessageBox.Show(SysVariable.MSG_PLP3100_007);
 							return;
 						}
-						this.txt_ReceiveId.Text = strArr[1];
-						this.txt_PartCd.Text = strArr[2];
-						this.txt_PartLot.Text = strArr[3];
-						this.txt_BoxNo.Text = strArr[4];
-						this.txt_Qty.Text = strArr[5];
+						this.txt_ReceiveId.Text = partInfo[1];
+						this.txt_PartCd.Text = partInfo[2];
+						this.txt_PartLot.Text = partInfo[3];
+						this.txt_BoxNo.Text = partInfo[4];
+						this.txt_Qty.Text = partInfo[5];
 					}
 					else
 					{
