@@ -297,14 +297,14 @@ namespace ZALREDOR
                 ws.Url = @"http://" + ServiceIP + "/WebService/ws.asmx";
 
                 //提取扫描标签部品信息
-                string[] getPartInfoStr = Common.CommonFunction.getPartInfo(TheReaderData);
-                if (getPartInfoStr.Length == 6 && getPartInfoStr[0].Equals("B"))
+                string[] partInfo = Common.CommonFunction.getPartInfo(TheReaderData);
+                if (partInfo.Length == 6 && partInfo[0].Equals("B"))
                 {
                     //获取扫描内容
                     string receiveId = string.Empty;
                     string boxNo = string.Empty;                    
-                    receiveId = getPartInfoStr[1];
-                    boxNo = getPartInfoStr[4];
+                    receiveId = partInfo[1];
+                    boxNo = partInfo[4];
 
                     //根据扫描卷标检索部品信息
                     DataSet ds = ws.PLP3020_GetPartStockInfo(receiveId, boxNo);
