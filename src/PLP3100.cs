@@ -71,12 +71,12 @@ namespace ZALREDOR
                 cs.Url = "http://" + ip + "/WebService/ws.asmx";
 
                 // 在库移动
-                bool check_res = cs.PLP3100_MoveStock(txtBillIn.Text,
+                bool moved = cs.PLP3100_MoveStock(txtBillIn.Text,
                                                       txtBoxIn.Text,
                                                       txtPositionCDTo.Text,
                                                       SysVariable.gStr_UserId);
 
-                if (check_res == false)
+                if (moved == false)
                 {
                     MessageBox.Show(SysVariable.MSG_PLP3100_003);
                     return;
@@ -152,20 +152,20 @@ namespace ZALREDOR
                 cs.Url = "http://" + ip + "/WebService/ws.asmx";
 
                 //截取条码
-                string[] StrResult = CommonFunction.getLableInfo(TheReaderData);
+                string[] labelInfo = CommonFunction.getLableInfo(TheReaderData);
 
-                if (StrResult[0].Equals("BP"))
+                if (labelInfo[0].Equals("BP"))
                 {
                     // 材料箱
-                    DataSet ds_objTemp2 = cs.PLP3115_PART_STOCK_DTL(StrResult[1], StrResult[2]);
+                    DataSet stockDetail = cs.PLP3115_PART_STOCK_DTL(labelInfo[1], labelInfo[2]);
 
-                    if (ds_objTemp2.Tables[0].Rows.Count < 1)
+                    if (stockDetail.Tables[0].Rows.Count < 1)
                     {
                         ClearBox();
                         MessageBox.Show(SysVariable.MSG_PLP3100_002);
                         return;
                     }
-                    DataRow row = ds_objTemp2.Tables[0].Rows[0];
+                    DataRow row = stockDetail.Tables[0].Rows[0];
                     // 现品票編號
                     txtBillIn.Text = row["RECEIVE_ID"].ToString();
                     // 箱号
@@ -181,15 +181,15 @@ namespace ZALREDOR
                     // 当前货架位
                     txtPositionCDFrom.Text = row["POSITION_CD"].ToString();
                 }
-                else if (StrResult[0].Equals("ST"))
+                else if (labelInfo[0].Equals("ST"))
                 {
                     // 目标货架位
-                    if (!cs.PLP3100_CheckStock(StrResult[2]))
+                    if (!cs.PLP3100_CheckStock(labelInfo[2]))
                     {
                         MessageBox.Show(SysVariable.MSG_PLP3100_001);
                         return;
                     }
-                    txtPositionCDTo.Text = StrResult[2];
+                    txtPositionCDTo.Text = labelInfo[2];
                 }
                 else
                 {
