@@ -67,7 +67,7 @@ namespace ZALREDOR
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void PLP1035_Load(object sender, System.EventArgs e)
+        private void PLP3135_Load(object sender, System.EventArgs e)
         {
             try
             {
@@ -659,7 +659,7 @@ namespace ZALREDOR
             this.Name = "PLP3135";
             this.Text = "物料盘点(PLP3135)";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.PLP1035_Load);
+            this.Load += new System.EventHandler(this.PLP3135_Load);
             this.ResumeLayout(false);
         }
         #endregion
