@@ -309,39 +309,39 @@ namespace ZALREDOR
                 cs.Url = "http://" + ip + "/WebService/ws.asmx";
 
                 //截取条码
-                string[] StrResult = CommonFunction.getLableInfo(TheReaderData);
+                string[] labelInfo = CommonFunction.getLableInfo(TheReaderData);
 
-                if (StrResult[0].Equals("BP"))
+                if (labelInfo[0].Equals("BP"))
                 {
-                    string strPartCD = StrResult[1];
-                    string strPartLot = StrResult[2];
+                    string receiveId = labelInfo[1];
+                    string boxNo = labelInfo[2];
 
-                    DataSet ds_objTemp2 = cs.PLP3115_PART_STOCK_DTL(strPartCD, strPartLot);
+                    DataSet stockDetail = cs.PLP3115_PART_STOCK_DTL(receiveId, boxNo);
 
-                    if (ds_objTemp2.Tables[0].Rows.Count < 1)
+                    if (stockDetail.Tables[0].Rows.Count < 1)
                     {
                         MessageBox.Show(SysVariable.MSG_PLP3100_002);
                         return;
                     }
                     //数量
-                    QTY = CommonFunction.strToIntTxt(((DataSet)ds_objTemp2).Tables[0].Rows[0]["CURR_QTY"].ToString());
+                    QTY = CommonFunction.strToIntTxt(stockDetail.Tables[0].Rows[0]["CURR_QTY"].ToString());
 
                     // 零件名
-                    txt_partName.Text = ((DataSet)ds_objTemp2).Tables[0].Rows[0]["PART_NAME"].ToString();
+                    txt_partName.Text = stockDetail.Tables[0].Rows[0]["PART_NAME"].ToString();
                     // 货架位
-                    txtPositionCDIn.Text = ((DataSet)ds_objTemp2).Tables[0].Rows[0]["POSITION_CD"].ToString();
+                    txtPositionCDIn.Text = stockDetail.Tables[0].Rows[0]["POSITION_CD"].ToString();
                     // 货架位
-                    txtPositionNameIn.Text = ((DataSet)ds_objTemp2).Tables[0].Rows[0]["POSITION_NAME"].ToString();
+                    txtPositionNameIn.Text = stockDetail.Tables[0].Rows[0]["POSITION_NAME"].ToString();
                     // 现品票編號
-                    txtBillIn.Text = ((DataSet)ds_objTemp2).Tables[0].Rows[0]["RECEIVE_ID"].ToString();
+                    txtBillIn.Text = stockDetail.Tables[0].Rows[0]["RECEIVE_ID"].ToString();
                     // 箱号
-                    txtBoxIn.Text = ((DataSet)ds_objTemp2).Tables[0].Rows[0]["BOX_NO"].ToString();
+                    txtBoxIn.Text = stockDetail.Tables[0].Rows[0]["BOX_NO"].ToString();
                     // 部品編號
-                    txtPartCDIn.Text = ((DataSet)ds_objTemp2).Tables[0].Rows[0]["PART_CD"].ToString();
+                    txtPartCDIn.Text = stockDetail.Tables[0].Rows[0]["PART_CD"].ToString();
                     // 批次
-                    txtPartLotIn.Text = ((DataSet)ds_objTemp2).Tables[0].Rows[0]["PART_LOT"].ToString();
+                    txtPartLotIn.Text = stockDetail.Tables[0].Rows[0]["PART_LOT"].ToString();
                     // 数量
-                    txtQtyIn.Text = CommonFunction.strToIntTxt(((DataSet)ds_objTemp2).Tables[0].Rows[0]["CURR_QTY"].ToString());
+                    txtQtyIn.Text = CommonFunction.strToIntTxt(stockDetail.Tables[0].Rows[0]["CURR_QTY"].ToString());
                 }
                 else
                 {
