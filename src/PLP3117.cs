@@ -214,11 +214,11 @@ namespace ZALREDOR
                 //箱条码
                 if (strLinePartInfo.Length == 6 && strLinePartInfo[0].Equals("B"))
                 {
-                    string ArrivalPlanNo = string.Empty;
+                    string receiveId = string.Empty;
                     string boxNo = string.Empty;
-                    ArrivalPlanNo = strLinePartInfo[1];
+                    receiveId = strLinePartInfo[1];
                     boxNo = strLinePartInfo[4];
-                    DataSet ds = ws.PLP3115_GetScanBoxInfo(ArrivalPlanNo, boxNo);
+                    DataSet ds = ws.PLP3115_GetScanBoxInfo(receiveId, boxNo);
 
                     if (ds.Tables[0].Rows.Count < 1)
                     {
