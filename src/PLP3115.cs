@@ -253,8 +253,8 @@ namespace ZALREDOR
             //取消创建扫码对象
             scanComm.Scaned -= new Common.ScanCommon.ScanedEventHandler(PLP3115_OnScaned);
 
-            PLP3116 frmTemp1 = new PLP3116();
-            frmTemp1.ShowDialog();
+            PLP3116 stockList = new PLP3116();
+            stockList.ShowDialog();
 
             //重新创建扫码对象
             scanComm.Scaned += new Common.ScanCommon.ScanedEventHandler(PLP3115_OnScaned);
