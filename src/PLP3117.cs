@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using CommonFunction = ZALREDOR.Common.CommonFunction;
 using syslib = ZALREDOR.Common;
-using WebCall = ZALREDOR.Common.ScanCommon;
 
 
 
