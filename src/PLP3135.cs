@@ -95,12 +95,12 @@ namespace ZALREDOR
                 //扫描设定
                 int apiRet;
                 IntPtr pBtScanFdOpt = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(typeof(Bt.LibDef.BT_SCAN_FD_SET_PARAM)));
-                apiRet = Bt.ScanLib.Setting.btScanGetProperty(3328u, pBtScanFdOpt);
+                apiRet = Bt.ScanLib.Setting.btScanGetProperty((uint)Bt.LibDef.BT_SCAN_ID.BT_SCAN_FD_SET, pBtScanFdOpt);
                 Bt.LibDef.BT_SCAN_FD_SET_PARAM fd = new Bt.LibDef.BT_SCAN_FD_SET_PARAM();
 
                 IntPtr pBTScn_FdSet = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(typeof(Bt.LibDef.BT_SCAN_FD_SET_PARAM)));
                 System.Runtime.InteropServices.Marshal.StructureToPtr(fd, pBTScn_FdSet, false);
-                apiRet = Bt.ScanLib.Setting.btScanSetProperty(3328u, pBTScn_FdSet);
+                apiRet = Bt.ScanLib.Setting.btScanSetProperty((uint)Bt.LibDef.BT_SCAN_ID.BT_SCAN_FD_SET, pBTScn_FdSet);
 
                 System.Runtime.InteropServices.Marshal.FreeCoTaskMem(pBtScanFdOpt);
                 System.Runtime.InteropServices.Marshal.FreeCoTaskMem(pBTScn_FdSet);
