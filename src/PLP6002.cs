@@ -171,12 +171,12 @@ namespace ZALREDOR
 					if (strArr.Length == 6 && strArr[0].Equals("B"))
 					{
 						// PARTLABEL
-						string strPartCd = string.Empty;
 						string strReceiveId = string.Empty;
-						strPartCd = strArr[1];
-						strReceiveId = strArr[4];
+						string strBoxNo = string.Empty;
+						strReceiveId = strArr[1];
+						strBoxNo = strArr[4];
 
-						int iRet = webService.PLP6002_UpdateScanInfo(txtSchedule.Text.Trim(), strPartCd, strReceiveId, SysVariable.gStr_UserId, mType);
+						int iRet = webService.PLP6002_UpdateScanInfo(txtSchedule.Text.Trim(), strReceiveId, strBoxNo, SysVariable.gStr_UserId, mType);
 						if (iRet == 0)
 						{
 							System.Windows.Forms.MessageBox.Show(SysVariable.MSG_PLP6002_002);
