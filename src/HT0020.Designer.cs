@@ -246,7 +246,7 @@ namespace ZALREDOR
             this.Name = "HT0020";
             this.Text = "HT0020(个别出库)";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.HT0010_Load);
+            this.Load += new System.EventHandler(this.HT0020_Load);
             this.ResumeLayout(false);
         }
 

@@ -18,7 +18,7 @@ namespace ZALREDOR
             InitializeComponent();
         }
 
-        private void HT0010_Load(object sender, EventArgs e)
+        private void HT0020_Load(object sender, EventArgs e)
         {
             scanComm.Scaned += new ScanCommon.ScanedEventHandler(HT0020_OnScaned);
             string ip = SysVariable.ServiceIp;
