@@ -74,10 +74,10 @@ namespace ZALREDOR
         {
             try
             {
-                string strProNo = string.Empty;
-                string strTag = string.Empty;
-                strProNo = str_part[1];
-                strTag = str_part[2];
+                string strReceiveId = string.Empty;
+                string strBoxNo = string.Empty;
+                strReceiveId = str_part[1];
+                strBoxNo = str_part[2];
 
                 if (string.Empty.Equals(this.txt_Name.Text.Trim()))
                 {
@@ -85,7 +85,7 @@ namespace ZALREDOR
                     return;
                 }
                 
-                DataSet ds = sv.PLP3115_PART_STOCK_DTL(strProNo, strTag);
+                DataSet ds = sv.PLP3115_PART_STOCK_DTL(strReceiveId, strBoxNo);
                 if (ds.Tables[0].Rows.Count < 1)
                 {
                     MessageBox.Show(SysVariable.MSG_HT0010_004);
