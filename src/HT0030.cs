@@ -57,7 +57,7 @@ namespace ZALREDOR
             try
             {
 
-                scanComm.Scaned += new ScanCommon.ScanedEventHandler(this.PLP3010_OnScaned);
+                scanComm.Scaned += new ScanCommon.ScanedEventHandler(this.HT0030_OnScaned);
                 //用于开户系统服务
                 ZALREDOR.WebService.ws sv1 = new ZALREDOR.WebService.ws();
                 string url = SysVariable.ServiceIp;
@@ -93,7 +93,7 @@ namespace ZALREDOR
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public void PLP3010_OnScaned(object sender, ScanCommon.ScanEventArgs e)
+        public void HT0030_OnScaned(object sender, ScanCommon.ScanEventArgs e)
         {
             HandleData(e.readData);
         }
@@ -277,7 +277,7 @@ namespace ZALREDOR
         /// <param name="e"></param>
         private void BTN_10_Click(object sender, EventArgs e)
         {
-            scanComm.Scaned -= new ScanCommon.ScanedEventHandler(this.PLP3010_OnScaned);
+            scanComm.Scaned -= new ScanCommon.ScanedEventHandler(this.HT0030_OnScaned);
             base.Close();
         }
 
