@@ -282,21 +282,19 @@ namespace ZALREDOR
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
                 //解密扫描的条形码
-                string[] txtGD = CommonFunction.getLableInfo(TheReaderData);
-                string[] txtUser = CommonFunction.getLableInfo(TheReaderData);
-                string[] txtReceiveID = CommonFunction.getLableInfo(TheReaderData);
+                string[] labelInfo = CommonFunction.getLableInfo(TheReaderData);
 
-                if (txtUser[0].Equals("USER"))
+                if (labelInfo[0].Equals("USER"))
                 {
-                    SearchUser(txtUser);
+                    SearchUser(labelInfo);
                 }
-                else if (txtGD[0].Equals("GD"))//扫描出库零件对应的工单
+                else if (labelInfo[0].Equals("GD"))//扫描出库零件对应的工单
                 {
-                    SearchGD(txtGD);
+                    SearchGD(labelInfo);
                 }
-                else if (txtReceiveID[0].Equals("BP"))//扫描出库零件
+                else if (labelInfo[0].Equals("BP"))//扫描出库零件
                 {
-                    SearchPart(txtReceiveID);
+                    SearchPart(labelInfo);
                 }
                 else
                 {
