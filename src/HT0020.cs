@@ -121,21 +121,19 @@ namespace ZALREDOR
                 this.textBox1.Focus();
                 string ip = SysVariable.ServiceIp;
                 this.sv.Url = "http://" + ip + "/WebService/ws.asmx";
-                string[] arrLocationPart = CommonFunction.getLableInfo(TheReaderData);
-                string[] arrLocationUser = CommonFunction.getLableInfo(TheReaderData);
-                string[] arrLocationTP = CommonFunction.getLableInfo(TheReaderData);
+                string[] labelInfo = CommonFunction.getLableInfo(TheReaderData);
 
-                if (arrLocationUser[0].Equals("USER"))         
+                if (labelInfo[0].Equals("USER"))         
                 {
-                    SearchUser(arrLocationUser);
+                    SearchUser(labelInfo);
                 }
-                else if (arrLocationPart[0].Equals("BP"))
+                else if (labelInfo[0].Equals("BP"))
                 {
-                    SearchPart(arrLocationPart);
+                    SearchPart(labelInfo);
                 }
-                else if (arrLocationTP[0].Equals("LT") || arrLocationTP[0].Equals("CT"))
+                else if (labelInfo[0].Equals("LT") || labelInfo[0].Equals("CT"))
                 {
-                    this.txt_TP.Text = arrLocationTP[1].ToString();
+                    this.txt_TP.Text = labelInfo[1];
                 }
                 else 
                 {
