@@ -428,11 +428,11 @@ namespace ZALREDOR
                 string POSITION_CD = rsTmp.Tables[0].Rows[0]["POSITION_CD"].ToString();
 
                 //取得GD
-                string GDD = this.txt_Schedule_ID.Text.ToString().Split('-')[0].ToString();
+                string workOrderNo = this.txt_Schedule_ID.Text.Split('-')[0];
 
                 bool bFlag = false;
                 //部品一般出库
-                bFlag = sv.HT0010(txt_Name.Tag.ToString(), GDD, "", SysVariable.gStr_UserId, this.txt_ReceiveId.Text.Trim(),
+                bFlag = sv.HT0010(txt_Name.Tag.ToString(), workOrderNo, "", SysVariable.gStr_UserId, this.txt_ReceiveId.Text.Trim(),
                                     this.txt_PartCd.Text.Trim(), this.txt_PartLot.Text.Trim(), this.txt_BoxNo.Text.Trim(), POSITION_CD,
                                     this.txt_Qty.Text.Trim(), NOWNUM, "", "HT0010");
 
