@@ -245,7 +245,7 @@ namespace ZALREDOR
                 }
 
                 string strPositionCD = ds.Tables[0].Rows[0]["POSITION_CD"].ToString();
-                bool retVal = sv.HT0010(this.txt_Name.Tag.ToString(), this.txt_TP.Text.ToString().Trim(), string.Empty, SysVariable.gStr_UserId, 
+                bool retVal = sv.HT0010(this.txt_Name.Tag.ToString(), this.txt_TP.Text.Trim(), string.Empty, SysVariable.gStr_UserId, 
                                         this.txt_ReceiveId.Text.Trim(), this.txt_PartCd.Text.Trim(), this.txt_PartLot.Text.Trim(), this.txt_BoxNo.Text.Trim(), 
                                         strPositionCD, this.txt_Qty.Text.Trim(), strCurrQty, this.cmb_TypeIn.SelectedValue.ToString(), "HT0020");
                 if (!retVal)
