@@ -470,19 +470,19 @@ namespace ZALREDOR
                 }
             }
 
-            bool f = check_fcode_exists(sv, sapCode, showMsg);
-            if (!f)
+            bool fcodeExists = check_fcode_exists(sv, sapCode, showMsg);
+            if (!fcodeExists)
             {
-                return f;
+                return fcodeExists;
             }
             if (snList.Count == 0)
             {
                 fPosList.Add(sapCode + "_" + position_fr);
 
-                bool t = check_fcode_position_exists(sv, fPosList, ref oData, showMsg);
-                if (!t)
+                bool fcodePositionExists = check_fcode_position_exists(sv, fPosList, ref oData, showMsg);
+                if (!fcodePositionExists)
                 {
-                    return t;
+                    return fcodePositionExists;
                 }
             }
             else
@@ -495,10 +495,10 @@ namespace ZALREDOR
             }
 
             //检查库存数量是否足够
-            bool count = check_fcode_count(sv, sapCode, position_fr, inCount, ref otherRow, showMsg);
-            if (!count)
+            bool enoughStock = check_fcode_count(sv, sapCode, position_fr, inCount, ref otherRow, showMsg);
+            if (!enoughStock)
             {
-                return count;
+                return enoughStock;
             }
 
             //未取得库存信息时重新检索
