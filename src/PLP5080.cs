@@ -1274,13 +1274,13 @@ namespace ZALREDOR
         private bool checkInput()
         {
             string sapCode = cmb_SapCode.SelectedItem as string;
-            string inCount = txt_QtyInput.Text.Trim();
-            int inCount2 = 0;
+            string qtyText = txt_QtyInput.Text.Trim();
+            int inCount = 0;
             try
             {
-                if (!string.IsNullOrEmpty(inCount))
+                if (!string.IsNullOrEmpty(qtyText))
                 {
-                    inCount2 = Convert.ToInt32(inCount);
+                    inCount = Convert.ToInt32(qtyText);
                 }
             }
             catch
@@ -1288,7 +1288,7 @@ namespace ZALREDOR
                 MessageBox.Show(SysVariable.MSG_PLP5041_011);
                 return false;
             }
-            if (!string.IsNullOrEmpty(sapCode) && inCount2 > 0
+            if (!string.IsNullOrEmpty(sapCode) && inCount > 0
                 && !(txt_ProductSn.Enabled && snList.Count <= 0 && txt_ProductSn.Text == ""))
             {
                 bool retV = position_Handle(true);
