@@ -996,7 +996,7 @@ namespace ZALREDOR
         /// <returns></returns>
         private bool check_Postion(WebService.ws sv, String position)
         {
-            bool retStr = true;
+            bool exists = true;
             DataSet ds = new DataSet();
             sv.Url = "http://" + str_Url + "/WebService/ws.asmx";
             ds = sv.PLP5041_CheckPositionExists(position);
@@ -1005,7 +1005,7 @@ namespace ZALREDOR
             {
                 return false;
             }
-            return retStr;
+            return exists;
         }
         /// <summary>
         /// fcode检查
@@ -1015,7 +1015,7 @@ namespace ZALREDOR
         /// <returns></returns>
         private bool check_Fcode(WebService.ws sv, String fcode)
         {
-            bool retStr = true;
+            bool exists = true;
             DataSet ds = new DataSet();
             sv.Url = "http://" + str_Url + "/WebService/ws.asmx";
             ds = sv.PLP5041_CheckFcodeExists(fcode);
@@ -1024,7 +1024,7 @@ namespace ZALREDOR
             {
                 return false;
             }
-            return retStr;
+            return exists;
         }
 
         /// <summary>
