@@ -1129,7 +1129,7 @@ namespace ZALREDOR
             sv.Url = "http://" + str_Url + "/WebService/ws.asmx";
             DataSet ds = new DataSet();
 
-            ds = sv.PLP5080_GetTransNum(txt_TransNo.Text.ToString().Trim());
+            ds = sv.PLP5080_GetTransNum(txt_TransNo.Text.Trim());
             currentCount = Convert.ToInt32(ds.Tables[0].Rows[0][0]);
             txt_TotalAdjQty.Text = currentCount.ToString();
         }
