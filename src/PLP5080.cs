@@ -361,16 +361,13 @@ namespace ZALREDOR
         private bool single_stock_out(WebService.ws sv, bool showMsg)
         {
             string outNo = txt_TransNo.Text.Trim();
-            string fcode = txt_RealCode.Text.Trim();
             string sapCode = cmb_SapCode.SelectedItem as string;
             int inCount = 0;
             string position_to = SysVariable.filterText(txt_PositionTo.Text);
             txt_PositionTo.Text = position_to;
             string position_fr = SysVariable.filterText(txt_PositionFr.Text);
             txt_PositionFr.Text = position_fr;
-            string sn = txt_ProductSn.Text.Trim();
 
-            List<string> tmpList = new List<string>();
             List<string> fPosList = new List<string>();
             DataTable oData = new DataTable();
             DataTable oData2 = new DataTable();
@@ -465,7 +462,6 @@ namespace ZALREDOR
             {
                 foreach (String o in snList)
                 {
-                    tmpList.Add(sapCode + "_" + o);
                     fPosList.Add(sapCode + "_" + o + "_" + position_fr);
                 }
             }
