@@ -13,7 +13,7 @@ namespace ZALREDOR
 {
     public partial class PLP5080 : Form
     {
-        private const uint SCAN_PROP_TYPE_FD = 3328;
+        private const uint SCAN_PROP_TYPE_FD = (uint)BT_SCAN_ID.BT_SCAN_FD_SET;
 
         //权限数据集
         private DataSet ds_Role = new DataSet();
