@@ -65,13 +65,13 @@ namespace ZALREDOR
             //2.获取扫描条码属性
             int retval;
             IntPtr TmpPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
-            retval = Bt.ScanLib.Setting.btScanGetProperty(3328u, TmpPtr);
+            retval = Bt.ScanLib.Setting.btScanGetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, TmpPtr);
 
             //3.设置扫描条码属性
             BT_SCAN_FD_SET_PARAM Param = new BT_SCAN_FD_SET_PARAM();
             IntPtr srcPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
             Marshal.StructureToPtr(Param, srcPtr, false);
-            retval = Bt.ScanLib.Setting.btScanSetProperty(3328u, srcPtr);
+            retval = Bt.ScanLib.Setting.btScanSetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, srcPtr);
 
             //释放内存
             Marshal.FreeCoTaskMem(TmpPtr);

@@ -26,11 +26,11 @@ namespace ZALREDOR
             int iRet = -1;
             Bt.ScanLib.Control.btScanDisable();
             IntPtr pFdSetNow = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(Bt.LibDef.BT_SCAN_FD_SET_PARAM)));
-            iRet = Setting.btScanGetProperty(3328u, pFdSetNow);
+            iRet = Setting.btScanGetProperty((uint)Bt.LibDef.BT_SCAN_ID.BT_SCAN_FD_SET, pFdSetNow);
             Bt.LibDef.BT_SCAN_FD_SET_PARAM fdSet = new Bt.LibDef.BT_SCAN_FD_SET_PARAM();
             IntPtr pFdSet = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(Bt.LibDef.BT_SCAN_FD_SET_PARAM)));
             Marshal.StructureToPtr(fdSet, pFdSet, false);
-            iRet = Setting.btScanSetProperty(3328u, pFdSet);
+            iRet = Setting.btScanSetProperty((uint)Bt.LibDef.BT_SCAN_ID.BT_SCAN_FD_SET, pFdSet);
             Marshal.FreeCoTaskMem(pFdSetNow);
             Marshal.FreeCoTaskMem(pFdSet);
             Bt.ScanLib.Control.btScanEnable();

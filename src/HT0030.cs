@@ -69,11 +69,11 @@ namespace ZALREDOR
                 IntPtr bufGetfdset;
                 BT_SCAN_FD_SET_PARAM _fdset;
                 bufGetfdset = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
-                _st = Setting.btScanGetProperty(3328u, bufGetfdset);
+                _st = Setting.btScanGetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, bufGetfdset);
                 _fdset = new BT_SCAN_FD_SET_PARAM();
                 IntPtr bufSetfdset = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
                 Marshal.StructureToPtr(_fdset, bufSetfdset, false);
-                _st = Setting.btScanSetProperty(3328u, bufSetfdset);
+                _st = Setting.btScanSetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, bufSetfdset);
                 Marshal.FreeCoTaskMem(bufGetfdset);
                 Marshal.FreeCoTaskMem(bufSetfdset);
                 Bt.ScanLib.Control.btScanEnable();

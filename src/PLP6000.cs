@@ -112,13 +112,13 @@ namespace ZALREDOR
                 //读取扫描引擎属性
                 int result;
                 IntPtr pStuScanFdSetParam1 = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
-                result = Setting.btScanGetProperty(3328u, pStuScanFdSetParam1);
+                result = Setting.btScanGetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, pStuScanFdSetParam1);
                 //修改属性
                 BT_SCAN_FD_SET_PARAM ctStuScanFdSetParam = new BT_SCAN_FD_SET_PARAM();
                 //写入扫描引擎属性
                 IntPtr pStuScanFdSetParam2 = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(BT_SCAN_FD_SET_PARAM)));
                 Marshal.StructureToPtr(ctStuScanFdSetParam, pStuScanFdSetParam2, false);
-                result = Setting.btScanSetProperty(3328u, pStuScanFdSetParam2);
+                result = Setting.btScanSetProperty((uint)BT_SCAN_ID.BT_SCAN_FD_SET, pStuScanFdSetParam2);
                 //释放IntPtr内存
                 Marshal.FreeCoTaskMem(pStuScanFdSetParam1);
                 Marshal.FreeCoTaskMem(pStuScanFdSetParam2);
