@@ -344,7 +344,7 @@ namespace ZALREDOR
             Dictionary<string, string> sno_sapLocation = new Dictionary<string, string>();
             Dictionary<string, string> fcode_sapLocation = new Dictionary<string, string>();
             string message = string.Empty;
-            List<string> snoPositionList = new List<string>();
+            List<string> fcodeSnoList = new List<string>();
             List<string> fcodePositionList = new List<string>();
 
             if (string.IsNullOrEmpty(stockOutNo))
@@ -364,7 +364,7 @@ namespace ZALREDOR
             {
                 foreach (string sno in snList)
                 {
-                    snoPositionList.Add(fcode + "_" + sno);
+                    fcodeSnoList.Add(fcode + "_" + sno);
                     fcodePositionList.Add(fcode + "_" + sno + "_" + location);
                 }
             }
@@ -427,17 +427,17 @@ namespace ZALREDOR
             }
             
             //如果有成品SN，检查库存表和实物表中的成品SN
-            if (snoPositionList.Count > 0)
+            if (fcodeSnoList.Count > 0)
             {
                 //检查库存表中的成品SN
-                bool checkStockOutSnoExists = check_stock_out_exists(sv, snoPositionList, showMsg);
+                bool checkStockOutSnoExists = check_stock_out_exists(sv, fcodeSnoList, showMsg);
                 if (!checkStockOutSnoExists)
                 {
                     return checkStockOutSnoExists;
                 }
 
                 //检查库存实物表中的成品SN
-                bool checkStockSnoExists = check_stock_exists(sv, snoPositionList, showMsg);
+                bool checkStockSnoExists = check_stock_exists(sv, fcodeSnoList, showMsg);
                 if (!checkStockSnoExists)
                 {
                     return checkStockSnoExists;
@@ -555,8 +555,8 @@ namespace ZALREDOR
                         prow["POSITION_ID"] = location;
                         stockSubTable.Rows.Add(prow);
                     }
-                    drow["STOCK_OUT_QTY"] = snoPositionList.Count;
-                    currentCount = currentCount + snoPositionList.Count;
+                    drow["STOCK_OUT_QTY"] = fcodeSnoList.Count;
+                    currentCount = currentCount + fcodeSnoList.Count;
                 }
                 else
                 {
@@ -568,7 +568,7 @@ namespace ZALREDOR
             else
             {
                 int existsqty = Convert.ToInt32(checkRow["STOCK_OUT_QTY"]);
-                if (snoPositionList.Count > 0)
+                if (fcodeSnoList.Count > 0)
                 {
                     foreach (string sno in snList)
                     {
@@ -581,8 +581,8 @@ namespace ZALREDOR
                         prow["POSITION_ID"] = location;
                         stockSubTable.Rows.Add(prow);
                     }
-                    checkRow["STOCK_OUT_QTY"] = existsqty + snoPositionList.Count;
-                    this.currentCount = currentCount + snoPositionList.Count;
+                    checkRow["STOCK_OUT_QTY"] = existsqty + fcodeSnoList.Count;
+                    this.currentCount = currentCount + fcodeSnoList.Count;
                 }
                 else
                 {
@@ -606,7 +606,7 @@ namespace ZALREDOR
             string fcode = cmbFcode.SelectedItem as string;
             int qty = 0;
             string location = txt_position.Text.Trim();
-            List<string> snoPositionList = new List<string>();
+            List<string> fcodeSnoList = new List<string>();
             List<string> fcodePositionList = new List<string>();
             Dictionary<string, string> fcode_sapLocation = new Dictionary<string, string>();
             Dictionary<string, string> sno_sapLocation = new Dictionary<string, string>();
@@ -631,7 +631,7 @@ namespace ZALREDOR
             {
                 foreach (string sno in snList)
                 {
-                    snoPositionList.Add(fcode + "_" + sno);
+                    fcodeSnoList.Add(fcode + "_" + sno);
                     fcodePositionList.Add(fcode + "_" + sno + "_" + location);
                 }
             }
@@ -687,17 +687,17 @@ namespace ZALREDOR
                 }
 
                 //如果有成品SN，检查库存表和实物表中的成品SN
-                if (snoPositionList.Count > 0)
+                if (fcodeSnoList.Count > 0)
                 {
                     //检查库存表中的成品SN
-                    bool checkStockOutSnoExists = check_stock_out_exists(sv, snoPositionList, showMsg);
+                    bool checkStockOutSnoExists = check_stock_out_exists(sv, fcodeSnoList, showMsg);
                     if (!checkStockOutSnoExists)
                     {
                         return checkStockOutSnoExists;
                     }
 
                     //检查库存实物表中的成品SN
-                    bool checkStockSnoExists = check_stock_exists(sv, snoPositionList, showMsg);
+                    bool checkStockSnoExists = check_stock_exists(sv, fcodeSnoList, showMsg);
                     if (!checkStockSnoExists)
                     {
                         return checkStockSnoExists;
@@ -870,8 +870,8 @@ namespace ZALREDOR
                             prow["POSITION_ID"] = location;
                             stockSubTable.Rows.Add(prow);
                         }
-                        drow["STOCK_OUT_QTY"] = snoPositionList.Count;
-                        currentCount = currentCount + snoPositionList.Count;
+                        drow["STOCK_OUT_QTY"] = fcodeSnoList.Count;
+                        currentCount = currentCount + fcodeSnoList.Count;
                     }
                     else
                     {
@@ -883,7 +883,7 @@ namespace ZALREDOR
                 else
                 {
                     int existsqty = Convert.ToInt32(checkRow["STOCK_OUT_QTY"]);
-                    if (snoPositionList.Count > 0)
+                    if (fcodeSnoList.Count > 0)
                     {
                         foreach (string sno in snList)
                         {
@@ -896,8 +896,8 @@ namespace ZALREDOR
                             prow["POSITION_ID"] = location;
                             stockSubTable.Rows.Add(prow);
                         }
-                        checkRow["STOCK_OUT_QTY"] = existsqty + snoPositionList.Count;
-                        this.currentCount = currentCount + snoPositionList.Count;
+                        checkRow["STOCK_OUT_QTY"] = existsqty + fcodeSnoList.Count;
+                        this.currentCount = currentCount + fcodeSnoList.Count;
                     }
                     else
                     {
