@@ -42,13 +42,13 @@ namespace ZALREDOR
         /// </summary>
         /// <param name="sender">事 件 源</param>
         /// <param name="e">事件参数</param>
-        private void PLP4030_Load(object sender, EventArgs e)
+        private void PLP4035_Load(object sender, EventArgs e)
         {
             try
             {
                 //启动扫描服务
                 //以下为扫描的条码的程序调用
-                scanComm.Scaned += new ZALREDOR.Common.ScanCommon.ScanedEventHandler(PLP4030_OnScaned);
+                scanComm.Scaned += new ZALREDOR.Common.ScanCommon.ScanedEventHandler(PLP4035_OnScaned);
 
                 lblPlan.Text = sScheduleId;
                 //生产计划检查
@@ -125,7 +125,7 @@ namespace ZALREDOR
         /// </summary>
         /// <param name="sender">事 件 源</param>
         /// <param name="e">事件参数</param>
-        public void PLP4030_OnScaned(object sender, ZALREDOR.Common.ScanCommon.ScanEventArgs e)
+        public void PLP4035_OnScaned(object sender, ZALREDOR.Common.ScanCommon.ScanEventArgs e)
         {
             HandleData(e.readData);
         }
@@ -221,7 +221,7 @@ namespace ZALREDOR
 
         private void BTN_CLOSE_Click(object sender, EventArgs e)
         {
-            scanComm.Scaned -= new ZALREDOR.Common.ScanCommon.ScanedEventHandler(PLP4030_OnScaned);
+            scanComm.Scaned -= new ZALREDOR.Common.ScanCommon.ScanedEventHandler(PLP4035_OnScaned);
             this.Close();
         }
 
@@ -473,7 +473,7 @@ namespace ZALREDOR
             this.Name = "PLP4035";
             this.Text = "SMT备料格板位置(PLP4035)";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.PLP4030_Load);
+            this.Load += new System.EventHandler(this.PLP4035_Load);
             this.ResumeLayout(false);
 
         }

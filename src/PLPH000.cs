@@ -58,7 +58,7 @@ namespace ZALREDOR
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void SLS_H000_Load(object sender, System.EventArgs e)
+        private void PLPH000_Load(object sender, System.EventArgs e)
         {
             // 设定版本名称显示
             if (!SysVariable.gVersion.Equals(string.Empty)) {
@@ -852,7 +852,7 @@ namespace ZALREDOR
             this.Name = "PLPH000";
             this.Text = "PLPH000-菜单";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.SLS_H000_Load);
+            this.Load += new System.EventHandler(this.PLPH000_Load);
             this.ResumeLayout(false);
 
         }
