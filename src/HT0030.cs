@@ -230,24 +230,20 @@ namespace ZALREDOR
                 //用于开户系统服务
                 string url = SysVariable.ServiceIp;
                 sv.Url = "http://" + url + "/WebService/ws.asmx";
-                string[] str_ST;
-                string[] str_BP;
-                string[] str_USER;
+                string[] labelInfo;
                 //当条码为货架位时，读取货架位信息
-                str_ST = CommonFunction.getLableInfo(TheReaderData);
-                str_BP = CommonFunction.getLableInfo(TheReaderData);
-                str_USER = CommonFunction.getLableInfo(TheReaderData);
-                if (str_USER[0].Equals("USER"))
+                labelInfo = CommonFunction.getLableInfo(TheReaderData);
+                if (labelInfo[0].Equals("USER"))
                 {
-                    SearchUser(str_USER);
+                    SearchUser(labelInfo);
                 }
-                else if (str_ST[0].Equals("ST"))
+                else if (labelInfo[0].Equals("ST"))
                 {
-                    SearchPosition(str_ST);
+                    SearchPosition(labelInfo);
                 }
-                else if (str_BP[0].Equals("BP"))
+                else if (labelInfo[0].Equals("BP"))
                 {
-                    SearchPart(str_BP);
+                    SearchPart(labelInfo);
                 }
                 else
                 {
