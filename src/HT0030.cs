@@ -173,8 +173,6 @@ namespace ZALREDOR
             {
                 string receive_id = string.Empty;
                 string box_no = string.Empty;
-                string part_cd = string.Empty;
-                string part_lot = string.Empty;
                 receive_id = str_part[1];
                 box_no = str_part[2];
 
