@@ -101,7 +101,7 @@ namespace ZALREDOR
             try
             {
                 //查询责任人
-                System.Data.DataSet rsTmp = sv.GetUserName(strUser[1].ToString());
+                System.Data.DataSet rsTmp = sv.GetUserName(strUser[1]);
 
                 //如果没查到人，提示消息
                 if (rsTmp.Tables[0].Rows.Count == 0)
@@ -111,7 +111,7 @@ namespace ZALREDOR
                 }
 
                 txt_Name.Text = rsTmp.Tables[0].Rows[0]["USER_NAME"].ToString();
-                txt_Name.Tag = strUser[1].ToString();
+                txt_Name.Tag = strUser[1];
             }
             catch (Exception ex)
             {
@@ -127,7 +127,7 @@ namespace ZALREDOR
         {
             try
             {
-                string strGDH = strGD[1].ToString();
+                string strGDH = strGD[1];
 
                 //判断责任人文本框是否为空
                 if (string.Empty.Equals(txt_Name.Text.Trim()))

@@ -52,14 +52,14 @@ namespace ZALREDOR
         {
             try
             {            
-                DataSet ds = sv.GetUserName(strUser[1].ToString());
+                DataSet ds = sv.GetUserName(strUser[1]);
                 if (ds.Tables[0].Rows.Count == 0)
                 {
                     MessageBox.Show(SysVariable.MSG_PLP3010_014);
                     return;
                 }
                 this.txt_Name.Text = ds.Tables[0].Rows[0]["USER_NAME"].ToString();
-                this.txt_Name.Tag = strUser[1].ToString();
+                this.txt_Name.Tag = strUser[1];
             }
             catch (Exception ex)
             {

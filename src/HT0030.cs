@@ -107,14 +107,14 @@ namespace ZALREDOR
             try
             {
                 //查询责任人
-                DataSet ds = sv.GetUserName(strUser[1].ToString());
+                DataSet ds = sv.GetUserName(strUser[1]);
                 if (ds.Tables[0].Rows.Count == 0)
                 {
                     MessageBox.Show(SysVariable.MSG_PLP3010_014);
                     return;
                 }
                 this.txt_Name.Text = ds.Tables[0].Rows[0]["USER_NAME"].ToString();
-                this.txt_Name.Tag = strUser[1].ToString();
+                this.txt_Name.Tag = strUser[1];
             }
             catch (Exception exp)
             {
@@ -131,7 +131,7 @@ namespace ZALREDOR
         {
             try
             {
-                DataSet ds = sv.PLP3010_GetStock(str_ST[2].ToString());
+                DataSet ds = sv.PLP3010_GetStock(str_ST[2]);
                 if ("".Equals(this.txt_Name.Text.Trim()))
                 {
                     MessageBox.Show(SysVariable.MSG_PLP3010_013);
@@ -149,7 +149,7 @@ namespace ZALREDOR
                 }
 
                 this.txt_InStockId.Text = ds.Tables[0].Rows[0]["POSITION_NAME"].ToString();
-                this.txt_InStockName.Text = str_ST[2].ToString();
+                this.txt_InStockName.Text = str_ST[2];
                 this.txt_ReceiveId.Text = string.Empty;
                 this.txt_PartCd.Text = string.Empty;
                 this.txt_PartLot.Text = string.Empty;
