@@ -101,16 +101,16 @@ namespace ZALREDOR
             try
             {
                 //查询责任人
-                System.Data.DataSet rsTmp = sv.GetUserName(strUser[1]);
+                System.Data.DataSet userInfo = sv.GetUserName(strUser[1]);
 
                 //如果没查到人，提示消息
-                if (rsTmp.Tables[0].Rows.Count == 0)
+                if (userInfo.Tables[0].Rows.Count == 0)
                 {
                     MessageBox.Show(SysVariable.MSG_PLP3010_014);
                     return;
                 }
 
-                txt_Name.Text = rsTmp.Tables[0].Rows[0]["USER_NAME"].ToString();
+                txt_Name.Text = userInfo.Tables[0].Rows[0]["USER_NAME"].ToString();
                 txt_Name.Tag = strUser[1];
             }
             catch (Exception ex)
@@ -183,23 +183,23 @@ namespace ZALREDOR
                 }
 
                 //寄售库部品明细
-                System.Data.DataSet rsTmp = sv.PLP3115_PART_STOCK_DTL(strReceiveId, boxNo);
-                if (rsTmp.Tables[0].Rows.Count < 1)
+                System.Data.DataSet stockDetail = sv.PLP3115_PART_STOCK_DTL(strReceiveId, boxNo);
+                if (stockDetail.Tables[0].Rows.Count < 1)
                 {
                     MessageBox.Show(SysVariable.MSG_HT0010_004);
                     return;
                 }
 
-                if (rsTmp.Tables[0].Rows[0]["STATUS_FLAG"].ToString() == "L2402")
+                if (stockDetail.Tables[0].Rows[0]["STATUS_FLAG"].ToString() == "L2402")
                 {
                     MessageBox.Show(SysVariable.MSG_HT0010_005);
                     return;
                 }
 
                 //取得计划外出库对应的工单里的计划外出库数，在出库时判定数量
-                System.Data.DataSet rsTmp1 = sv.HT0010_GetPART_OUT_PLAN(rsTmp.Tables[0].Rows[0]["PART_CD"].ToString(), txt_Schedule_ID.Text);
+                System.Data.DataSet outPlan = sv.HT0010_GetPART_OUT_PLAN(stockDetail.Tables[0].Rows[0]["PART_CD"].ToString(), txt_Schedule_ID.Text);
 
-                if (rsTmp1.Tables[0].Rows.Count == 0)
+                if (outPlan.Tables[0].Rows.Count == 0)
                 {
                     //非工单材料继续出库的场合，用户名密码判定
                     if (DialogResult.No == MessageBox.Show(SysVariable.MSG_HT0010_012, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))
@@ -223,42 +223,42 @@ namespace ZALREDOR
                     }
                 }
 
-                this.txt_PartCd.Text = rsTmp.Tables[0].Rows[0]["PART_CD"].ToString();
-                this.txt_PartName.Text = rsTmp.Tables[0].Rows[0]["PART_NAME"].ToString();
-                this.txt_ReceiveId.Text = rsTmp.Tables[0].Rows[0]["RECEIVE_ID"].ToString();
-                this.txt_PartLot.Text = rsTmp.Tables[0].Rows[0]["PART_LOT"].ToString();
-                this.txt_BoxNo.Text = rsTmp.Tables[0].Rows[0]["BOX_NO"].ToString();
+                this.txt_PartCd.Text = stockDetail.Tables[0].Rows[0]["PART_CD"].ToString();
+                this.txt_PartName.Text = stockDetail.Tables[0].Rows[0]["PART_NAME"].ToString();
+                this.txt_ReceiveId.Text = stockDetail.Tables[0].Rows[0]["RECEIVE_ID"].ToString();
+                this.txt_PartLot.Text = stockDetail.Tables[0].Rows[0]["PART_LOT"].ToString();
+                this.txt_BoxNo.Text = stockDetail.Tables[0].Rows[0]["BOX_NO"].ToString();
 
                 //处理方法1:从view_plp3090_8 里取得工单的数量。
                 //out_plan里的数量如果存在，则是该工单里计划外出库的数量。（计划外出库==0）
-                double NewNum;
-                double Num;
+                double remainingQty;
+                double planQty;
 
-                if (rsTmp1.Tables[0].Rows.Count > 0)
+                if (outPlan.Tables[0].Rows.Count > 0)
                 {
                     //入荷数
-                    Num = System.Convert.ToDouble(rsTmp1.Tables[0].Rows[0]["QTY"].ToString());
+                    planQty = System.Convert.ToDouble(outPlan.Tables[0].Rows[0]["QTY"].ToString());
                     //出库数
-                    NewNum = Num - System.Convert.ToDouble(rsTmp1.Tables[0].Rows[0]["OUT_QTY"].ToString());
+                    remainingQty = planQty - System.Convert.ToDouble(outPlan.Tables[0].Rows[0]["OUT_QTY"].ToString());
 
                     //如果(入荷数-累计出库数小于0),赋值为0
-                    if (NewNum < 0) { NewNum = 0.0; }
+                    if (remainingQty < 0) { remainingQty = 0.0; }
 
                     //如果新数（计划外出库数）大于当前数，则以当前数付给计划外出库数
-                    if (NewNum > System.Convert.ToDouble(rsTmp.Tables[0].Rows[0]["CURR_QTY"].ToString()))
+                    if (remainingQty > System.Convert.ToDouble(stockDetail.Tables[0].Rows[0]["CURR_QTY"].ToString()))
                     {
-                        this.txt_Qty.Text = CommonFunction.strToIntTxt(rsTmp.Tables[0].Rows[0]["CURR_QTY"].ToString());
+                        this.txt_Qty.Text = CommonFunction.strToIntTxt(stockDetail.Tables[0].Rows[0]["CURR_QTY"].ToString());
                     }
                     //否则，出库数量把计划外的数量赋值
                     else
                     {
-                        this.txt_Qty.Text = CommonFunction.strToIntTxt(NewNum.ToString());
+                        this.txt_Qty.Text = CommonFunction.strToIntTxt(remainingQty.ToString());
                     }
                 }
                 //不存在计划外出库数，以当前数赋值。
                 else
                 {
-                    this.txt_Qty.Text = CommonFunction.strToIntTxt(rsTmp.Tables[0].Rows[0]["CURR_QTY"].ToString());
+                    this.txt_Qty.Text = CommonFunction.strToIntTxt(stockDetail.Tables[0].Rows[0]["CURR_QTY"].ToString());
                 }
             }
             catch (Exception ex)
@@ -334,21 +334,21 @@ namespace ZALREDOR
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
                 //判断寄售库更新状况
-                System.Data.DataSet rsTmp = sv.PLP3115_PART_STOCK_DTL(this.txt_ReceiveId.Text.Trim(), this.txt_BoxNo.Text.Trim());
-                if (rsTmp.Tables[0].Rows.Count < 1)
+                System.Data.DataSet stockDetail = sv.PLP3115_PART_STOCK_DTL(this.txt_ReceiveId.Text.Trim(), this.txt_BoxNo.Text.Trim());
+                if (stockDetail.Tables[0].Rows.Count < 1)
                 {
                     MessageBox.Show(SysVariable.MSG_HT0010_004);
                     return;
                 }
 
                 //获取部品上架时间
-                DataSet rspTmp = sv.HT0010_GetIN_DATE(this.txt_PartCd.Text.Trim());
+                DataSet earliestInDate = sv.HT0010_GetIN_DATE(this.txt_PartCd.Text.Trim());
 
                 //取得当前批的接收时间
-                DataSet rspTmp1 = sv.HT0010_GetNOWIN_DATE(this.txt_ReceiveId.Text.Trim(), this.txt_BoxNo.Text.Trim());
+                DataSet boxInDate = sv.HT0010_GetNOWIN_DATE(this.txt_ReceiveId.Text.Trim(), this.txt_BoxNo.Text.Trim());
 
                 //额外取得当前数
-                string NOWNUM = rsTmp.Tables[0].Rows[0]["CURR_QTY"].ToString();
+                string currQty = stockDetail.Tables[0].Rows[0]["CURR_QTY"].ToString();
 
 
                 //验证数量
@@ -358,20 +358,20 @@ namespace ZALREDOR
                     return;
                 }
 
-                if (Convert.ToDouble(this.txt_Qty.Text.Trim()) > Convert.ToDouble(NOWNUM))
+                if (Convert.ToDouble(this.txt_Qty.Text.Trim()) > Convert.ToDouble(currQty))
                 {
                     MessageBox.Show(SysVariable.MSG_HT0010_007);
                     return;
                 }
 
-                if (rsTmp.Tables[0].Rows[0]["STATUS_FLAG"].ToString() == "L2402")
+                if (stockDetail.Tables[0].Rows[0]["STATUS_FLAG"].ToString() == "L2402")
                 {
                     MessageBox.Show(SysVariable.MSG_HT0010_005);
                     return;
                 }
 
                 //FIFO判定
-                if (Convert.ToDateTime(rspTmp1.Tables[0].Rows[0]["RECEIVE_DATE"].ToString()) > Convert.ToDateTime(rspTmp.Tables[0].Rows[0]["RECEIVE_DATE"].ToString()))
+                if (Convert.ToDateTime(boxInDate.Tables[0].Rows[0]["RECEIVE_DATE"].ToString()) > Convert.ToDateTime(earliestInDate.Tables[0].Rows[0]["RECEIVE_DATE"].ToString()))
                 {
                     //不满足"先进先出"原则出库的场合，用户名密码判定
                     if (DialogResult.No == MessageBox.Show(SysVariable.MSG_HT0010_010, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))
@@ -397,7 +397,7 @@ namespace ZALREDOR
                 }
 
                 //有效期限判定
-                string EFFECTIVE_DT = rsTmp.Tables[0].Rows[0]["EFFECTIVE_DT"].ToString();
+                string EFFECTIVE_DT = stockDetail.Tables[0].Rows[0]["EFFECTIVE_DT"].ToString();
                 if (Convert.ToDateTime(EFFECTIVE_DT) < DateTime.Now)
                 {
                     //超出有效期出库的场合，用户名密码判定
@@ -425,7 +425,7 @@ namespace ZALREDOR
 
                 #region 部品出库
                 //取得位置码
-                string POSITION_CD = rsTmp.Tables[0].Rows[0]["POSITION_CD"].ToString();
+                string POSITION_CD = stockDetail.Tables[0].Rows[0]["POSITION_CD"].ToString();
 
                 //取得GD
                 string workOrderNo = this.txt_Schedule_ID.Text.Split('-')[0];
@@ -434,7 +434,7 @@ namespace ZALREDOR
                 //部品一般出库
                 bFlag = sv.HT0010(txt_Name.Tag.ToString(), workOrderNo, "", SysVariable.gStr_UserId, this.txt_ReceiveId.Text.Trim(),
                                     this.txt_PartCd.Text.Trim(), this.txt_PartLot.Text.Trim(), this.txt_BoxNo.Text.Trim(), POSITION_CD,
-                                    this.txt_Qty.Text.Trim(), NOWNUM, "", "HT0010");
+                                    this.txt_Qty.Text.Trim(), currQty, "", "HT0010");
 
                 //判断本次是否出库成功
                 if (!bFlag)
