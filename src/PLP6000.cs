@@ -401,10 +401,10 @@ namespace ZALREDOR
 					return;
 				}
 
-                DataSet dsPartInfo2;
-                dsPartInfo2 = web.PLP6000_FIFOCheck(this.txt_ReceiveId.Text.Trim(), txt_PartCd.Text.Trim());
+                DataSet dsFifoCheck;
+                dsFifoCheck = web.PLP6000_FIFOCheck(this.txt_ReceiveId.Text.Trim(), txt_PartCd.Text.Trim());
                 //存在先入先出检查数据
-                if (dsPartInfo2.Tables[0].Rows.Count > 0)
+                if (dsFifoCheck.Tables[0].Rows.Count > 0)
                 {
                     PLP6001 frmPLP6001 = new PLP6001();
                     frmPLP6001.ShowDialog();
