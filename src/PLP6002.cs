@@ -65,8 +65,8 @@ namespace ZALREDOR
 				Bt.ScanLib.Control.btScanEnable();
 
 				WebService.ws webService = new ZALREDOR.WebService.ws();
-				string SharePath = SysVariable.ServiceIp;
-				webService.Url = "http://" + SharePath + "/WebService/ws.asmx";
+				string serviceIp = SysVariable.ServiceIp;
+				webService.Url = "http://" + serviceIp + "/WebService/ws.asmx";
 
 				ds_Role = webService.F_H000_GetRoleList(SysVariable.gStr_UserId);
 				Role_Check();
@@ -138,8 +138,8 @@ namespace ZALREDOR
 
 				Cursor.Current = Cursors.WaitCursor;
 				WebService.ws webService = new ZALREDOR.WebService.ws();
-				string SharePath = SysVariable.ServiceIp;
-				webService.Url = "http://" + SharePath + "/WebService/ws.asmx";
+				string serviceIp = SysVariable.ServiceIp;
+				webService.Url = "http://" + serviceIp + "/WebService/ws.asmx";
 
 				if (TheReaderData.Length == 12 && TheReaderData.Substring(0, 2).Equals("P-"))
 				{
