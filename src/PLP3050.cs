@@ -411,7 +411,7 @@ namespace ZALREDOR
 		//处理IC卡数据
 		public void HandleData(string TheReaderData)
 		{
-			DataSet ds_Msg = new DataSet();
+			DataSet dsPartStock = new DataSet();
 			try
 			{
 				Cursor.Current = Cursors.WaitCursor;
@@ -442,36 +442,36 @@ namespace ZALREDOR
 					strReceiveId = strPartInfo[1];
 					strBoxNo = strPartInfo[4];
 					
-					ds_Msg = wsdl.PLP3050_GetPartInfo(strReceiveId, strBoxNo);
-					if (ds_Msg.Tables[0].Rows.Count == 0)
+					dsPartStock = wsdl.PLP3050_GetPartInfo(strReceiveId, strBoxNo);
+					if (dsPartStock.Tables[0].Rows.Count == 0)
 					{
                         System.Windows.Forms.MessageBox.Show(SysVariable.MSG_PLP3050_003);
 						return;
 					}
 					else
 					{
-						if (!ds_Msg.Tables[0].Rows[0]["STATUS_FLAG"].ToString().Equals("L2401"))
+						if (!dsPartStock.Tables[0].Rows[0]["STATUS_FLAG"].ToString().Equals("L2401"))
 						{
                             System.Windows.Forms.MessageBox.Show(SysVariable.MSG_PLP3050_013);
 							return;
 						}
 						
-						if (ds_Msg.Tables[0].Rows[0]["IQC_STATUS"].ToString().Equals("L2003"))
+						if (dsPartStock.Tables[0].Rows[0]["IQC_STATUS"].ToString().Equals("L2003"))
 						{
                             System.Windows.Forms.MessageBox.Show(SysVariable.MSG_PLP3050_014);
 							return;
 						}
 
-						if (!ds_Msg.Tables[0].Rows[0]["EFFECTIVE_DT"].ToString().Equals(string.Empty) && System.DateTime.Compare(System.Convert.ToDateTime(ds_Msg.Tables[0].Rows[0]["EFFECTIVE_DT"]), System.Convert.ToDateTime(ds_Msg.Tables[0].Rows[0]["SYSTEM_DT"])) < 0)
+						if (!dsPartStock.Tables[0].Rows[0]["EFFECTIVE_DT"].ToString().Equals(string.Empty) && System.DateTime.Compare(System.Convert.ToDateTime(dsPartStock.Tables[0].Rows[0]["EFFECTIVE_DT"]), System.Convert.ToDateTime(dsPartStock.Tables[0].Rows[0]["SYSTEM_DT"])) < 0)
 						{
                             System.Windows.Forms.MessageBox.Show(SysVariable.MSG_PLP3050_015);
 							return;
 						}
 
-						string strInputPartCd   = ds_Msg.Tables[0].Rows[0]["PART_CD"].ToString();
-						string strInputPartLot  = ds_Msg.Tables[0].Rows[0]["PART_LOT"].ToString();
-						string strInputLocation = ds_Msg.Tables[0].Rows[0]["POSITION_CD"].ToString();
-						decimal dInputQty       = System.Convert.ToDecimal(ds_Msg.Tables[0].Rows[0]["CURR_QTY"]);
+						string strInputPartCd   = dsPartStock.Tables[0].Rows[0]["PART_CD"].ToString();
+						string strInputPartLot  = dsPartStock.Tables[0].Rows[0]["PART_LOT"].ToString();
+						string strInputLocation = dsPartStock.Tables[0].Rows[0]["POSITION_CD"].ToString();
+						decimal dInputQty       = System.Convert.ToDecimal(dsPartStock.Tables[0].Rows[0]["CURR_QTY"]);
 						
                         //判断条码的部品是否为单据内容的部品
                         DataSet dsOrder = wsdl.PLP3050_CheckAssignData(this.sScheduleId, this.sSeq, this.sProcess, strInputPartCd, strInputPartLot);
@@ -552,7 +552,7 @@ namespace ZALREDOR
 							}
 						}
                         
-                        string sPartScan = wsdl.F_PLP3050_PartScan(this.sScheduleId, this.sSeq, this.m_strAssignID, strReceiveId, strBoxNo, ds_Msg.Tables[0].Rows[0]["PART_CD"].ToString(), ds_Msg.Tables[0].Rows[0]["PART_LOT"].ToString(), ds_Msg.Tables[0].Rows[0]["POSITION_CD"].ToString(), nOutQty.ToString(), SysVariable.gStr_UserId);
+                        string sPartScan = wsdl.F_PLP3050_PartScan(this.sScheduleId, this.sSeq, this.m_strAssignID, strReceiveId, strBoxNo, dsPartStock.Tables[0].Rows[0]["PART_CD"].ToString(), dsPartStock.Tables[0].Rows[0]["PART_LOT"].ToString(), dsPartStock.Tables[0].Rows[0]["POSITION_CD"].ToString(), nOutQty.ToString(), SysVariable.gStr_UserId);
 						if(sPartScan == "ERROR")
 						{
                             System.Windows.Forms.MessageBox.Show(SysVariable.MSG_PLP3050_004);
@@ -562,7 +562,7 @@ namespace ZALREDOR
                         InitialFrom();
 
                         //将当前扫描过的部品推至最后
-                        string strSelect = "PART_CD = '" + ds_Msg.Tables[0].Rows[0]["PART_CD"].ToString().Replace("'", "''") + "' AND PART_LOT = '" + ds_Msg.Tables[0].Rows[0]["PART_LOT"].ToString().Replace("'", "''") + "'";
+                        string strSelect = "PART_CD = '" + dsPartStock.Tables[0].Rows[0]["PART_CD"].ToString().Replace("'", "''") + "' AND PART_LOT = '" + dsPartStock.Tables[0].Rows[0]["PART_LOT"].ToString().Replace("'", "''") + "'";
                         if (m_dtAssign.Select(strSelect).Length > 0)
                         {
                             DataRow[] drAssign = m_dtAssign.Select(strSelect);
