@@ -31,15 +31,15 @@ namespace ZALREDOR
                 //扫描功能关闭
                 Bt.ScanLib.Control.btScanDisable();
                 int iRet;        //执行结果
-                IntPtr param = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(typeof(Bt.LibDef.BT_SCAN_FD_SET_PARAM)));
-                iRet = Bt.ScanLib.Setting.btScanGetProperty((uint)Bt.LibDef.BT_SCAN_ID.BT_SCAN_FD_SET, param);       //获取FD选项
-                Bt.LibDef.BT_SCAN_FD_SET_PARAM Param1;
-                Param1 = default(Bt.LibDef.BT_SCAN_FD_SET_PARAM);
-                IntPtr param1 = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(typeof(Bt.LibDef.BT_SCAN_FD_SET_PARAM)));
-                System.Runtime.InteropServices.Marshal.StructureToPtr(Param1, param1, false);
-                iRet = Bt.ScanLib.Setting.btScanSetProperty((uint)Bt.LibDef.BT_SCAN_ID.BT_SCAN_FD_SET, param1);     //设置FD选项
-                System.Runtime.InteropServices.Marshal.FreeCoTaskMem(param);
-                System.Runtime.InteropServices.Marshal.FreeCoTaskMem(param1);
+                IntPtr pCurrentFdSet = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(typeof(Bt.LibDef.BT_SCAN_FD_SET_PARAM)));
+                iRet = Bt.ScanLib.Setting.btScanGetProperty((uint)Bt.LibDef.BT_SCAN_ID.BT_SCAN_FD_SET, pCurrentFdSet);       //获取FD选项
+                Bt.LibDef.BT_SCAN_FD_SET_PARAM fdSetParam;
+                fdSetParam = default(Bt.LibDef.BT_SCAN_FD_SET_PARAM);
+                IntPtr pNewFdSet = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(typeof(Bt.LibDef.BT_SCAN_FD_SET_PARAM)));
+                System.Runtime.InteropServices.Marshal.StructureToPtr(fdSetParam, pNewFdSet, false);
+                iRet = Bt.ScanLib.Setting.btScanSetProperty((uint)Bt.LibDef.BT_SCAN_ID.BT_SCAN_FD_SET, pNewFdSet);     //设置FD选项
+                System.Runtime.InteropServices.Marshal.FreeCoTaskMem(pCurrentFdSet);
+                System.Runtime.InteropServices.Marshal.FreeCoTaskMem(pNewFdSet);
                 //扫描功能开启
                 Bt.ScanLib.Control.btScanEnable();
             }
