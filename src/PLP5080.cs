@@ -992,7 +992,6 @@ namespace ZALREDOR
         /// <returns></returns>
         private bool check_Postion(WebService.ws sv, String position)
         {
-            bool exists = true;
             DataSet ds = new DataSet();
             sv.Url = "http://" + str_Url + "/WebService/ws.asmx";
             ds = sv.PLP5041_CheckPositionExists(position);
@@ -1001,7 +1000,7 @@ namespace ZALREDOR
             {
                 return false;
             }
-            return exists;
+            return true;
         }
         /// <summary>
         /// fcode检查
@@ -1011,7 +1010,6 @@ namespace ZALREDOR
         /// <returns></returns>
         private bool check_Fcode(WebService.ws sv, String fcode)
         {
-            bool exists = true;
             DataSet ds = new DataSet();
             sv.Url = "http://" + str_Url + "/WebService/ws.asmx";
             ds = sv.PLP5041_CheckFcodeExists(fcode);
@@ -1020,7 +1018,7 @@ namespace ZALREDOR
             {
                 return false;
             }
-            return exists;
+            return true;
         }
 
         /// <summary>

@@ -368,8 +368,6 @@ namespace ZALREDOR
         /// </summary>
         private bool check_Postion(WebService.ws sv, String position)
         {
-            bool blnRet = true;
-
             DataSet dstRet = new DataSet();
             
             sv.Url = "http://" + str_Url + "/WebService/ws.asmx";
@@ -380,15 +378,13 @@ namespace ZALREDOR
                 return false;
             }
 
-            return blnRet;
+            return true;
         }
         /// <summary>
         /// Fcode check
         /// </summary>
         private bool check_Fcode(WebService.ws sv, String fcode)
         {
-            bool blnRet = true;
-
             DataSet dstRet = new DataSet();
 
             sv.Url = "http://" + str_Url + "/WebService/ws.asmx";
@@ -399,7 +395,7 @@ namespace ZALREDOR
                 return false;
             }
 
-            return blnRet;
+            return true;
         }
         /// <summary>
         /// 过滤扫描数据,清除分隔符等
